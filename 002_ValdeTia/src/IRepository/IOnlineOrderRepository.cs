@@ -1,0 +1,14 @@
+using ValdeTia.Controllers;
+using ValdeTia.Models;
+using ValdeTia.Online.Models;
+
+namespace ValdeTia.IRepository
+{
+    public interface IOnlineOrderRepository
+    {
+        /// <summary>
+        /// Saves a payment that arrived with an online order.
+        /// </summary>
+        CommonResponse SaveOnlineOrderPayment(OnlineOrder.OnlineOrderPayment op);
+    }
+}

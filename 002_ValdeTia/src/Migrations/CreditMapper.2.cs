@@ -1,0 +1,9 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+namespace ValdeTia.Migrations
+{
+    public partial class CreditMapper : Migration
+    {
+
+    }
+}

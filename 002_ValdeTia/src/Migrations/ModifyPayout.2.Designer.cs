@@ -1,0 +1,7 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+namespace ValdeTia.Migrations
+{
+    public partial class ModifyPayout : Migration {
+    }
+}

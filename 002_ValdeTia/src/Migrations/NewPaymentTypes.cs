@@ -1,0 +1,4866 @@
+using System;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using ValdeTia.Models;
+
+namespace ValdeTia.Migrations
+{
+    /// <summary>
+    /// Binds this migration to SolmerenDbContext, so EF Core applies it only when that context is
+    /// migrated. The Migration attribute's id sets the order among the other migrations: they are
+    /// sorted by that string, and the timestamp prefix keeps them in sequence.
+    /// </summary>
+    [DbContext(typeof(SolmerenDbContext))]
+    [Migration("20200406204801_NewPaymentTypes")]
+    public class NewPaymentTypes : Migration
+    {
+        /// <summary>
+        /// Up applies three changes in order. It turns sync_data.LastUpdate into a row version that
+        /// stays nullable. It adds two nullable text columns to invoice payments. It creates
+        /// custom_payment_type. Each step touches a different table, so none depends on another.
+        /// </summary>
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            // The CLR type stays DateTime and nullability stays true on both sides, so only the
+            // row-version flag changes. Pomelo maps a DateTime row version to a timestamp column
+            // that the server refreshes on every update. That matches the snapshot, where
+            // LastUpdate is a concurrency token with ValueGeneratedOnAddOrUpdate.
+            migrationBuilder.AlterColumn<DateTime>(
+                name: "LastUpdate",
+                table: "sync_data",
+                rowVersion: true,
+                nullable: true,
+                oldClrType: typeof(DateTime),
+                oldNullable: true);
+
+            // The column is nullable, so existing payment rows get NULL and need no backfill. No
+            // length is given, so Pomelo picks its default text type for a string with no max
+            // length.
+            migrationBuilder.AddColumn<string>(
+                name: "CustomName",
+                table: "mapper__invoice__payment_type",
+                nullable: true);
+
+            // This is plain text with no foreign key to customer.ID. A value here is never checked
+            // against existing customers, and deleting a customer leaves it in place.
+            migrationBuilder.AddColumn<string>(
+                name: "CustomerID",
+                table: "mapper__invoice__payment_type",
+                nullable: true);
+
+            // The key is Name itself, capped at 32 characters. A type is found by its text, and
+            // two types with the same name cannot coexist. Renaming one means deleting and
+            // re-inserting the row, since the key changes.
+            migrationBuilder.CreateTable(
+                name: "custom_payment_type",
+                columns: table => new
+                {
+                    Name = table.Column<string>(maxLength: 32, nullable: false),
+                    Icon = table.Column<string>(nullable: true),
+                    Index = table.Column<int>(nullable: false)
+                },
+                constraints: table =>
+                {
+                    // With a string primary key, an insert with a Name already present fails with
+                    // a duplicate-key error rather than adding a second row.
+                    table.PrimaryKey("PK_custom_payment_type", x => x.Name);
+                });
+        }
+
+        /// <summary>
+        /// Down reverses Up in the opposite order. Dropping the two payment columns loses any
+        /// CustomName and CustomerID values written since Up ran, and they are not restored.
+        /// </summary>
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            // Dropping the table deletes every custom payment type row. Nothing else in the model
+            // holds a foreign key to it, so the drop cannot be blocked by a reference.
+            migrationBuilder.DropTable(
+                name: "custom_payment_type");
+
+            migrationBuilder.DropColumn(
+                name: "CustomName",
+                table: "mapper__invoice__payment_type");
+
+            migrationBuilder.DropColumn(
+                name: "CustomerID",
+                table: "mapper__invoice__payment_type");
+
+            // This restores LastUpdate as a plain nullable DateTime by clearing the row-version
+            // flag. After that the database no longer refreshes it on update, so it must be
+            // written explicitly.
+            migrationBuilder.AlterColumn<DateTime>(
+                name: "LastUpdate",
+                table: "sync_data",
+                nullable: true,
+                oldClrType: typeof(DateTime),
+                oldRowVersion: true,
+                oldNullable: true);
+        }
+
+        /// <summary>
+        /// BuildTargetModel is the full model snapshot as of this migration. EF Core compares it
+        /// against the next model change to compute the following migration. Editing it by hand
+        /// changes what later migrations generate, not the database.
+        /// </summary>
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
+        {
+            // The max identifier length of 64 is the MySQL limit. EF Core shortens generated key,
+            // index and constraint names to fit, so a long name in the model may differ from the
+            // name in the database.
+            modelBuilder
+                .HasAnnotation("ProductVersion", "2.2.3-servicing-35854")
+                .HasAnnotation("Relational:MaxIdentifierLength", 64);
+
+            // An int key with ValueGeneratedOnAdd becomes an auto-increment column in MySQL.
+            // Inserts leave ID unset and read the value back after saving.
+            modelBuilder.Entity("ValdeTia.Models.Attendance", b =>
+                {
+                    b.Property<int>("ID")
+                        .ValueGeneratedOnAdd();
+
+                    // A required string becomes NOT NULL in the database. Saving an Attendance
+                    // with a null BranchID fails with a database constraint error, not a silent
+                    // default.
+                    b.Property<string>("BranchID")
+                        .IsRequired()
+                        .HasMaxLength(32);
+
+                    b.Property<DateTime>("Date");
+
+                    // End is nullable, while Date is not. A row can exist with a start but no end
+                    // yet. Code reading End must handle null.
+                    b.Property<DateTime?>("End");
+
+                    b.Property<bool>("IsCompleted");
+
+                    b.Property<bool>("IsLate");
+
+                    b.Property<bool>("IsLeaveEarly");
+
+                    b.Property<bool>("IsOTRequest");
+
+                    b.Property<bool>("IsOverTime");
+
+                    // Minute counts are stored as double, so fractional minutes are kept. For
+                    // example, 90 seconds late is 1.5 LateMins.
+                    b.Property<double>("LateMins");
+
+                    b.Property<double>("Mins");
+
+                    b.Property<int>("OtRequestStatus");
+
+                    b.Property<double>("OverMins");
+
+                    b.Property<string>("ShiftID")
+                        .IsRequired()
+                        .HasMaxLength(32);
+
+                    b.Property<string>("ShiftTitle")
+                        .HasMaxLength(45);
+
+                    b.Property<int>("StaffID");
+
+                    b.Property<int>("StaffTypeID");
+
+                    b.Property<DateTime?>("Start");
+
+                    b.Property<DateTime?>("TempEnd");
+
+                    b.Property<DateTime?>("TempStart");
+
+                    b.Property<string>("Title")
+                        .HasMaxLength(45);
+
+                    b.HasKey("ID");
+
+                    b.ToTable("attendance");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.BatchCloseTime", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<DateTime>("LastBatchCloseTime");
+
+                    b.Property<string>("TerminalIP");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("batch_close_time");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.Branch", b =>
+                {
+                    // A string key with ValueGeneratedOnAdd has no auto-increment in MySQL. EF
+                    // Core fills it on the client, which for a string key means a new GUID string.
+                    // 32 characters is enough for a GUID without dashes but not the 36-character
+                    // dashed form.
+                    b.Property<string>("ID")
+                        .ValueGeneratedOnAdd()
+                        .HasMaxLength(32);
+
+                    b.Property<DateTime>("AutoCloseOutTime");
+
+                    b.Property<string>("City")
+                        .HasMaxLength(45);
+
+                    b.Property<string>("CompanyID")
+                        .IsRequired()
+                        .HasMaxLength(32);
+
+                    b.Property<string>("Country")
+                        .HasMaxLength(45);
+
+                    b.Property<bool>("DoAutoCloseout");
+
+                    b.Property<string>("Email")
+                        .HasMaxLength(45);
+
+                    b.Property<string>("Fax")
+                        .HasMaxLength(45);
+
+                    b.Property<int?>("ImageID");
+
+                    b.Property<bool>("IsDeleted");
+
+                    b.Property<bool>("IsParent");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(100);
+
+                    b.Property<string>("Phone")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.Property<string>("State")
+                        .HasMaxLength(45);
+
+                    b.Property<int>("Status");
+
+                    b.Property<string>("Street")
+                        .HasMaxLength(200);
+
+                    b.Property<string>("Website")
+                        .HasMaxLength(45);
+
+                    b.Property<string>("Zip")
+                        .HasMaxLength(45);
+
+                    b.HasKey("ID");
+
+                    b.ToTable("branch");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.BranchOpenDay", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("BranchId")
+                        .IsRequired()
+                        .HasMaxLength(32);
+
+                    b.Property<int>("Day");
+
+                    b.Property<DateTime?>("End");
+
+                    b.Property<bool>("IsEnabled");
+
+                    b.Property<DateTime?>("Start");
+
+                    b.HasKey("Id");
+
+                    // This index backs the BranchId foreign key to branch, so lookups of a
+                    // branch's open days and the cascade on branch delete avoid a full scan.
+                    b.HasIndex("BranchId");
+
+                    b.ToTable("branch_open_day");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.CardInvoice", b =>
+                {
+                    // The key is capped at 32 characters. If EF Core fills it with a 36-character
+                    // dashed GUID string, the insert fails on length. Callers that set ID
+                    // themselves must keep it within 32.
+                    b.Property<string>("ID")
+                        .ValueGeneratedOnAdd()
+                        .HasMaxLength(32);
+
+                    b.Property<int>("AddedBy");
+
+                    b.Property<string>("BranchID")
+                        .IsRequired()
+                        .HasMaxLength(32);
+
+                    b.Property<int?>("CanceledBy");
+
+                    b.Property<string>("CardOrderID")
+                        .IsRequired()
+                        .HasMaxLength(32);
+
+                    // Money fields use decimal, so amounts are exact. Pomelo maps an unconfigured
+                    // decimal to a fixed default precision and scale, and values with more digits
+                    // are rounded or rejected by MySQL.
+                    b.Property<decimal>("ChangeAmt");
+
+                    b.Property<string>("CompanyID")
+                        .IsRequired()
+                        .HasMaxLength(32);
+
+                    b.Property<DateTime>("InvoiceTime");
+
+                    b.Property<int?>("ModifiedBy");
+
+                    b.Property<decimal>("PaidAmt");
+
+                    b.Property<decimal>("SubtotalAmt");
+
+                    b.Property<string>("Terminal")
+                        .IsRequired()
+                        .HasMaxLength(32);
+
+                    b.Property<decimal>("TotalAmt");
+
+                    b.HasKey("ID");
+
+                    b.ToTable("card_invoice");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.CardInvoiceDetails", b =>
+                {
+                    b.Property<string>("ID")
+                        .ValueGeneratedOnAdd()
+                        .HasMaxLength(32);
+
+                    b.Property<decimal>("Amt");
+
+                    b.Property<string>("CardInvoiceID")
+                        .IsRequired()
+                        .HasMaxLength(32);
+
+                    // CardNum has no max length here, unlike in CardOrderDetails where it is
+                    // capped at 100. The two tables store the same field with different column
+                    // types.
+                    b.Property<string>("CardNum");
+
+                    b.Property<int>("CardType");
+
+                    b.Property<int?>("CertificateID");
+
+                    b.Property<int>("Qty");
+
+                    b.Property<decimal>("TotalAmt");
+
+                    b.Property<int>("TranType");
+
+                    b.HasKey("ID");
+
+                    b.HasIndex("CardInvoiceID");
+
+                    b.ToTable("card_invoice_details");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.CardOrder", b =>
+                {
+                    b.Property<string>("ID")
+                        .ValueGeneratedOnAdd()
+                        .HasMaxLength(32);
+
+                    b.Property<int>("AddedBy");
+
+                    b.Property<string>("BranchID")
+                        .IsRequired()
+                        .HasMaxLength(32);
+
+                    b.Property<int?>("CanceledBy");
+
+                    b.Property<string>("CompanyID")
+                        .IsRequired()
+                        .HasMaxLength(32);
+
+                    b.Property<int?>("ModifiedBy");
+
+                    b.Property<DateTime>("OrderTime");
+
+                    b.Property<decimal>("SubtotalAmt");
+
+                    b.Property<string>("Terminal")
+                        .IsRequired()
+                        .HasMaxLength(32);
+
+                    b.Property<decimal>("TotalAmt");
+
+                    b.HasKey("ID");
+
+                    b.ToTable("card_order");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.CardOrderDetails", b =>
+                {
+                    b.Property<string>("ID")
+                        .ValueGeneratedOnAdd()
+                        .HasMaxLength(32);
+
+                    b.Property<decimal>("Amt");
+
+                    b.Property<string>("CardNum")
+                        .HasMaxLength(100);
+
+                    b.Property<string>("CardOrderID")
+                        .IsRequired()
+                        .HasMaxLength(32);
+
+                    b.Property<int>("CardType");
+
+                    b.Property<int?>("CertificateID");
+
+                    b.Property<int>("Qty");
+
+                    b.Property<decimal>("TotalAmt");
+
+                    b.HasKey("ID");
+
+                    b.HasIndex("CardOrderID");
+
+                    b.ToTable("card_order_details");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.Certificate", b =>
+                {
+                    b.Property<int>("ID")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("CompanyID");
+
+                    b.HasKey("ID");
+
+                    b.ToTable("certificate");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.CloseOutReportSetting", b =>
+                {
+                    // A string key with no max length cannot be a MySQL primary key without a
+                    // length limit. EF Core assigns Pomelo's default key-length column type for
+                    // it, not unbounded text.
+                    b.Property<string>("ID")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("Advanced");
+
+                    b.Property<bool>("BarPaymentBreakdown");
+
+                    b.Property<bool>("CashPayment");
+
+                    b.Property<bool>("CashPaymentBreakdown");
+
+                    // The size fields here are ints set per report. The bool fields next to them
+                    // switch sections on or off. The model puts no range on either.
+                    b.Property<int>("CashierInfoSize");
+
+                    b.Property<int>("CashierStationSize");
+
+                    b.Property<bool>("CelebrationCakes");
+
+                    b.Property<bool>("CelebrationCakesBreakdown");
+
+                    b.Property<bool>("CertificatePayment");
+
+                    b.Property<bool>("CloseOutSummary");
+
+                    b.Property<bool>("CombinedOrders");
+
+                    b.Property<string>("CompanyID")
+                        .IsRequired()
+                        .HasMaxLength(32);
+
+                    b.Property<bool>("Compped");
+
+                    b.Property<bool>("ComppedMeal");
+
+                    b.Property<bool>("CouponPayment");
+
+                    b.Property<bool>("CreditCardPayment");
+
+                    b.Property<bool>("CreditCardPaymentBreakdown");
+
+                    b.Property<bool>("DeletedDishBreakdown");
+
+                    b.Property<bool>("DeliveryPaymentBreakdown");
+
+                    b.Property<bool>("DineInGroupTable");
+
+                    b.Property<bool>("DineInPaymentBreakdown");
+
+                    b.Property<bool>("Discount");
+
+                    b.Property<bool>("DiscountBreakdown");
+
+                    b.Property<bool>("FoodSales");
+
+                    b.Property<bool>("FoodSalesSummary");
+
+                    b.Property<bool>("GiftCardPayment");
+
+                    b.Property<bool>("GiftCardSales");
+
+                    b.Property<int>("HeaderSpace");
+
+                    b.Property<string>("HeaderText");
+
+                    b.Property<bool>("OnlinePaymentBreakdown");
+
+                    b.Property<bool>("OrderSummary");
+
+                    b.Property<bool>("OtherDetails");
+
+                    b.Property<bool>("PaymentSummary");
+
+                    b.Property<bool>("PayoutBreakdown");
+
+                    b.Property<bool>("PickUpPaymentBreakdown");
+
+                    b.Property<bool>("SalesBreakdown");
+
+                    b.Property<bool>("SalesCategory");
+
+                    b.Property<bool>("SalesSummary");
+
+                    b.Property<bool>("ShowCashierInfo");
+
+                    b.Property<bool>("ShowCashierStation");
+
+                    b.Property<bool>("ShowHeader");
+
+                    b.Property<bool>("ShowLogo");
+
+                    b.Property<bool>("ShowStoreInfo");
+
+                    b.Property<bool>("ShowTimeOfActions");
+
+                    b.Property<bool>("StationPayments");
+
+                    b.Property<int>("StoreInfoSize");
+
+                    b.Property<bool>("TableGuest");
+
+                    b.Property<bool>("TakeOutPaymentBreakdown");
+
+                    b.Property<bool>("TaxSummary");
+
+                    b.Property<int>("TimeOfActionSize");
+
+                    b.Property<bool>("TipSummary");
+
+                    b.Property<bool>("TipsBreakdown");
+
+                    b.Property<bool>("UnpaidOrder");
+
+                    b.Property<bool>("VoidOrderBreakdown");
+
+                    b.Property<bool>("VoucherPayment");
+
+                    b.HasKey("ID");
+
+                    b.ToTable("close_out_report_setting");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.CloseOutTime", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<DateTime>("LastCloseOutTime");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("close_out_time");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.Company", b =>
+                {
+                    b.Property<string>("ID")
+                        .ValueGeneratedOnAdd()
+                        .HasMaxLength(32);
+
+                    b.Property<string>("City")
+                        .HasMaxLength(45);
+
+                    b.Property<string>("CompanyName")
+                        .IsRequired()
+                        .HasMaxLength(100);
+
+                    b.Property<string>("Country")
+                        .HasMaxLength(45);
+
+                    b.Property<string>("Email")
+                        .HasMaxLength(45);
+
+                    b.Property<string>("FName")
+                        .HasMaxLength(45);
+
+                    b.Property<string>("Fax")
+                        .HasMaxLength(45);
+
+                    b.Property<string>("Headquarter")
+                        .HasMaxLength(200);
+
+                    b.Property<int?>("ImageID");
+
+                    b.Property<string>("LName")
+                        .HasMaxLength(45);
+
+                    b.Property<string>("Phone")
+                        .HasMaxLength(45);
+
+                    b.Property<string>("State")
+                        .HasMaxLength(45);
+
+                    b.Property<string>("Street")
+                        .HasMaxLength(200);
+
+                    b.Property<string>("Website")
+                        .HasMaxLength(45);
+
+                    b.Property<string>("Zip")
+                        .HasMaxLength(45);
+
+                    b.HasKey("ID");
+
+                    b.ToTable("company");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.Component", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("CompositionID");
+
+                    b.Property<int>("InventoryItemID");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("CompositionID");
+
+                    b.HasIndex("InventoryItemID");
+
+                    b.ToTable("component");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.ComponentCostUnit", b =>
+                {
+                    // The composite key is ComponentId plus VariantId, so each component has at
+                    // most one cost unit per variant. Inserting the same pair twice fails as a
+                    // duplicate key.
+                    b.Property<int>("ComponentId");
+
+                    b.Property<int>("VariantId");
+
+                    b.Property<double>("CostUnit");
+
+                    // VariantId has no foreign key in this model, so deleting a variant leaves its
+                    // cost-unit rows behind. ComponentId cascades from component, as configured
+                    // below.
+                    b.HasKey("ComponentId", "VariantId");
+
+                    b.ToTable("component_cost_unit");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.Composition", b =>
+                {
+                    b.Property<int>("ID")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("CompanyId")
+                        .IsRequired()
+                        .HasMaxLength(32);
+
+                    b.Property<int>("CompositionGroupID");
+
+                    b.Property<string>("Description");
+
+                    b.Property<bool>("IsDeleted");
+
+                    b.Property<int>("MenuCategoryID");
+
+                    b.Property<int>("MenuItemID");
+
+                    b.Property<int>("OrderIndex");
+
+                    b.HasKey("ID");
+
+                    b.ToTable("composition");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.CompositionName", b =>
+                {
+                    b.Property<int>("LanguageID");
+
+                    b.Property<int>("CompositionID");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    // The key is LanguageID plus CompositionID, so each composition has one name
+                    // per language. CompositionID also gets its own index because it is not the
+                    // leading key column.
+                    b.HasKey("LanguageID", "CompositionID");
+
+                    b.HasIndex("CompositionID");
+
+                    b.ToTable("composition_name");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.CostPrice", b =>
+                {
+                    b.Property<int>("ID")
+                        .ValueGeneratedOnAdd();
+
+                    // Null stock quantities mean "not set" rather than zero. Code that sums or
+                    // compares them must treat null apart from 0.
+                    b.Property<double?>("ActualStockQty");
+
+                    b.Property<string>("BranchID")
+                        .IsRequired()
+                        .HasMaxLength(32);
+
+                    b.Property<double>("CurrentSaleQty");
+
+                    b.Property<double>("CurrentStockQty");
+
+                    b.Property<int>("InventoryItemID");
+
+                    b.Property<bool>("IsAlert");
+
+                    b.Property<double>("LastReportedDamaged");
+
+                    b.Property<double?>("LowStockQty");
+
+                    b.Property<double?>("MaxStockQty");
+
+                    b.Property<decimal>("SaleUnitCost");
+
+                    b.Property<decimal>("StockUnitCost");
+
+                    b.Property<double?>("TargetStockQty");
+
+                    b.HasKey("ID");
+
+                    b.HasIndex("InventoryItemID");
+
+                    b.ToTable("cost_price");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.CreditCardTransaction", b =>
+                {
+                    // The string key is capped at 36 characters, which fits a dashed GUID string
+                    // like the ones EF Core generates for string keys.
+                    b.Property<string>("Id")
+                        .ValueGeneratedOnAdd()
+                        .HasMaxLength(36);
+
+                    b.Property<string>("AuthCode")
+                        .HasMaxLength(45);
+
+                    b.Property<string>("BranchID")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<string>("CardNum")
+                        .HasMaxLength(45);
+
+                    b.Property<string>("CardType")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.Property<int>("CardTypeID");
+
+                    b.Property<string>("CompanyID")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<int>("CreditTerminalType");
+
+                    b.Property<string>("ECRRefNum")
+                        .HasMaxLength(45);
+
+                    b.Property<string>("ExpDate")
+                        .HasMaxLength(45);
+
+                    b.Property<string>("InvoiceId")
+                        .HasMaxLength(36);
+
+                    // InvoiceNumber is capped at 10 characters. A longer value fails to save under
+                    // MySQL strict mode and is truncated otherwise.
+                    b.Property<string>("InvoiceNumber")
+                        .HasMaxLength(10);
+
+                    b.Property<int>("InvoiceType");
+
+                    b.Property<bool>("IsBatchClosed");
+
+                    b.Property<string>("NameOnCard")
+                        .HasMaxLength(45);
+
+                    b.Property<int>("OrderIndex");
+
+                    b.Property<string>("PaymentId")
+                        .HasMaxLength(36);
+
+                    b.Property<string>("PosName")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.Property<string>("RefNum")
+                        .HasMaxLength(45);
+
+                    b.Property<decimal>("SaleAmount");
+
+                    b.Property<string>("Signature");
+
+                    b.Property<int>("StaffId");
+
+                    b.Property<string>("Status")
+                        .HasMaxLength(45);
+
+                    b.Property<int>("StatusID");
+
+                    b.Property<decimal>("TaxAmount");
+
+                    b.Property<string>("TerminalIP")
+                        .HasMaxLength(45);
+
+                    b.Property<string>("TerminalPort")
+                        .HasMaxLength(45);
+
+                    b.Property<decimal>("TipAmount");
+
+                    b.Property<decimal>("TotalAmount");
+
+                    b.Property<DateTime>("TransactionTime");
+
+                    b.HasKey("Id");
+
+                    // PaymentId is the nullable foreign key to mapper__invoice__payment_type. A
+                    // transaction can exist with no payment. Deleting a payment cascades to the
+                    // transactions that reference it.
+                    b.HasIndex("PaymentId");
+
+                    b.ToTable("credit_card_transaction");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.CreditCardType", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Name")
+                        .IsRequired();
+
+                    b.HasKey("Id");
+
+                    b.ToTable("credit_card_type");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.CustomPaymentType", b =>
+                {
+                    // The key is Name, so no value is generated for it in practice. This entry
+                    // matches the table created in Up: Name up to 32 characters and required as
+                    // the key, Icon optional, Index required.
+                    b.Property<string>("Name")
+                        .ValueGeneratedOnAdd()
+                        .HasMaxLength(32);
+
+                    b.Property<string>("Icon");
+
+                    // Index is a plain required int with no uniqueness, so two custom types can
+                    // share the same Index value.
+                    b.Property<int>("Index");
+
+                    b.HasKey("Name");
+
+                    b.ToTable("custom_payment_type");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.Customer", b =>
+                {
+                    b.Property<string>("ID")
+                        .ValueGeneratedOnAdd()
+                        .HasMaxLength(36);
+
+                    // Birthday and LastActive are nullable. A customer can be created with only a
+                    // CreateDate.
+                    b.Property<DateTime?>("Birthday");
+
+                    b.Property<string>("BranchID")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<string>("CompanyID")
+                        .HasMaxLength(36);
+
+                    b.Property<DateTime>("CreateDate");
+
+                    b.Property<string>("Email")
+                        .HasMaxLength(45);
+
+                    b.Property<string>("FName")
+                        .HasMaxLength(45);
+
+                    b.Property<bool>("IsDeleted");
+
+                    b.Property<string>("LName")
+                        .HasMaxLength(45);
+
+                    b.Property<DateTime?>("LastActive");
+
+                    b.Property<int?>("MembershipID");
+
+                    b.Property<string>("Notes");
+
+                    // Points and Spending are single-precision float, not decimal. Large or
+                    // fractional totals lose precision. For example, float holds about 7
+                    // significant digits, so 12345.67 is kept but 123456.78 may not be.
+                    b.Property<float>("Points");
+
+                    b.Property<float>("Spending");
+
+                    b.Property<int>("Visits");
+
+                    b.HasKey("ID");
+
+                    // BranchID is required and has a cascade foreign key to branch below. Deleting
+                    // a branch deletes its customers, and through them their addresses and phones.
+                    b.HasIndex("BranchID");
+
+                    b.HasIndex("MembershipID");
+
+                    b.ToTable("customer");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.CustomerAddress", b =>
+                {
+                    b.Property<int>("ID")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("City")
+                        .HasMaxLength(100);
+
+                    b.Property<string>("CustomerID")
+                        .HasMaxLength(36);
+
+                    b.Property<double>("Latitude");
+
+                    b.Property<double>("Longitude");
+
+                    b.Property<string>("PostalCode")
+                        .HasMaxLength(10);
+
+                    b.Property<string>("State")
+                        .HasMaxLength(45);
+
+                    b.Property<string>("Street")
+                        .HasMaxLength(100);
+
+                    b.HasKey("ID");
+
+                    b.HasIndex("CustomerID");
+
+                    b.ToTable("customer_address");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.CustomerPhone", b =>
+                {
+                    b.Property<int>("ID")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("CustomerID")
+                        .HasMaxLength(36);
+
+                    b.Property<string>("Extention")
+                        .HasMaxLength(10);
+
+                    b.Property<string>("Phone")
+                        .HasMaxLength(20);
+
+                    b.HasKey("ID");
+
+                    b.HasIndex("CustomerID");
+
+                    b.ToTable("customer_phone");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.DailySeq", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<DateTime>("LastUpdate");
+
+                    b.Property<int?>("OrderType");
+
+                    b.Property<int>("SeqNumber");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("daily_seq");
+
+                    // Seed data inserts one row with Id 1. Later migrations that change HasData
+                    // for this entity generate update or delete statements keyed on Id 1. Removing
+                    // the seed from the model would delete that row.
+                    b.HasData(
+                        new
+                        {
+                            Id = 1,
+                            LastUpdate = new DateTime(2019, 5, 17, 6, 0, 0, 0, DateTimeKind.Unspecified),
+                            SeqNumber = 0
+                        });
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.FloorSection", b =>
+                {
+                    // Floor-plan keys are strings up to 45 characters. They are longer than the 36
+                    // characters of a dashed GUID, so they can hold IDs made outside EF Core.
+                    b.Property<string>("Id")
+                        .ValueGeneratedOnAdd()
+                        .HasMaxLength(45);
+
+                    b.Property<string>("BranchId")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.Property<string>("Color");
+
+                    b.Property<string>("CompanyId")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.Property<double>("Height");
+
+                    b.Property<string>("Name")
+                        .IsRequired();
+
+                    b.Property<int>("OrderIndex");
+
+                    b.Property<double>("Width");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("floor_section");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.FloorSectionDecoration", b =>
+                {
+                    b.Property<string>("Id")
+                        .ValueGeneratedOnAdd()
+                        .HasMaxLength(45);
+
+                    b.Property<string>("Color");
+
+                    b.Property<double>("Height");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int>("Rotation");
+
+                    b.Property<string>("SectionId")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.Property<int>("SectionObjectId");
+
+                    b.Property<double>("Width");
+
+                    b.Property<double>("X");
+
+                    b.Property<double>("Y");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("SectionId");
+
+                    b.ToTable("floor_section_decoration");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.FloorSectionObjectType", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.HasKey("Id");
+
+                    b.ToTable("floor_section_object_type");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.FloorSectionTable", b =>
+                {
+                    b.Property<string>("Id")
+                        .ValueGeneratedOnAdd()
+                        .HasMaxLength(36);
+
+                    b.Property<string>("Color");
+
+                    b.Property<double>("Height");
+
+                    // Name allows 200 characters here, while Order.TableName allows 100 and
+                    // Invoice.TableName allows 200. Copying a long table name onto an order can
+                    // exceed that column.
+                    b.Property<string>("Name")
+                        .HasMaxLength(200);
+
+                    b.Property<string>("Owner");
+
+                    b.Property<int>("Rotation");
+
+                    b.Property<DateTime?>("SeatTime");
+
+                    b.Property<int>("Seats");
+
+                    b.Property<string>("SectionId")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.Property<int>("SectionObjectId");
+
+                    b.Property<int>("TableStatus");
+
+                    // TableTypeId is optional with no delete behaviour set. EF Core's default for
+                    // an optional relationship applies, so deleting a table type does not delete
+                    // the tables that use it.
+                    b.Property<string>("TableTypeId");
+
+                    b.Property<double>("Width");
+
+                    b.Property<double>("X");
+
+                    b.Property<double>("Y");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("SectionId");
+
+                    b.HasIndex("TableTypeId");
+
+                    b.ToTable("floor_section_table");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.FloorSectionTableType", b =>
+                {
+                    b.Property<string>("Id")
+                        .ValueGeneratedOnAdd()
+                        .HasMaxLength(45);
+
+                    b.Property<string>("BranchID")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.Property<string>("CompanyID")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.HasKey("Id");
+
+                    b.ToTable("floor_section_table_type");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.Image", b =>
+                {
+                    b.Property<int>("ID")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("CompanyID")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<string>("ImageName")
+                        .HasMaxLength(45);
+
+                    b.Property<string>("ImageUrl")
+                        .HasMaxLength(200);
+
+                    b.Property<string>("OriImageName")
+                        .HasMaxLength(200);
+
+                    b.Property<int>("Type");
+
+                    b.HasKey("ID");
+
+                    b.ToTable("image");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.InventoryItem", b =>
+                {
+                    b.Property<int>("ID")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Barcode")
+                        .HasMaxLength(100);
+
+                    b.Property<string>("BranchID")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<string>("CompanyID")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<int?>("InventoryGroupID");
+
+                    b.Property<bool>("IsDeleted");
+
+                    b.Property<string>("ItemCode")
+                        .HasMaxLength(100);
+
+                    b.Property<int?>("MenuItemID");
+
+                    b.Property<int>("OrderIndex");
+
+                    // The ratio converts sale units to stock units. For example, with a ratio of
+                    // 0.5, selling 4 units deducts 2 stock units, if callers multiply as the name
+                    // says.
+                    b.Property<double>("SaleToStockUnitRatio");
+
+                    b.Property<string>("SaleUnitType")
+                        .HasMaxLength(45);
+
+                    b.Property<string>("StockUnitType")
+                        .HasMaxLength(45);
+
+                    b.Property<int?>("VendorID");
+
+                    b.HasKey("ID");
+
+                    b.ToTable("inventory_item");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.Invoice", b =>
+                {
+                    b.Property<string>("ID")
+                        .ValueGeneratedOnAdd()
+                        .HasMaxLength(36);
+
+                    b.Property<decimal>("BalanceAmt");
+
+                    // Invoice IDs and foreign keys here allow 36 characters, while Order and
+                    // Branch use 32 for BranchID and CompanyID. A value that fits one table may
+                    // not fit the other.
+                    b.Property<string>("BranchID")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<decimal>("ChangeAmt");
+
+                    b.Property<DateTime?>("CloseTime");
+
+                    b.Property<string>("CompanyID")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<int>("CreatedBy");
+
+                    b.Property<string>("CustomerAddress")
+                        .HasMaxLength(200);
+
+                    b.Property<string>("CustomerID")
+                        .HasMaxLength(36);
+
+                    b.Property<string>("CustomerName")
+                        .HasMaxLength(100);
+
+                    b.Property<string>("CustomerPhone")
+                        .HasMaxLength(20);
+
+                    b.Property<decimal>("DeliveryFee");
+
+                    b.Property<decimal>("DepositAmt");
+
+                    // InvoiceNum is capped at 20 characters and is not unique in this model, so
+                    // the database does not stop duplicate invoice numbers.
+                    b.Property<string>("InvoiceNum")
+                        .HasMaxLength(20);
+
+                    b.Property<DateTime>("InvoiceTime");
+
+                    b.Property<bool>("IsCakeOrder");
+
+                    b.Property<bool>("IsLastCheck");
+
+                    b.Property<bool>("IsReprint");
+
+                    b.Property<int>("NumOfGuest");
+
+                    b.Property<int>("OrderBy");
+
+                    b.Property<decimal>("OrderDiscountAmt");
+
+                    b.Property<string>("OrderID")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<int>("OrderSeqNum");
+
+                    b.Property<int>("OrderTypeID");
+
+                    b.Property<decimal>("PaidAmt");
+
+                    b.Property<string>("PickupLocation");
+
+                    b.Property<int>("PrintedCount");
+
+                    b.Property<decimal>("ServiceChargeAmt");
+
+                    // SplitIndex and SplitTotal describe one invoice out of a split order. For
+                    // example, the second of three invoices would carry 2 and 3, if indexing
+                    // starts at 1. The model enforces no relation between them.
+                    b.Property<int>("SplitIndex");
+
+                    b.Property<int>("SplitTotal");
+
+                    b.Property<int>("SplitType");
+
+                    b.Property<int>("Status");
+
+                    b.Property<decimal>("SubTotalAmt");
+
+                    b.Property<string>("TableID")
+                        .HasMaxLength(45);
+
+                    b.Property<string>("TableName")
+                        .HasMaxLength(200);
+
+                    b.Property<string>("Terminal")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.Property<decimal>("TipsAmt");
+
+                    b.Property<DateTime?>("ToGoTime");
+
+                    b.Property<decimal>("TotalAmt");
+
+                    b.Property<decimal>("TotalCost");
+
+                    b.Property<decimal>("TotalDiscountAmt");
+
+                    b.Property<decimal>("TotalTaxAmt");
+
+                    b.Property<int?>("VoidReasonId");
+
+                    b.Property<int?>("VoidedBy");
+
+                    b.HasKey("ID");
+
+                    // These three indexes back the Restrict foreign keys below. A branch, staff
+                    // member or order type that still has invoices cannot be deleted until those
+                    // invoices are removed.
+                    b.HasIndex("BranchID");
+
+                    b.HasIndex("CreatedBy");
+
+                    b.HasIndex("OrderTypeID");
+
+                    b.ToTable("invoice");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.InvoiceDetails", b =>
+                {
+                    b.Property<string>("ID")
+                        .ValueGeneratedOnAdd()
+                        .HasMaxLength(36);
+
+                    b.Property<string>("BranchId")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.Property<string>("Comment");
+
+                    b.Property<string>("CompanyID")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<decimal>("DesignFee");
+
+                    // InvoiceID is nullable on detail rows, so a detail can exist with no invoice.
+                    // When it is set, deleting the invoice cascades to the detail and to its
+                    // discounts, promotions, taxes, variants and modifiers.
+                    b.Property<string>("InvoiceID")
+                        .HasMaxLength(36);
+
+                    b.Property<DateTime>("InvoiceTime");
+
+                    b.Property<bool>("IsUsingDesignFee");
+
+                    b.Property<decimal>("ItemCost");
+
+                    b.Property<int>("MenuCategoryId");
+
+                    b.Property<int?>("MenuGroupId");
+
+                    b.Property<int>("MenuItemID");
+
+                    b.Property<string>("OrderDetailsId")
+                        .HasMaxLength(36);
+
+                    b.Property<decimal>("Price");
+
+                    b.Property<int>("Qty");
+
+                    b.Property<int?>("SalesCategoryId");
+
+                    b.Property<int>("Status");
+
+                    b.Property<decimal>("SubTotalAmt");
+
+                    b.Property<decimal>("TaxAmt");
+
+                    b.Property<decimal>("TotalAmt");
+
+                    b.Property<decimal>("TotalDiscountAmt");
+
+                    b.Property<decimal>("Weight");
+
+                    b.HasKey("ID");
+
+                    b.HasIndex("InvoiceID");
+
+                    b.HasIndex("MenuItemID");
+
+                    b.ToTable("invoice_details");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.InvoiceDetailsDiscount", b =>
+                {
+                    b.Property<string>("ID")
+                        .ValueGeneratedOnAdd()
+                        .HasMaxLength(36);
+
+                    b.Property<decimal>("Amt");
+
+                    b.Property<int>("DiscountBy");
+
+                    b.Property<int?>("DiscountID");
+
+                    b.Property<string>("InvoiceDetailsID")
+                        .HasMaxLength(36);
+
+                    b.Property<string>("Name");
+
+                    b.Property<double>("Rate");
+
+                    b.HasKey("ID");
+
+                    b.HasIndex("InvoiceDetailsID");
+
+                    b.ToTable("invoice_details_discount");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.InvoiceDetailsPromotion", b =>
+                {
+                    b.Property<string>("ID")
+                        .ValueGeneratedOnAdd()
+                        .HasMaxLength(36);
+
+                    b.Property<decimal>("Amt");
+
+                    b.Property<string>("Description");
+
+                    b.Property<string>("InvoiceDetailsID")
+                        .HasMaxLength(36);
+
+                    b.Property<int>("PromotionID");
+
+                    b.HasKey("ID");
+
+                    b.HasIndex("InvoiceDetailsID");
+
+                    b.HasIndex("PromotionID");
+
+                    b.ToTable("invoice_details_promotion");
+                });
+
+            // The key is InvoiceDetailsID plus TaxID, so each detail carries one row per tax.
+            // Applying the same tax twice to one line fails as a duplicate key.
+            modelBuilder.Entity("ValdeTia.Models.InvoiceDetailsTaxItem", b =>
+                {
+                    b.Property<string>("InvoiceDetailsID")
+                        .HasMaxLength(36);
+
+                    b.Property<int>("TaxID");
+
+                    b.Property<decimal>("Amt");
+
+                    b.Property<string>("Name");
+
+                    b.Property<double>("TaxRate");
+
+                    // InvoiceDetailsID is a key column, so it is required even though it is a
+                    // string. The 36-character limit also caps the key length MySQL has to index.
+                    b.HasKey("InvoiceDetailsID", "TaxID");
+
+                    b.ToTable("invoice_details_tax_item");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.InvoiceDetailsVariant", b =>
+                {
+                    b.Property<string>("InvoiceDetailsID")
+                        .HasMaxLength(36);
+
+                    b.Property<int>("VariantID");
+
+                    b.HasKey("InvoiceDetailsID", "VariantID");
+
+                    b.HasIndex("VariantID");
+
+                    b.ToTable("invoice_details_variant");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.InvoiceDiscount", b =>
+                {
+                    b.Property<string>("ID")
+                        .ValueGeneratedOnAdd()
+                        .HasMaxLength(36);
+
+                    b.Property<decimal>("Amt");
+
+                    b.Property<int>("DiscountBy");
+
+                    b.Property<int?>("DiscountID");
+
+                    b.Property<string>("InvoiceID")
+                        .HasMaxLength(36);
+
+                    b.Property<string>("Name");
+
+                    b.Property<double>("Rate");
+
+                    b.HasKey("ID");
+
+                    b.HasIndex("InvoiceID");
+
+                    b.ToTable("invoice_discount");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.InvoiceModifierDetails", b =>
+                {
+                    b.Property<string>("ID")
+                        .ValueGeneratedOnAdd()
+                        .HasMaxLength(36);
+
+                    b.Property<string>("InvoiceDetailsID")
+                        .HasMaxLength(36);
+
+                    b.Property<int>("ModifierItemID");
+
+                    b.Property<int>("Qty");
+
+                    b.Property<decimal>("TotalAmt");
+
+                    b.HasKey("ID");
+
+                    b.HasIndex("InvoiceDetailsID");
+
+                    b.HasIndex("ModifierItemID");
+
+                    b.ToTable("invoice_modifier_details");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.InvoiceTaxItem", b =>
+                {
+                    b.Property<string>("ID")
+                        .ValueGeneratedOnAdd()
+                        .HasMaxLength(36);
+
+                    b.Property<decimal>("Amt");
+
+                    b.Property<string>("InvoiceID")
+                        .HasMaxLength(36);
+
+                    b.Property<string>("Name");
+
+                    b.Property<int>("TaxID");
+
+                    b.Property<double>("TaxRate");
+
+                    b.HasKey("ID");
+
+                    b.HasIndex("InvoiceID");
+
+                    b.ToTable("invoice_tax_item");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.KitchenReceipt", b =>
+                {
+                    b.Property<string>("Id")
+                        .ValueGeneratedOnAdd()
+                        .HasMaxLength(36);
+
+                    b.Property<int>("CashierInfoSize");
+
+                    b.Property<string>("CompanyID")
+                        .HasMaxLength(36);
+
+                    b.Property<bool>("CutOneByOne");
+
+                    b.Property<bool>("DividedLine");
+
+                    b.Property<int>("FooterSpace");
+
+                    b.Property<int>("HeaderSpace");
+
+                    b.Property<int>("ModificationSize");
+
+                    b.Property<int>("OrderItemSize");
+
+                    b.Property<int>("OrderNumberSize");
+
+                    b.Property<bool>("OrderRemark");
+
+                    b.Property<int>("OrderRemarkSize");
+
+                    b.Property<int>("OrderTimeSize");
+
+                    b.Property<int>("OrderTypeSize");
+
+                    b.Property<bool>("SeparateModification");
+
+                    b.Property<bool>("ShowAbbreviate");
+
+                    b.Property<bool>("ShowCashierInfo");
+
+                    b.Property<bool>("ShowHeader");
+
+                    b.Property<bool>("ShowNumberOfPpl");
+
+                    b.Property<bool>("ShowOneQty");
+
+                    b.Property<bool>("ShowOrderNumber");
+
+                    b.Property<bool>("ShowOrderTime");
+
+                    b.Property<bool>("ShowOrderType");
+
+                    b.Property<bool>("ShowPrice");
+
+                    b.Property<bool>("ShowTable");
+
+                    b.Property<bool>("SplitSameItems");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("kitchen_receipt");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.LabelFormat", b =>
+                {
+                    b.Property<string>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("CompanyId")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<bool>("DividedLine");
+
+                    b.Property<bool>("ItemAbbreviate");
+
+                    b.Property<bool>("LanguageLayout");
+
+                    b.Property<bool>("ModifierAbbreviate");
+
+                    b.Property<int>("OrderNumberSize");
+
+                    b.Property<int>("OrderTimeSize");
+
+                    b.Property<bool>("SeprateModifier");
+
+                    b.Property<bool>("ShowBody");
+
+                    b.Property<bool>("ShowHeader");
+
+                    b.Property<bool>("ShowLogo");
+
+                    b.Property<bool>("ShowNumberOfOrder");
+
+                    b.Property<bool>("ShowOrderTime");
+
+                    b.Property<bool>("ShowOrderType");
+
+                    b.Property<bool>("ShowPrice");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("label_format");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperBranch_AdImage", b =>
+                {
+                    b.Property<string>("BranchId")
+                        .HasMaxLength(36);
+
+                    b.Property<int>("ImageId");
+
+                    b.HasKey("BranchId", "ImageId");
+
+                    b.HasIndex("ImageId");
+
+                    b.ToTable("mapper__branch__ad_image");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperBranch_OrderDetailDisplayFormat", b =>
+                {
+                    b.Property<int>("PosDisplaySettingId");
+
+                    b.Property<int>("OrderDetailDisplayFormatId");
+
+                    b.Property<int>("OrderTypeId");
+
+                    // The three-part key allows the same display format once per order type for
+                    // each POS display setting. OrderTypeId has no foreign key here, so it is not
+                    // checked against order_type.
+                    b.HasKey("PosDisplaySettingId", "OrderDetailDisplayFormatId", "OrderTypeId");
+
+                    b.HasIndex("OrderDetailDisplayFormatId");
+
+                    b.ToTable("mapper__branch__order_detail_display_format");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperCardInvoice_PaymentType", b =>
+                {
+                    b.Property<string>("ID")
+                        .ValueGeneratedOnAdd()
+                        .HasMaxLength(36);
+
+                    b.Property<decimal>("Amt");
+
+                    b.Property<string>("CardInvoiceID")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<string>("CompanyID")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<int>("PaymentTypeID");
+
+                    b.HasKey("ID");
+
+                    b.HasIndex("CardInvoiceID");
+
+                    b.ToTable("mapper__card_invoice__payment_type");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperCompany_OrderType", b =>
+                {
+                    b.Property<string>("CompanyID")
+                        .HasMaxLength(36);
+
+                    b.Property<int>("OrderTypeID");
+
+                    b.Property<bool>("IsEnabled");
+
+                    b.HasKey("CompanyID", "OrderTypeID");
+
+                    b.HasIndex("OrderTypeID");
+
+                    b.ToTable("mapper__company__order_type");
+                });
+
+            // No relationships are configured for this mapper. PaymentTypeID and CompanyID are not
+            // checked against any table, and nothing cascades into it.
+            modelBuilder.Entity("ValdeTia.Models.MapperCompany_PaymentType", b =>
+                {
+                    b.Property<string>("CompanyID")
+                        .HasMaxLength(36);
+
+                    b.Property<int>("PaymentTypeID");
+
+                    b.Property<bool>("IsEnabled");
+
+                    b.HasKey("CompanyID", "PaymentTypeID");
+
+                    b.ToTable("mapper__company__payment_type");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperFloorTable_Order", b =>
+                {
+                    b.Property<string>("TableId")
+                        .HasMaxLength(45);
+
+                    b.Property<decimal>("AmountDue");
+
+                    b.Property<string>("BranchID")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.Property<string>("CompanyID")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.Property<string>("FloorSectionTableId");
+
+                    b.Property<bool>("IsLocked");
+
+                    b.Property<string>("OrderId");
+
+                    b.Property<int>("PartySize");
+
+                    b.Property<DateTime>("ReleaseTime");
+
+                    b.Property<double>("SeatDuration");
+
+                    b.Property<DateTime>("SeatTime");
+
+                    b.Property<int>("SeqNum");
+
+                    b.Property<int>("StaffId");
+
+                    b.Property<string>("TableType");
+
+                    // The key is TableId alone, so each floor table maps to at most one order row
+                    // at a time. Seating a second order on the same table must replace or update
+                    // this row, not add one.
+                    b.HasKey("TableId");
+
+                    b.HasIndex("FloorSectionTableId");
+
+                    b.ToTable("mapper__floor_table__order");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperInvoice_PaymentType", b =>
+                {
+                    b.Property<string>("ID")
+                        .ValueGeneratedOnAdd()
+                        .HasMaxLength(36);
+
+                    b.Property<string>("BranchId")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.Property<string>("CardNumber");
+
+                    b.Property<int?>("CertificateID");
+
+                    b.Property<string>("CompanyID")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<decimal>("CouponAmt");
+
+                    b.Property<string>("CouponID");
+
+                    b.Property<int?>("CreditCardTypeId");
+
+                    // CustomName and CustomerID match the columns added in Up. Both are optional
+                    // strings with no max length and no relationships. Nothing ties CustomName to
+                    // custom_payment_type.Name.
+                    b.Property<string>("CustomName");
+
+                    b.Property<string>("CustomerID");
+
+                    b.Property<string>("InvoiceID")
+                        .HasMaxLength(36);
+
+                    b.Property<DateTime>("InvoiceTime");
+
+                    b.Property<bool>("IsCouponRate");
+
+                    b.Property<bool>("IsDeposit");
+
+                    b.Property<bool>("IsVoided");
+
+                    b.Property<decimal>("OrderAmt");
+
+                    b.Property<decimal>("PaidAmt");
+
+                    // PaymentTypeID is a plain int with no foreign key. It is not checked against
+                    // any payment type table, including custom_payment_type, which is keyed by
+                    // string.
+                    b.Property<int>("PaymentTypeID");
+
+                    b.Property<decimal>("TipsAmt");
+
+                    b.Property<int?>("VoucherGroupID");
+
+                    b.HasKey("ID");
+
+                    b.HasIndex("InvoiceID");
+
+                    b.ToTable("mapper__invoice__payment_type");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperMenuCategory_ModifierGroup", b =>
+                {
+                    b.Property<int>("MenuCategoryID");
+
+                    b.Property<int>("ModifierGroupID");
+
+                    b.Property<int>("OrderIndex");
+
+                    b.Property<int?>("ParentMenuCategoryId");
+
+                    b.Property<int?>("ParentModifierGroupId");
+
+                    b.HasKey("MenuCategoryID", "ModifierGroupID");
+
+                    b.HasIndex("ModifierGroupID");
+
+                    // The table name is spelled with "modifyier". It must stay as written, because
+                    // the existing database table has that name and renaming it here would create
+                    // a rename in the next migration.
+                    b.ToTable("mapper__menu_category__modifyier_group");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperMenuCategory_Tax", b =>
+                {
+                    b.Property<int>("MenuCategoryId");
+
+                    b.Property<int>("TaxId");
+
+                    b.Property<int?>("ParentMenuCategoryId");
+
+                    b.Property<int?>("ParentTaxId");
+
+                    b.HasKey("MenuCategoryId", "TaxId");
+
+                    b.HasIndex("TaxId");
+
+                    b.ToTable("mapper__menu_category__tax");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperMenuCategory_VariantGroup", b =>
+                {
+                    b.Property<int>("MenuCategoryID");
+
+                    b.Property<int>("VariantGroupID");
+
+                    // OrderIndex is nullable here but required in the modifier-group mappers.
+                    // Sorting code must place nulls somewhere for variant groups.
+                    b.Property<int?>("OrderIndex");
+
+                    b.Property<int?>("ParentMenuCategoryId");
+
+                    b.Property<int?>("ParentVariantGroupId");
+
+                    b.HasKey("MenuCategoryID", "VariantGroupID");
+
+                    b.HasIndex("VariantGroupID");
+
+                    b.ToTable("mapper__menu_category__variant_group");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperMenuItem_ModifierGroup", b =>
+                {
+                    b.Property<int>("MenuItemID");
+
+                    b.Property<int>("ModifierGroupID");
+
+                    b.Property<int>("OrderIndex");
+
+                    b.Property<int?>("ParentMenuItemId");
+
+                    b.Property<int?>("ParentModifierGroupId");
+
+                    b.HasKey("MenuItemID", "ModifierGroupID");
+
+                    b.HasIndex("ModifierGroupID");
+
+                    b.ToTable("mapper__menu_item__modifyier_group");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperMenuItem_Printer", b =>
+                {
+                    b.Property<int>("MenuItemID");
+
+                    // PrinterID is part of the key, so it is required and non-empty in practice.
+                    // It has no max length, so Pomelo uses its default key-length string type.
+                    b.Property<string>("PrinterID");
+
+                    b.Property<int?>("ParentMenuItemId");
+
+                    b.Property<int?>("ParentPrinterId");
+
+                    b.HasKey("MenuItemID", "PrinterID");
+
+                    b.HasIndex("PrinterID");
+
+                    b.ToTable("mapper__menu_item__printer");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperMenuItem_Tax", b =>
+                {
+                    b.Property<int>("MenuItemId");
+
+                    b.Property<int>("TaxId");
+
+                    b.Property<int?>("ParentMenuItemId");
+
+                    b.Property<int?>("ParentTaxId");
+
+                    b.HasKey("MenuItemId", "TaxId");
+
+                    b.HasIndex("TaxId");
+
+                    b.ToTable("mapper__menu_item__tax");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperMenuItem_VariantGroup", b =>
+                {
+                    b.Property<int>("MenuItemID");
+
+                    b.Property<int>("VariantGroupID");
+
+                    b.Property<int?>("OrderIndex");
+
+                    b.Property<int?>("ParentMenuItemId");
+
+                    b.Property<int?>("ParentVariantGroupId");
+
+                    b.HasKey("MenuItemID", "VariantGroupID");
+
+                    b.HasIndex("VariantGroupID");
+
+                    b.ToTable("mapper__menu_item__variant_group");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperMenu_MenuCategory", b =>
+                {
+                    b.Property<int>("MenuID");
+
+                    b.Property<int>("MenuCategoryID");
+
+                    b.Property<int>("OrderIndex");
+
+                    b.Property<int?>("ParentMenuCategoryId");
+
+                    b.Property<int?>("ParentMenuId");
+
+                    b.HasKey("MenuID", "MenuCategoryID");
+
+                    b.HasIndex("MenuCategoryID");
+
+                    b.ToTable("mapper__menu__menu_category");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperMenu_MenuItem", b =>
+                {
+                    b.Property<int>("MenuID");
+
+                    b.Property<int>("MenuItemID");
+
+                    b.Property<int>("OrderIndex");
+
+                    b.Property<int?>("ParentMenuId");
+
+                    b.Property<int?>("ParentMenuItemId");
+
+                    b.HasKey("MenuID", "MenuItemID");
+
+                    b.HasIndex("MenuItemID");
+
+                    b.ToTable("mapper__menu__menu_item");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperPos_Language", b =>
+                {
+                    b.Property<int>("PosOtherSettingId");
+
+                    b.Property<int>("LanguageId");
+
+                    b.HasKey("PosOtherSettingId", "LanguageId");
+
+                    b.ToTable("mapper__pos__language");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperPrinter_Language", b =>
+                {
+                    b.Property<string>("PrinterID");
+
+                    b.Property<int>("LanguageID");
+
+                    b.Property<int>("OrderIndex");
+
+                    b.HasKey("PrinterID", "LanguageID");
+
+                    b.ToTable("mapper__printer__language");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperPrinter_OrderType", b =>
+                {
+                    b.Property<string>("PrinterID");
+
+                    b.Property<int>("OrderTypeID");
+
+                    b.HasKey("PrinterID", "OrderTypeID");
+
+                    b.ToTable("mapper__printer__order_type");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperPromotion_MenuCategory", b =>
+                {
+                    b.Property<int>("MenuCategoryID");
+
+                    b.Property<int>("PromotionID");
+
+                    b.Property<int?>("ParentMenuCategoryId");
+
+                    b.Property<int?>("ParentPromotionId");
+
+                    b.HasKey("MenuCategoryID", "PromotionID");
+
+                    b.HasIndex("PromotionID");
+
+                    b.ToTable("mapper__promotion__menu_category");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperPromotion_MenuItem", b =>
+                {
+                    b.Property<int>("PromotionID");
+
+                    b.Property<int>("MenuItemID");
+
+                    b.Property<int?>("ParentMenuItemId");
+
+                    b.Property<int?>("ParentPromotionId");
+
+                    b.HasKey("PromotionID", "MenuItemID");
+
+                    b.HasIndex("MenuItemID");
+
+                    b.ToTable("mapper__promotion__menu_item");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperStaff_StaffType", b =>
+                {
+                    b.Property<int>("StaffId");
+
+                    b.Property<int>("StaffTypeId");
+
+                    b.HasKey("StaffId", "StaffTypeId");
+
+                    b.HasIndex("StaffTypeId");
+
+                    b.ToTable("mapper__staff__staff_type");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperTax_OrderType", b =>
+                {
+                    b.Property<int>("TaxId");
+
+                    b.Property<int>("OrderTypeId");
+
+                    b.Property<int?>("ParentOrderTypeId");
+
+                    b.Property<int?>("ParentTaxId");
+
+                    b.HasKey("TaxId", "OrderTypeId");
+
+                    b.HasIndex("OrderTypeId");
+
+                    b.ToTable("mapper__tax__order_type");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.Membership", b =>
+                {
+                    b.Property<int>("ID")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("CompanyID")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.HasKey("ID");
+
+                    b.ToTable("membership");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.Menu", b =>
+                {
+                    b.Property<int>("ID")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("Active");
+
+                    b.Property<string>("BranchID")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<string>("ColorCode")
+                        .HasMaxLength(32);
+
+                    b.Property<string>("CompanyID")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<string>("Icon")
+                        .IsRequired()
+                        .HasMaxLength(32);
+
+                    b.Property<bool>("Is3LevelMenu");
+
+                    b.Property<bool>("IsDeleted");
+
+                    b.Property<bool>("IsForSelfOrder");
+
+                    b.Property<bool>("IsParent");
+
+                    b.Property<bool>("IsUsingSchedule");
+
+                    b.Property<bool>("LocalVisible");
+
+                    b.Property<bool>("OnlineVisible");
+
+                    b.Property<int>("OrderIndex");
+
+                    b.Property<int?>("ParentId");
+
+                    b.Property<string>("Unicode")
+                        .IsRequired()
+                        .HasMaxLength(32);
+
+                    b.HasKey("ID");
+
+                    // The Menu entity maps to the table menu_group, not menu. SQL written against
+                    // the database must use that name.
+                    b.ToTable("menu_group");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MenuCategory", b =>
+                {
+                    b.Property<int>("ID")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("Active");
+
+                    b.Property<string>("BranchID")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<string>("ColorCode")
+                        .HasMaxLength(32);
+
+                    b.Property<string>("CompanyID")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<string>("Icon")
+                        .IsRequired()
+                        .HasMaxLength(32);
+
+                    b.Property<bool>("IsDeleted");
+
+                    b.Property<bool>("IsForSelfOrder");
+
+                    b.Property<bool>("IsInventoryCategory");
+
+                    b.Property<bool>("IsNoPrinter");
+
+                    b.Property<bool>("IsParent");
+
+                    b.Property<bool>("IsUsingNote");
+
+                    b.Property<bool>("IsUsingPickUpDate");
+
+                    b.Property<bool>("IsUsingSchedule");
+
+                    b.Property<bool>("LocalVisible");
+
+                    b.Property<int>("MenuItemSorting");
+
+                    b.Property<bool>("OnlineVisible");
+
+                    b.Property<int>("OrderIndex");
+
+                    b.Property<int?>("ParentId");
+
+                    b.Property<int?>("SalesCategoryID");
+
+                    b.Property<string>("Unicode")
+                        .IsRequired()
+                        .HasMaxLength(32);
+
+                    b.HasKey("ID");
+
+                    b.ToTable("menu_category");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MenuCategoryName", b =>
+                {
+                    b.Property<int>("ID")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("LanguageID");
+
+                    b.Property<string>("LocalName")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.Property<int>("MenuCategoryID");
+
+                    b.Property<string>("OnlineName")
+                        .HasMaxLength(45);
+
+                    b.Property<int>("OrderIndex");
+
+                    b.Property<int?>("ParentId");
+
+                    b.Property<string>("ShortName")
+                        .HasMaxLength(45);
+
+                    b.HasKey("ID");
+
+                    b.HasIndex("MenuCategoryID");
+
+                    b.ToTable("menu_category_name");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MenuItem", b =>
+                {
+                    b.Property<int>("ID")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("Active");
+
+                    b.Property<string>("Barcode")
+                        .HasMaxLength(100);
+
+                    b.Property<string>("BranchID")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<string>("ColorCode")
+                        .HasMaxLength(32);
+
+                    b.Property<string>("CompanyID")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<decimal?>("DefaultPrice");
+
+                    b.Property<string>("Description");
+
+                    b.Property<int?>("ImageID");
+
+                    // InventoryType is required and capped at 10 characters. The model does not
+                    // restrict which strings are allowed.
+                    b.Property<string>("InventoryType")
+                        .IsRequired()
+                        .HasMaxLength(10);
+
+                    b.Property<bool>("IsDeleted");
+
+                    b.Property<bool>("IsForSelfOrder");
+
+                    b.Property<bool>("IsFullScreenModifiers");
+
+                    // The property name is spelled "Compostion". Renaming it would rename the
+                    // database column in the next migration.
+                    b.Property<bool>("IsLinkedToCompostion");
+
+                    b.Property<bool>("IsMultiPrice");
+
+                    b.Property<bool>("IsOpenItem");
+
+                    b.Property<bool>("IsParent");
+
+                    b.Property<bool>("IsUsingDesignFee");
+
+                    b.Property<bool>("IsUsingNote");
+
+                    b.Property<bool>("IsUsingPickUpDate");
+
+                    b.Property<bool>("LocalVisible");
+
+                    b.Property<int?>("MenuCategoryID");
+
+                    b.Property<string>("Notes");
+
+                    b.Property<bool>("OnlineVisible");
+
+                    b.Property<int>("OrderIndex");
+
+                    b.Property<int?>("ParentId");
+
+                    b.Property<string>("SKU")
+                        .HasMaxLength(100);
+
+                    b.Property<int?>("SalesCategoryID");
+
+                    b.Property<string>("UnitType");
+
+                    b.Property<bool>("UseScale");
+
+                    b.HasKey("ID");
+
+                    b.HasIndex("ImageID");
+
+                    b.HasIndex("MenuCategoryID");
+
+                    b.ToTable("menu_item");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MenuItemName", b =>
+                {
+                    b.Property<int>("ID")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("LanguageID");
+
+                    b.Property<string>("LocalName")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.Property<int>("MenuItemID");
+
+                    b.Property<string>("OnlineName")
+                        .HasMaxLength(45);
+
+                    b.Property<int>("OrderIndex");
+
+                    b.Property<int?>("ParentId");
+
+                    b.Property<string>("ShortName")
+                        .HasMaxLength(45);
+
+                    b.HasKey("ID");
+
+                    b.HasIndex("MenuItemID");
+
+                    b.ToTable("menu_item_name");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MenuItemPrice", b =>
+                {
+                    b.Property<int>("MenuItemID");
+
+                    b.Property<int>("OrderTypeID");
+
+                    // VariantIds is part of the key, so it cannot be null. A price with no
+                    // variants must still store a non-null value. Which value marks "no variants"
+                    // is up to the callers. The key allows one price per menu item, order type and
+                    // variant set.
+                    b.Property<string>("VariantIds")
+                        .HasMaxLength(45);
+
+                    b.Property<decimal>("DesignFee");
+
+                    b.Property<bool>("IsDefault");
+
+                    b.Property<int?>("ParentMenuItemId");
+
+                    b.Property<int?>("ParentOrderTypeId");
+
+                    b.Property<string>("ParentVariantIds");
+
+                    b.Property<decimal>("Price");
+
+                    // Three-part key: the same menu item can have different prices per order type
+                    // and per variant combination, with at most one row for each combination.
+                    b.HasKey("MenuItemID", "OrderTypeID", "VariantIds");
+
+                    b.ToTable("menu_item_price");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MenuName", b =>
+                {
+                    b.Property<int>("ID")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("LanguageID");
+
+                    b.Property<string>("LocalName")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.Property<int>("MenuID");
+
+                    b.Property<string>("OnlineName")
+                        .HasMaxLength(45);
+
+                    b.Property<int>("OrderIndex");
+
+                    b.Property<string>("ShortName")
+                        .HasMaxLength(45);
+
+                    b.HasKey("ID");
+
+                    b.HasIndex("MenuID");
+
+                    b.ToTable("menu_name");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.ModifierDetails", b =>
+                {
+                    b.Property<string>("ID")
+                        .ValueGeneratedOnAdd()
+                        .HasMaxLength(36);
+
+                    b.Property<int>("MenuItemQty");
+
+                    b.Property<int>("ModifierItemID");
+
+                    b.Property<string>("OrderDetailsID")
+                        .HasMaxLength(36);
+
+                    b.Property<int>("Qty");
+
+                    b.Property<decimal>("TotalAmt");
+
+                    b.HasKey("ID");
+
+                    b.HasIndex("ModifierItemID");
+
+                    b.HasIndex("OrderDetailsID");
+
+                    b.ToTable("modifier_details");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.ModifierGroup", b =>
+                {
+                    b.Property<int>("ID")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("BranchId")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<string>("Color")
+                        .HasMaxLength(10);
+
+                    b.Property<string>("CompanyID")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<string>("Icon")
+                        .IsRequired()
+                        .HasMaxLength(32);
+
+                    b.Property<bool>("IsActive");
+
+                    b.Property<bool>("IsDeleted");
+
+                    b.Property<bool>("IsDisplayAmt");
+
+                    b.Property<bool>("IsParent");
+
+                    b.Property<int>("MaxSelections");
+
+                    b.Property<int>("MinSelections");
+
+                    b.Property<int>("OrderIndex");
+
+                    b.Property<int?>("ParentId");
+
+                    b.Property<string>("Type")
+                        .IsRequired()
+                        .HasMaxLength(10);
+
+                    b.Property<string>("Unicode")
+                        .IsRequired()
+                        .HasMaxLength(32);
+
+                    b.HasKey("ID");
+
+                    b.ToTable("modifier_group");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.ModifierGroupName", b =>
+                {
+                    b.Property<int>("ID")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("LanguageID");
+
+                    b.Property<string>("LocalName")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.Property<int>("ModifierGroupID");
+
+                    b.Property<string>("OnlineName")
+                        .HasMaxLength(45);
+
+                    b.Property<int>("OrderIndex");
+
+                    b.Property<string>("ShortName")
+                        .HasMaxLength(45);
+
+                    b.HasKey("ID");
+
+                    b.HasIndex("ModifierGroupID");
+
+                    b.ToTable("modifier_group_name");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.ModifierItem", b =>
+                {
+                    b.Property<int>("ID")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("BranchId")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<bool>("Enabled");
+
+                    b.Property<bool>("IsDefault");
+
+                    b.Property<bool>("IsDeleted");
+
+                    b.Property<bool>("IsMandatory");
+
+                    b.Property<bool>("IsParent");
+
+                    b.Property<int>("ModifierGroupID");
+
+                    b.Property<int>("OrderIndex");
+
+                    b.Property<int?>("ParentId");
+
+                    b.Property<decimal>("Price");
+
+                    b.HasKey("ID");
+
+                    b.HasIndex("ModifierGroupID");
+
+                    b.ToTable("modifier_item");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.ModifierItemName", b =>
+                {
+                    b.Property<int>("ID")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("LanguageID");
+
+                    b.Property<string>("LocalName")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.Property<int>("ModifierItemID");
+
+                    b.Property<string>("OnlineName")
+                        .HasMaxLength(45);
+
+                    b.Property<int>("OrderIndex");
+
+                    b.Property<string>("ShortName")
+                        .HasMaxLength(45);
+
+                    b.HasKey("ID");
+
+                    b.HasIndex("ModifierItemID");
+
+                    b.ToTable("modifier_item_name");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.Order", b =>
+                {
+                    b.Property<string>("ID")
+                        .ValueGeneratedOnAdd()
+                        .HasMaxLength(36);
+
+                    // Order.BranchID is capped at 32 characters while Invoice.BranchID allows 36.
+                    // A branch ID copied from an invoice may not fit the order.
+                    b.Property<string>("BranchID")
+                        .IsRequired()
+                        .HasMaxLength(32);
+
+                    b.Property<decimal>("ChangeAmt");
+
+                    b.Property<DateTime>("CheckInTime");
+
+                    b.Property<string>("CompanyID")
+                        .IsRequired()
+                        .HasMaxLength(32);
+
+                    b.Property<int?>("CompletedBy");
+
+                    b.Property<int>("CreatedBy");
+
+                    b.Property<string>("CustomerAddress")
+                        .HasMaxLength(200);
+
+                    // CustomerID here is 32 characters, while customer.ID is 36. The Restrict
+                    // foreign key below points to a 36-character key, so only customer IDs of 32
+                    // characters or fewer can be referenced.
+                    b.Property<string>("CustomerID")
+                        .HasMaxLength(32);
+
+                    b.Property<string>("CustomerName")
+                        .HasMaxLength(100);
+
+                    b.Property<string>("CustomerPhone")
+                        .HasMaxLength(20);
+
+                    b.Property<decimal>("DeliveryFee");
+
+                    b.Property<decimal>("DepositAmt");
+
+                    b.Property<bool>("IsCakeOrder");
+
+                    b.Property<bool>("IsReprint");
+
+                    b.Property<string>("Note");
+
+                    b.Property<int>("NumOfGuest");
+
+                    b.Property<decimal>("OrderDiscountAmt");
+
+                    b.Property<int>("OrderStatus");
+
+                    b.Property<int>("OrderTypeID");
+
+                    b.Property<decimal>("PaidAmt");
+
+                    b.Property<string>("PickupLocation")
+                        .HasMaxLength(32);
+
+                    b.Property<int>("PrintedCount");
+
+                    b.Property<int>("SeqNum");
+
+                    b.Property<decimal>("ServiceChargeAmt");
+
+                    // Percentages are nullable doubles kept next to the decimal amounts. A null
+                    // percentage means the amount was not derived from a rate. Nothing in the
+                    // model keeps the two in step.
+                    b.Property<double?>("ServiceChargePercentage");
+
+                    b.Property<int?>("SplittedBy");
+
+                    b.Property<decimal>("SubtotalAmt");
+
+                    b.Property<string>("TableID")
+                        .HasMaxLength(45);
+
+                    b.Property<string>("TableName")
+                        .HasMaxLength(100);
+
+                    b.Property<bool>("TaxExempt");
+
+                    b.Property<string>("Terminal")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.Property<decimal>("TipsAmt");
+
+                    b.Property<double?>("TipsPercentage");
+
+                    b.Property<DateTime?>("ToGoTime");
+
+                    b.Property<decimal>("TotalAmt");
+
+                    b.Property<decimal>("TotalCost");
+
+                    b.Property<decimal>("TotalDiscountAmt");
+
+                    b.Property<decimal>("TotalTaxAmt");
+
+                    b.Property<int?>("VoidReasonId");
+
+                    b.Property<int?>("VoidedBy");
+
+                    b.HasKey("ID");
+
+                    b.HasIndex("BranchID");
+
+                    b.HasIndex("CreatedBy");
+
+                    b.HasIndex("CustomerID");
+
+                    b.HasIndex("OrderTypeID");
+
+                    b.HasIndex("VoidReasonId");
+
+                    // order is a reserved word in SQL. The provider quotes the table name in the
+                    // SQL it generates, and hand-written SQL must quote it too.
+                    b.ToTable("order");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.OrderDetailDisplayFormat", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.HasKey("Id");
+
+                    b.ToTable("order_detail_display_format");
+
+                    // These seed rows have fixed Ids 1 to 7 that the mapper table references.
+                    // Changing an Id or Name here makes the next migration update or delete the
+                    // row. The mapper rows that point to a removed Id are then deleted by cascade.
+                    b.HasData(
+                        new
+                        {
+                            Id = 1,
+                            Name = "Invoice #"
+                        },
+                        new
+                        {
+                            Id = 2,
+                            Name = "Name"
+                        },
+                        new
+                        {
+                            Id = 3,
+                            Name = "Price"
+                        },
+                        new
+                        {
+                            Id = 4,
+                            Name = "Phone"
+                        },
+                        new
+                        {
+                            Id = 5,
+                            Name = "Address"
+                        },
+                        new
+                        {
+                            Id = 6,
+                            Name = "Chickin Time"
+                        },
+                        new
+                        {
+                            Id = 7,
+                            Name = "Cashier"
+                        });
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.OrderDetails", b =>
+                {
+                    b.Property<string>("ID")
+                        .ValueGeneratedOnAdd()
+                        .HasMaxLength(36);
+
+                    b.Property<int>("AddedBy");
+
+                    b.Property<int?>("CanceledBy");
+
+                    b.Property<string>("Comment");
+
+                    b.Property<string>("CompanyID")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<string>("DeletedReason");
+
+                    b.Property<decimal>("DesignFee");
+
+                    b.Property<bool>("IsCakeOrder");
+
+                    b.Property<bool>("IsOpenItem");
+
+                    b.Property<bool>("IsUsingDesignFee");
+
+                    b.Property<decimal>("ItemCost");
+
+                    b.Property<int?>("MenuCategoryId");
+
+                    b.Property<int?>("MenuGroupId");
+
+                    b.Property<int>("MenuItemID");
+
+                    b.Property<int?>("ModifiedBy");
+
+                    b.Property<string>("OrderID")
+                        .HasMaxLength(36);
+
+                    b.Property<decimal>("Price");
+
+                    // PriceOverride is nullable. Null means no override was set and Price applies.
+                    // Any value, including 0, overrides it.
+                    b.Property<decimal?>("PriceOverride");
+
+                    b.Property<DateTime?>("PrintedTime");
+
+                    b.Property<int>("Qty");
+
+                    b.Property<int?>("SalesCategoryId");
+
+                    b.Property<int?>("Seat");
+
+                    b.Property<int>("Status");
+
+                    b.Property<decimal>("SubtotalAmt");
+
+                    b.Property<decimal>("TaxAmt");
+
+                    b.Property<decimal>("TotalAmt");
+
+                    b.Property<decimal>("TotalDiscountAmt");
+
+                    b.Property<decimal>("Weight");
+
+                    b.HasKey("ID");
+
+                    b.HasIndex("MenuItemID");
+
+                    b.HasIndex("OrderID");
+
+                    b.ToTable("order_details");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.OrderDetailsDiscount", b =>
+                {
+                    b.Property<string>("ID")
+                        .ValueGeneratedOnAdd()
+                        .HasMaxLength(36);
+
+                    b.Property<decimal>("Amt");
+
+                    b.Property<int>("DiscountBy");
+
+                    b.Property<int?>("DiscountID");
+
+                    b.Property<bool>("IsAmtDiscount");
+
+                    b.Property<string>("Name")
+                        .HasMaxLength(45);
+
+                    b.Property<string>("OrderDetailsID")
+                        .HasMaxLength(36);
+
+                    b.Property<double>("Rate");
+
+                    b.HasKey("ID");
+
+                    b.HasIndex("OrderDetailsID");
+
+                    b.ToTable("order_details_discount");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.OrderDetailsPromotion", b =>
+                {
+                    b.Property<string>("ID")
+                        .ValueGeneratedOnAdd()
+                        .HasMaxLength(36);
+
+                    b.Property<decimal>("Amt");
+
+                    b.Property<string>("Description");
+
+                    // OrderDetailsID is required here but optional in the discount, variant and
+                    // tax rows. A promotion row cannot exist without its order line.
+                    b.Property<string>("OrderDetailsID")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<int>("PromotionID");
+
+                    b.HasKey("ID");
+
+                    b.HasIndex("OrderDetailsID");
+
+                    b.HasIndex("PromotionID");
+
+                    b.ToTable("order_details_promotion");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.OrderDetailsTaxItem", b =>
+                {
+                    b.Property<string>("OrderDetailsID")
+                        .HasMaxLength(36);
+
+                    b.Property<int>("TaxID");
+
+                    b.Property<decimal>("Amt");
+
+                    b.Property<string>("Name")
+                        .HasMaxLength(45);
+
+                    b.Property<double>("TaxRate");
+
+                    b.HasKey("OrderDetailsID", "TaxID");
+
+                    b.ToTable("order_details_tax_item");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.OrderDetailsVariant", b =>
+                {
+                    b.Property<string>("OrderDetailsID")
+                        .HasMaxLength(36);
+
+                    b.Property<int>("VariantID");
+
+                    b.HasKey("OrderDetailsID", "VariantID");
+
+                    b.HasIndex("VariantID");
+
+                    b.ToTable("order_details_variant");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.OrderDiscount", b =>
+                {
+                    b.Property<string>("ID")
+                        .ValueGeneratedOnAdd()
+                        .HasMaxLength(36);
+
+                    b.Property<decimal>("Amt");
+
+                    b.Property<int>("DiscountBy");
+
+                    b.Property<int?>("DiscountID");
+
+                    b.Property<bool>("IsAmtDiscount");
+
+                    b.Property<string>("Name")
+                        .HasMaxLength(45);
+
+                    b.Property<string>("OrderID")
+                        .HasMaxLength(36);
+
+                    b.Property<double>("Rate");
+
+                    b.HasKey("ID");
+
+                    b.HasIndex("OrderID");
+
+                    b.ToTable("order_discount");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.OrderTaxItem", b =>
+                {
+                    b.Property<string>("OrderID")
+                        .HasMaxLength(36);
+
+                    b.Property<int>("TaxID");
+
+                    b.Property<decimal>("Amt");
+
+                    b.Property<string>("Name")
+                        .HasMaxLength(45);
+
+                    b.Property<double>("TaxRate");
+
+                    b.HasKey("OrderID", "TaxID");
+
+                    b.ToTable("order_tax_item");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.OrderType", b =>
+                {
+                    b.Property<int>("ID")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Color")
+                        .HasMaxLength(32);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.HasKey("ID");
+
+                    b.ToTable("order_type");
+
+                    // These seeded order types have fixed IDs 1 to 5 that invoices, orders and
+                    // mappers reference. Orders and invoices use Restrict, so removing a seeded
+                    // row fails while any order or invoice still uses it.
+                    b.HasData(
+                        new
+                        {
+                            ID = 1,
+                            Color = "#8EC894",
+                            Name = "Delivery"
+                        },
+                        new
+                        {
+                            ID = 2,
+                            Color = "#64ACAE",
+                            Name = "Pickup"
+                        },
+                        new
+                        {
+                            ID = 3,
+                            Color = "#72B5A5",
+                            Name = "ToGo"
+                        },
+                        new
+                        {
+                            ID = 4,
+                            Color = "#80BF9D",
+                            Name = "Bar"
+                        },
+                        new
+                        {
+                            ID = 5,
+                            Color = "#9CD28C",
+                            Name = "Stay"
+                        });
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.Payout", b =>
+                {
+                    b.Property<int>("ID")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<decimal>("Amount");
+
+                    b.Property<string>("BranchID")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<string>("CompanyID")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<string>("Description");
+
+                    b.Property<int>("PaymentTypeID");
+
+                    b.Property<int>("PayoutBy");
+
+                    b.Property<int>("PayoutCategoryID");
+
+                    b.Property<DateTime>("PayoutTime");
+
+                    b.Property<string>("PayoutTo");
+
+                    b.Property<string>("Terminal")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.HasKey("ID");
+
+                    b.HasIndex("PayoutBy");
+
+                    b.ToTable("payout");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.PayoutCategory", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("BranchId")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<string>("CompanyId")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<bool>("IsDeleted");
+
+                    b.Property<bool>("IsParent");
+
+                    b.Property<bool>("IsSystemRequired");
+
+                    b.Property<bool>("IsTips");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.Property<int?>("ParentId");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("payout_category");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.PosDisplaySetting", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("Alipay");
+
+                    b.Property<bool>("Amex");
+
+                    b.Property<bool>("ApplePay");
+
+                    b.Property<bool>("Bar");
+
+                    b.Property<string>("BranchId")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<bool>("ClockIn");
+
+                    b.Property<string>("CompanyId")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<bool>("CreditCardTypes");
+
+                    b.Property<int>("CustomerDisplayType");
+
+                    b.Property<bool>("Delivery");
+
+                    b.Property<bool>("DineIn");
+
+                    b.Property<bool>("Discover");
+
+                    b.Property<int>("DisplayFontSize");
+
+                    b.Property<bool>("DriveThru");
+
+                    b.Property<bool>("EditFloorPlan");
+
+                    b.Property<bool>("GooglePay");
+
+                    b.Property<bool>("GroupSameProduct");
+
+                    b.Property<bool>("Mastercard");
+
+                    b.Property<bool>("NoSale");
+
+                    b.Property<bool>("OrderBySeat");
+
+                    b.Property<int>("OrderNumbers");
+
+                    b.Property<bool>("PayByGiftCard");
+
+                    b.Property<bool>("PayByOthers");
+
+                    b.Property<bool>("PayByVoucher");
+
+                    b.Property<bool>("PickUp");
+
+                    b.Property<int>("SignatureType");
+
+                    b.Property<bool>("SkipTablePin");
+
+                    b.Property<int>("SlideshowSpeed");
+
+                    b.Property<bool>("Stay");
+
+                    b.Property<bool>("ToGo");
+
+                    b.Property<bool>("Venmo");
+
+                    b.Property<bool>("Visa");
+
+                    b.Property<bool>("Wechat");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("pos_display_setting");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.PosHomeSetting", b =>
+                {
+                    b.Property<int>("ID")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("BranchID");
+
+                    b.Property<string>("Color");
+
+                    b.Property<int>("TypeId");
+
+                    b.Property<int>("X");
+
+                    b.Property<int>("Y");
+
+                    b.HasKey("ID");
+
+                    b.ToTable("pos_home_setting");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.PosOtherSetting", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AllowPayout");
+
+                    b.Property<int?>("AutoLogout");
+
+                    b.Property<string>("BranchId")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<string>("CompanyId")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<bool>("ResetOrderNum");
+
+                    b.Property<string>("ThemeColor")
+                        .HasMaxLength(32);
+
+                    b.Property<int>("TimeClock");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("pos_other_setting");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.Printer", b =>
+                {
+                    b.Property<string>("ID")
+                        .ValueGeneratedOnAdd()
+                        .HasMaxLength(45);
+
+                    b.Property<string>("BranchID")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.Property<int?>("Copies");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.Property<bool>("SelfOrderPrinter");
+
+                    b.Property<string>("VirtualReceiptID");
+
+                    b.HasKey("ID");
+
+                    b.HasIndex("VirtualReceiptID");
+
+                    b.ToTable("printer");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.PrinterSetting", b =>
+                {
+                    // BranchID is the key and gets no generated value in practice, so each branch
+                    // has at most one printer setting row.
+                    b.Property<string>("BranchID")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AutoSalesReceipt");
+
+                    b.Property<bool>("CCInSalesReceipt");
+
+                    b.Property<int>("CCReceiptPrintAction");
+
+                    b.Property<bool>("PrinterNumSlip");
+
+                    b.Property<bool>("ReqGiftCardSignature");
+
+                    b.HasKey("BranchID");
+
+                    b.ToTable("printer_setting");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.Promotion", b =>
+                {
+                    b.Property<int>("ID")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("BuyAmt");
+
+                    b.Property<string>("CompanyID")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<string>("Description");
+
+                    b.Property<DateTime?>("EndDate");
+
+                    b.Property<int>("GetAmt");
+
+                    b.Property<bool>("IsDeleted");
+
+                    b.Property<bool>("IsDollar");
+
+                    b.Property<bool>("IsSchedule");
+
+                    // PValue is nullable. Whether it is read as money or as a percent follows
+                    // IsDollar, which the model does not tie to it.
+                    b.Property<decimal?>("PValue");
+
+                    b.Property<DateTime?>("StartDate");
+
+                    b.Property<int>("Type");
+
+                    b.HasKey("ID");
+
+                    b.ToTable("promotion");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.PromotionDay", b =>
+                {
+                    b.Property<int>("ID")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("Day");
+
+                    b.Property<bool>("Enabled");
+
+                    b.Property<DateTime?>("EndTime");
+
+                    b.Property<int>("PromotionID");
+
+                    b.Property<DateTime?>("StartTime");
+
+                    b.HasKey("ID");
+
+                    b.HasIndex("PromotionID");
+
+                    b.ToTable("promotion_day");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.PromotionName", b =>
+                {
+                    b.Property<int>("ID")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("LanguageID");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.Property<int>("OrderIndex");
+
+                    b.Property<int>("PromotionID");
+
+                    b.HasKey("ID");
+
+                    b.HasIndex("PromotionID");
+
+                    b.ToTable("promotion_name");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.SalesCategory", b =>
+                {
+                    b.Property<int>("ID")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("BranchID")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<string>("CompanyID")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<bool>("IsDeleted");
+
+                    b.Property<bool>("IsParent");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.Property<int?>("ParentId");
+
+                    b.HasKey("ID");
+
+                    b.ToTable("sales_category");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.SalesReceipt", b =>
+                {
+                    b.Property<string>("ID")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<int>("CashierInfoSize");
+
+                    b.Property<string>("CompanyID")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<bool>("DividedLine");
+
+                    b.Property<int>("FooterSpace");
+
+                    b.Property<string>("FooterText");
+
+                    b.Property<int>("FooterTextSize");
+
+                    b.Property<int>("HeaderSpace");
+
+                    b.Property<string>("HeaderText");
+
+                    b.Property<int>("ModificationSize");
+
+                    b.Property<int>("OrderItemSize");
+
+                    b.Property<int>("OrderNumberSize");
+
+                    b.Property<bool>("OrderRemark");
+
+                    b.Property<int>("OrderRemarkSize");
+
+                    b.Property<int>("OrderTimeSize");
+
+                    b.Property<int>("PaymentStatusSize");
+
+                    b.Property<int>("PaymentTypeSize");
+
+                    b.Property<bool>("SeparateModification");
+
+                    b.Property<bool>("ShowAbbreviate");
+
+                    b.Property<bool>("ShowBarcode");
+
+                    b.Property<bool>("ShowCashierInfo");
+
+                    b.Property<bool>("ShowFooter");
+
+                    b.Property<bool>("ShowHeader");
+
+                    b.Property<bool>("ShowLogo");
+
+                    b.Property<bool>("ShowModGroupName");
+
+                    b.Property<bool>("ShowNumberOfPpl");
+
+                    b.Property<bool>("ShowOffers");
+
+                    b.Property<bool>("ShowOneQty");
+
+                    b.Property<bool>("ShowOrder");
+
+                    b.Property<bool>("ShowOrderNumber");
+
+                    b.Property<bool>("ShowOrderTime");
+
+                    b.Property<bool>("ShowPONumber");
+
+                    b.Property<bool>("ShowPaymentInfo");
+
+                    b.Property<bool>("ShowPaymentStatus");
+
+                    b.Property<bool>("ShowPaymentType");
+
+                    b.Property<bool>("ShowStoreInfo");
+
+                    b.Property<bool>("ShowTable");
+
+                    b.Property<bool>("ShowTips");
+
+                    b.Property<bool>("SplitSameItems");
+
+                    b.Property<int>("StoreInfoSize");
+
+                    b.Property<int>("SubtotalSize");
+
+                    b.Property<int>("TableSize");
+
+                    b.Property<int>("TipsSize");
+
+                    b.Property<int>("TotalAmtSize");
+
+                    b.HasKey("ID");
+
+                    b.ToTable("sales_receipt");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.Shift", b =>
+                {
+                    b.Property<string>("ID")
+                        .ValueGeneratedOnAdd()
+                        .HasMaxLength(36);
+
+                    b.Property<bool>("AllDay");
+
+                    b.Property<string>("BranchID")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<string>("Color")
+                        .HasMaxLength(200);
+
+                    b.Property<bool>("CustomValue");
+
+                    b.Property<DateTime>("End");
+
+                    b.Property<int>("ShiftTypeID");
+
+                    b.Property<int>("StaffID");
+
+                    b.Property<int?>("StaffTypeID");
+
+                    b.Property<DateTime>("Start");
+
+                    b.Property<string>("Title")
+                        .HasMaxLength(45);
+
+                    b.HasKey("ID");
+
+                    b.HasIndex("StaffTypeID");
+
+                    // Shift maps to the table employee_calendar_event. SQL must use that name.
+                    b.ToTable("employee_calendar_event");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.ShiftSlot", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("BranchId")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<string>("CompanyId")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<DateTime>("End");
+
+                    b.Property<bool>("IsParent");
+
+                    b.Property<string>("Name")
+                        .HasMaxLength(45);
+
+                    b.Property<int>("OrderIndex");
+
+                    b.Property<int?>("ParentId");
+
+                    b.Property<DateTime>("Start");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("shift_slot");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.Staff", b =>
+                {
+                    b.Property<int>("ID")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("Active");
+
+                    b.Property<string>("BranchID")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<string>("City")
+                        .HasMaxLength(45);
+
+                    b.Property<string>("CompanyID")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<DateTime?>("CreatedDate");
+
+                    b.Property<DateTime?>("DOB");
+
+                    b.Property<string>("Email")
+                        .HasMaxLength(45);
+
+                    b.Property<string>("EmployeeCard")
+                        .HasMaxLength(100);
+
+                    b.Property<int?>("FileID");
+
+                    b.Property<string>("FirstName")
+                        .HasMaxLength(45);
+
+                    b.Property<int?>("ImageID");
+
+                    b.Property<bool>("IsDeleted");
+
+                    b.Property<bool>("IsNeedClockIn");
+
+                    b.Property<bool>("IsSelfOrderUser");
+
+                    b.Property<bool>("IsSuperUser");
+
+                    b.Property<bool>("IsUsingFingerprint");
+
+                    b.Property<string>("LastName")
+                        .HasMaxLength(45);
+
+                    b.Property<DateTime?>("LastUpdate");
+
+                    b.Property<string>("NickName")
+                        .HasMaxLength(45);
+
+                    b.Property<string>("Note");
+
+                    b.Property<bool>("OnlineStatus");
+
+                    b.Property<double>("OtRate");
+
+                    b.Property<string>("Phone")
+                        .HasMaxLength(45);
+
+                    b.Property<string>("PosPin")
+                        .IsRequired()
+                        .HasMaxLength(32);
+
+                    b.Property<string>("PostalCode")
+                        .HasMaxLength(45);
+
+                    b.Property<string>("ReferBy")
+                        .HasMaxLength(100);
+
+                    b.Property<string>("SSN")
+                        .HasMaxLength(32);
+
+                    b.Property<decimal>("Salary");
+
+                    b.Property<string>("SalaryType");
+
+                    b.Property<string>("State")
+                        .HasMaxLength(45);
+
+                    b.Property<string>("Street")
+                        .HasMaxLength(200);
+
+                    b.HasKey("ID");
+
+                    b.ToTable("staff");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.StaffType", b =>
+                {
+                    b.Property<int>("ID")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<bool>("AccessSummary");
+
+                    b.Property<bool>("ApproveOT");
+
+                    b.Property<bool>("CertificateSell");
+
+                    b.Property<bool>("ChangeServer");
+
+                    b.Property<bool>("CloseOut");
+
+                    b.Property<bool>("CloseOutHistory");
+
+                    b.Property<string>("ColorCode")
+                        .HasMaxLength(32);
+
+                    b.Property<string>("CompanyID")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<bool>("CustomerInfo");
+
+                    b.Property<string>("Description");
+
+                    b.Property<bool>("DiscountAll");
+
+                    b.Property<bool>("DiscountEmployee");
+
+                    b.Property<double>("EmployeeDiscount");
+
+                    b.Property<bool>("FloorPlanEdit");
+
+                    b.Property<bool>("GiftCardSell");
+
+                    b.Property<bool>("HouseComp");
+
+                    b.Property<bool>("IsDeleted");
+
+                    b.Property<bool>("IsForSelfOrderUser");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.Property<bool>("OpenDrawer");
+
+                    b.Property<bool>("Payout");
+
+                    b.Property<bool>("PriceOverride");
+
+                    b.Property<bool>("ReopenOrders");
+
+                    b.Property<bool>("TakeOrder");
+
+                    b.Property<bool>("TaxExempt");
+
+                    b.Property<bool>("TerminalSetting");
+
+                    b.Property<int>("TimeInterval");
+
+                    b.Property<bool>("TipAdjust");
+
+                    b.Property<bool>("TipAdjustBatchClose");
+
+                    b.Property<bool>("TipAdjustRefund");
+
+                    b.Property<bool>("ViewAllTransactions");
+
+                    b.Property<bool>("ViewTransactions");
+
+                    b.Property<bool>("VoidOrders");
+
+                    b.Property<bool>("VoidTransactions");
+
+                    b.HasKey("ID");
+
+                    b.ToTable("staff_type");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.SyncData", b =>
+                {
+                    b.Property<string>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Action")
+                        .IsRequired()
+                        .HasMaxLength(100);
+
+                    // MEDIUMBLOB holds up to 16 MB per row. A larger payload fails to save. Data
+                    // is required, so an empty array is allowed but null is not.
+                    b.Property<byte[]>("Data")
+                        .IsRequired()
+                        .HasColumnType("MEDIUMBLOB");
+
+                    b.Property<bool>("IsUploaded");
+
+                    // As a concurrency token, LastUpdate is included in the WHERE clause of every
+                    // update and delete of this row. If the server changed it since it was read,
+                    // the update hits zero rows and EF Core throws DbUpdateConcurrencyException.
+                    // ValueGeneratedOnAddOrUpdate makes EF Core read the new value back after each
+                    // save rather than send one.
+                    b.Property<DateTime?>("LastUpdate")
+                        .IsConcurrencyToken()
+                        .ValueGeneratedOnAddOrUpdate();
+
+                    b.HasKey("Id");
+
+                    b.ToTable("sync_data");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.Tax", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("BranchId")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<string>("CompanyId")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<string>("Description");
+
+                    b.Property<bool>("InclusiveTax");
+
+                    b.Property<bool>("IsEnabled");
+
+                    b.Property<bool>("IsParent");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.Property<int>("OrderIndex");
+
+                    b.Property<int?>("ParentId");
+
+                    b.Property<double>("Rate");
+
+                    b.Property<string>("TaxNumber")
+                        .HasMaxLength(45);
+                   
+                    b.Property<int>("TaxSectionId");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("tax");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.TipsSetting", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("BranchId")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<string>("CompanyId")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<int?>("GratutityCondition");
+
+                    b.Property<double?>("GratutityPercentage");
+
+                    b.Property<bool>("IsTipBeforeTax");
+
+                    b.Property<double?>("Tip1");
+
+                    b.Property<double?>("Tip2");
+
+                    b.Property<double?>("Tip3");
+
+                    b.Property<double?>("Tip4");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("tips_setting");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.Variant", b =>
+                {
+                    b.Property<int>("ID")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("BranchId")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<string>("CompanyID")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<bool>("IsDeleted");
+
+                    b.Property<bool>("IsEnabled");
+
+                    b.Property<bool>("IsParent");
+
+                    b.Property<int>("OrderIndex");
+
+                    b.Property<int?>("ParentId");
+
+                    b.Property<int>("VariantGroupID");
+
+                    b.HasKey("ID");
+
+                    b.HasIndex("VariantGroupID");
+
+                    b.ToTable("variant");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.VariantGroup", b =>
+                {
+                    b.Property<int>("ID")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("BranchId")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<string>("CompanyID")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<string>("Icon")
+                        .IsRequired()
+                        .HasMaxLength(32);
+
+                    b.Property<bool>("IsActive");
+
+                    b.Property<bool>("IsDeleted");
+
+                    b.Property<bool>("IsEnabled");
+
+                    b.Property<bool>("IsParent");
+
+                    b.Property<int>("OrderIndex");
+
+                    b.Property<int?>("ParentId");
+
+                    b.Property<string>("Unicode")
+                        .IsRequired()
+                        .HasMaxLength(32);
+
+                    b.HasKey("ID");
+
+                    b.ToTable("variant_group");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.VariantGroupName", b =>
+                {
+                    b.Property<int>("ID")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("FullName")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.Property<int>("LanguageID");
+
+                    b.Property<int>("OrderIndex");
+
+                    b.Property<string>("ShortName")
+                        .HasMaxLength(45);
+
+                    b.Property<int>("VariantGroupID");
+
+                    b.HasKey("ID");
+
+                    b.HasIndex("VariantGroupID");
+
+                    b.ToTable("variant_group_name");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.VariantName", b =>
+                {
+                    b.Property<int>("ID")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("FullName")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.Property<int>("LanguageID");
+
+                    b.Property<int>("OrderIndex");
+
+                    b.Property<string>("ShortName")
+                        .HasMaxLength(45);
+
+                    b.Property<int>("VariantID");
+
+                    b.HasKey("ID");
+
+                    b.HasIndex("VariantID");
+
+                    b.ToTable("variant_name");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.Version", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("Number")
+                        .IsRequired()
+                        .HasMaxLength(10);
+
+                    b.HasKey("Id");
+
+                    b.ToTable("version");
+
+                    // The version row has a fixed Id of 1 and number "0.9.6". Changing the number
+                    // here makes the next migration update that row rather than insert a new one.
+                    b.HasData(
+                        new
+                        {
+                            Id = 1,
+                            Number = "0.9.6"
+                        });
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.VirtualReceipt", b =>
+                {
+                    b.Property<string>("ID")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("CloseOutReportID");
+
+                    b.Property<string>("CompanyID")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.Property<string>("KitchenReceiptID");
+
+                    b.Property<string>("LabelFormatID");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.Property<int?>("OrderIndex");
+
+                    b.Property<int>("ReceiptTypeID");
+
+                    b.Property<string>("SalesReceiptID");
+
+                    b.HasKey("ID");
+
+                    b.ToTable("virtual_receipt");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.VoidReason", b =>
+                {
+                    b.Property<int>("ID")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<string>("BranchId")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<string>("CompanyID")
+                        .IsRequired()
+                        .HasMaxLength(36);
+
+                    b.Property<bool>("IsDeleted");
+
+                    b.Property<bool>("IsParent");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasMaxLength(45);
+
+                    b.Property<int?>("ParentId");
+
+                    b.HasKey("ID");
+
+                    b.ToTable("void_reason");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.BranchOpenDay", b =>
+                {
+                    // Branch is the principal for its open days. Deleting a branch cascades to
+                    // them, and the navigation collection on Branch is OpenDays.
+                    b.HasOne("ValdeTia.Models.Branch")
+                        .WithMany("OpenDays")
+                        .HasForeignKey("BranchId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.CardInvoiceDetails", b =>
+                {
+                    b.HasOne("ValdeTia.Models.CardInvoice")
+                        .WithMany("DetailsList")
+                        .HasForeignKey("CardInvoiceID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.CardOrderDetails", b =>
+                {
+                    b.HasOne("ValdeTia.Models.CardOrder")
+                        .WithMany("DetailsList")
+                        .HasForeignKey("CardOrderID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.Component", b =>
+                {
+                    b.HasOne("ValdeTia.Models.Composition")
+                        .WithMany("ComponentList")
+                        .HasForeignKey("CompositionID")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("ValdeTia.Models.InventoryItem", "InventoryItem")
+                        .WithMany()
+                        .HasForeignKey("InventoryItemID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.ComponentCostUnit", b =>
+                {
+                    b.HasOne("ValdeTia.Models.Component")
+                        .WithMany("CostUnits")
+                        .HasForeignKey("ComponentId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.CompositionName", b =>
+                {
+                    b.HasOne("ValdeTia.Models.Composition")
+                        .WithMany("NameList")
+                        .HasForeignKey("CompositionID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.CostPrice", b =>
+                {
+                    b.HasOne("ValdeTia.Models.InventoryItem")
+                        .WithMany("CostPriceList")
+                        .HasForeignKey("InventoryItemID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.CreditCardTransaction", b =>
+                {
+                    // Deleting an invoice payment cascades to its credit card transactions.
+                    // Because invoice delete cascades to payments, deleting an invoice also
+                    // removes its card transactions.
+                    b.HasOne("ValdeTia.Models.MapperInvoice_PaymentType")
+                        .WithMany("CreditCardTransactions")
+                        .HasForeignKey("PaymentId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.Customer", b =>
+                {
+                    b.HasOne("ValdeTia.Models.Branch", "Branch")
+                        .WithMany()
+                        .HasForeignKey("BranchID")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // Membership is optional with no delete behaviour given. EF Core's default for
+                    // an optional relationship applies, so deleting a membership leaves customers
+                    // in place rather than deleting them.
+                    b.HasOne("ValdeTia.Models.Membership", "Membership")
+                        .WithMany("Customers")
+                        .HasForeignKey("MembershipID");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.CustomerAddress", b =>
+                {
+                    b.HasOne("ValdeTia.Models.Customer")
+                        .WithMany("Addresses")
+                        .HasForeignKey("CustomerID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.CustomerPhone", b =>
+                {
+                    b.HasOne("ValdeTia.Models.Customer")
+                        .WithMany("PhoneNumbers")
+                        .HasForeignKey("CustomerID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.FloorSectionDecoration", b =>
+                {
+                    b.HasOne("ValdeTia.Models.FloorSection")
+                        .WithMany("DecorationList")
+                        .HasForeignKey("SectionId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.FloorSectionTable", b =>
+                {
+                    b.HasOne("ValdeTia.Models.FloorSection")
+                        .WithMany("TableList")
+                        .HasForeignKey("SectionId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("ValdeTia.Models.FloorSectionTableType", "TableType")
+                        .WithMany()
+                        .HasForeignKey("TableTypeId");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.Invoice", b =>
+                {
+                    // Restrict: the database refuses to delete a branch, staff member or order
+                    // type while any invoice still references it. Those invoices must be removed
+                    // or re-pointed first.
+                    b.HasOne("ValdeTia.Models.Branch", "Branch")
+                        .WithMany()
+                        .HasForeignKey("BranchID")
+                        .OnDelete(DeleteBehavior.Restrict);
+
+                    b.HasOne("ValdeTia.Models.Staff", "Staff")
+                        .WithMany()
+                        .HasForeignKey("CreatedBy")
+                        .OnDelete(DeleteBehavior.Restrict);
+
+                    b.HasOne("ValdeTia.Models.OrderType", "OrderType")
+                        .WithMany()
+                        .HasForeignKey("OrderTypeID")
+                        .OnDelete(DeleteBehavior.Restrict);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.InvoiceDetails", b =>
+                {
+                    b.HasOne("ValdeTia.Models.Invoice")
+                        .WithMany("DetailsList")
+                        .HasForeignKey("InvoiceID")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // Restrict on menu items keeps past invoice lines readable. A menu item that
+                    // appears on any invoice cannot be hard-deleted, and the IsDeleted flag on
+                    // MenuItem serves for removal instead.
+                    b.HasOne("ValdeTia.Models.MenuItem", "MenuItem")
+                        .WithMany()
+                        .HasForeignKey("MenuItemID")
+                        .OnDelete(DeleteBehavior.Restrict);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.InvoiceDetailsDiscount", b =>
+                {
+                    b.HasOne("ValdeTia.Models.InvoiceDetails")
+                        .WithMany("DiscountList")
+                        .HasForeignKey("InvoiceDetailsID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.InvoiceDetailsPromotion", b =>
+                {
+                    b.HasOne("ValdeTia.Models.InvoiceDetails")
+                        .WithMany("PromotionList")
+                        .HasForeignKey("InvoiceDetailsID")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    // Invoice promotions cascade from promotion, while order promotions use
+                    // Restrict. Deleting a promotion therefore erases it from invoices but fails
+                    // if any order line still uses it.
+                    b.HasOne("ValdeTia.Models.Promotion", "Promotion")
+                        .WithMany()
+                        .HasForeignKey("PromotionID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.InvoiceDetailsTaxItem", b =>
+                {
+                    b.HasOne("ValdeTia.Models.InvoiceDetails")
+                        .WithMany("TaxList")
+                        .HasForeignKey("InvoiceDetailsID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.InvoiceDetailsVariant", b =>
+                {
+                    b.HasOne("ValdeTia.Models.InvoiceDetails")
+                        .WithMany("VariantList")
+                        .HasForeignKey("InvoiceDetailsID")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("ValdeTia.Models.Variant", "Variant")
+                        .WithMany()
+                        .HasForeignKey("VariantID")
+                        .OnDelete(DeleteBehavior.Restrict);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.InvoiceDiscount", b =>
+                {
+                    b.HasOne("ValdeTia.Models.Invoice")
+                        .WithMany("DiscountList")
+                        .HasForeignKey("InvoiceID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.InvoiceModifierDetails", b =>
+                {
+                    b.HasOne("ValdeTia.Models.InvoiceDetails")
+                        .WithMany("ModifierList")
+                        .HasForeignKey("InvoiceDetailsID")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("ValdeTia.Models.ModifierItem", "ModifierItem")
+                        .WithMany()
+                        .HasForeignKey("ModifierItemID")
+                        .OnDelete(DeleteBehavior.Restrict);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.InvoiceTaxItem", b =>
+                {
+                    b.HasOne("ValdeTia.Models.Invoice")
+                        .WithMany("TaxList")
+                        .HasForeignKey("InvoiceID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperBranch_AdImage", b =>
+                {
+                    b.HasOne("ValdeTia.Models.Branch")
+                        .WithMany("AdImages")
+                        .HasForeignKey("BranchId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("ValdeTia.Models.Image", "Image")
+                        .WithMany()
+                        .HasForeignKey("ImageId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperBranch_OrderDetailDisplayFormat", b =>
+                {
+                    b.HasOne("ValdeTia.Models.OrderDetailDisplayFormat", "OrderDetailDisplayFormat")
+                        .WithMany()
+                        .HasForeignKey("OrderDetailDisplayFormatId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("ValdeTia.Models.PosDisplaySetting")
+                        .WithMany("OrderDetailDisplayFormats")
+                        .HasForeignKey("PosDisplaySettingId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperCardInvoice_PaymentType", b =>
+                {
+                    b.HasOne("ValdeTia.Models.CardInvoice")
+                        .WithMany("PaymentList")
+                        .HasForeignKey("CardInvoiceID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperCompany_OrderType", b =>
+                {
+                    b.HasOne("ValdeTia.Models.OrderType", "OrderType")
+                        .WithMany()
+                        .HasForeignKey("OrderTypeID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperFloorTable_Order", b =>
+                {
+                    // Two relationships point to floor_section_table: FloorSectionTableId feeds
+                    // the OrderList collection, and TableId is the required key link that
+                    // cascades. Deleting a table deletes its order mapping through TableId. Rows
+                    // that reference it only through FloorSectionTableId do not cascade that way.
+                    b.HasOne("ValdeTia.Models.FloorSectionTable")
+                        .WithMany("OrderList")
+                        .HasForeignKey("FloorSectionTableId");
+
+                    b.HasOne("ValdeTia.Models.FloorSectionTable", "FloorTable")
+                        .WithMany()
+                        .HasForeignKey("TableId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperInvoice_PaymentType", b =>
+                {
+                    b.HasOne("ValdeTia.Models.Invoice")
+                        .WithMany("PaymentList")
+                        .HasForeignKey("InvoiceID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperMenuCategory_ModifierGroup", b =>
+                {
+                    b.HasOne("ValdeTia.Models.MenuCategory", "MenuCategory")
+                        .WithMany()
+                        .HasForeignKey("MenuCategoryID")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("ValdeTia.Models.ModifierGroup", "ModifierGroup")
+                        .WithMany()
+                        .HasForeignKey("ModifierGroupID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperMenuCategory_Tax", b =>
+                {
+                    b.HasOne("ValdeTia.Models.Tax", "Tax")
+                        .WithMany()
+                        .HasForeignKey("TaxId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperMenuCategory_VariantGroup", b =>
+                {
+                    b.HasOne("ValdeTia.Models.MenuCategory", "MenuCategory")
+                        .WithMany()
+                        .HasForeignKey("MenuCategoryID")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("ValdeTia.Models.VariantGroup", "VariantGroup")
+                        .WithMany()
+                        .HasForeignKey("VariantGroupID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperMenuItem_ModifierGroup", b =>
+                {
+                    b.HasOne("ValdeTia.Models.MenuItem", "MenuItem")
+                        .WithMany("ModifierGroups")
+                        .HasForeignKey("MenuItemID")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("ValdeTia.Models.ModifierGroup", "ModifierGroup")
+                        .WithMany()
+                        .HasForeignKey("ModifierGroupID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperMenuItem_Printer", b =>
+                {
+                    b.HasOne("ValdeTia.Models.MenuItem")
+                        .WithMany("Printers")
+                        .HasForeignKey("MenuItemID")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("ValdeTia.Models.Printer", "PrinterMulti")
+                        .WithMany()
+                        .HasForeignKey("PrinterID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperMenuItem_Tax", b =>
+                {
+                    b.HasOne("ValdeTia.Models.MenuItem")
+                        .WithMany("Taxes")
+                        .HasForeignKey("MenuItemId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("ValdeTia.Models.Tax", "Tax")
+                        .WithMany()
+                        .HasForeignKey("TaxId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperMenuItem_VariantGroup", b =>
+                {
+                    b.HasOne("ValdeTia.Models.MenuItem", "MenuItem")
+                        .WithMany("VariantGroups")
+                        .HasForeignKey("MenuItemID")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("ValdeTia.Models.VariantGroup", "VariantGroup")
+                        .WithMany()
+                        .HasForeignKey("VariantGroupID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperMenu_MenuCategory", b =>
+                {
+                    b.HasOne("ValdeTia.Models.MenuCategory", "MenuCategory")
+                        .WithMany()
+                        .HasForeignKey("MenuCategoryID")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("ValdeTia.Models.Menu")
+                        .WithMany("MenuCategories")
+                        .HasForeignKey("MenuID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperMenu_MenuItem", b =>
+                {
+                    b.HasOne("ValdeTia.Models.Menu")
+                        .WithMany("MenuItems")
+                        .HasForeignKey("MenuID")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("ValdeTia.Models.MenuItem", "MenuItem")
+                        .WithMany()
+                        .HasForeignKey("MenuItemID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperPos_Language", b =>
+                {
+                    b.HasOne("ValdeTia.Models.PosOtherSetting")
+                        .WithMany("Languages")
+                        .HasForeignKey("PosOtherSettingId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperPrinter_Language", b =>
+                {
+                    b.HasOne("ValdeTia.Models.Printer")
+                        .WithMany("Languages")
+                        .HasForeignKey("PrinterID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperPrinter_OrderType", b =>
+                {
+                    b.HasOne("ValdeTia.Models.Printer")
+                        .WithMany("OrderTypes")
+                        .HasForeignKey("PrinterID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperPromotion_MenuCategory", b =>
+                {
+                    b.HasOne("ValdeTia.Models.MenuCategory", "MenuCategory")
+                        .WithMany()
+                        .HasForeignKey("MenuCategoryID")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("ValdeTia.Models.Promotion", "Promotion")
+                        .WithMany("MenuCategories")
+                        .HasForeignKey("PromotionID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperPromotion_MenuItem", b =>
+                {
+                    b.HasOne("ValdeTia.Models.MenuItem", "MenuItem")
+                        .WithMany("PromotionList")
+                        .HasForeignKey("MenuItemID")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("ValdeTia.Models.Promotion", "Promotion")
+                        .WithMany("MenuItems")
+                        .HasForeignKey("PromotionID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperStaff_StaffType", b =>
+                {
+                    b.HasOne("ValdeTia.Models.Staff")
+                        .WithMany("PermissionsList")
+                        .HasForeignKey("StaffId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("ValdeTia.Models.StaffType", "StaffType")
+                        .WithMany()
+                        .HasForeignKey("StaffTypeId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MapperTax_OrderType", b =>
+                {
+                    b.HasOne("ValdeTia.Models.OrderType", "OrderType")
+                        .WithMany()
+                        .HasForeignKey("OrderTypeId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("ValdeTia.Models.Tax")
+                        .WithMany("ExcludedOrderTypes")
+                        .HasForeignKey("TaxId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MenuCategoryName", b =>
+                {
+                    b.HasOne("ValdeTia.Models.MenuCategory")
+                        .WithMany("NameList")
+                        .HasForeignKey("MenuCategoryID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MenuItem", b =>
+                {
+                    // SetNull: deleting an image clears ImageID on menu items instead of deleting
+                    // them. This needs ImageID to stay nullable.
+                    b.HasOne("ValdeTia.Models.Image", "Image")
+                        .WithMany()
+                        .HasForeignKey("ImageID")
+                        .OnDelete(DeleteBehavior.SetNull);
+
+                    // MenuCategoryID is nullable, yet the relationship cascades. Deleting a
+                    // category deletes its menu items. Items with no category are unaffected.
+                    b.HasOne("ValdeTia.Models.MenuCategory")
+                        .WithMany("MenuItems")
+                        .HasForeignKey("MenuCategoryID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MenuItemName", b =>
+                {
+                    b.HasOne("ValdeTia.Models.MenuItem")
+                        .WithMany("NameList")
+                        .HasForeignKey("MenuItemID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MenuItemPrice", b =>
+                {
+                    b.HasOne("ValdeTia.Models.MenuItem")
+                        .WithMany("PriceList")
+                        .HasForeignKey("MenuItemID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.MenuName", b =>
+                {
+                    b.HasOne("ValdeTia.Models.Menu")
+                        .WithMany("NameList")
+                        .HasForeignKey("MenuID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.ModifierDetails", b =>
+                {
+                    b.HasOne("ValdeTia.Models.ModifierItem", "ModifierItem")
+                        .WithMany()
+                        .HasForeignKey("ModifierItemID")
+                        .OnDelete(DeleteBehavior.Restrict);
+
+                    b.HasOne("ValdeTia.Models.OrderDetails")
+                        .WithMany("ModifierList")
+                        .HasForeignKey("OrderDetailsID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.ModifierGroupName", b =>
+                {
+                    b.HasOne("ValdeTia.Models.ModifierGroup")
+                        .WithMany("NameList")
+                        .HasForeignKey("ModifierGroupID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.ModifierItem", b =>
+                {
+                    b.HasOne("ValdeTia.Models.ModifierGroup")
+                        .WithMany("ModifierItems")
+                        .HasForeignKey("ModifierGroupID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.ModifierItemName", b =>
+                {
+                    b.HasOne("ValdeTia.Models.ModifierItem")
+                        .WithMany("NameList")
+                        .HasForeignKey("ModifierItemID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.Order", b =>
+                {
+                    // Every relationship from an order is Restrict. Branches, creating staff,
+                    // customers, order types and void reasons that any order uses cannot be
+                    // deleted until those orders are gone.
+                    b.HasOne("ValdeTia.Models.Branch", "Branch")
+                        .WithMany()
+                        .HasForeignKey("BranchID")
+                        .OnDelete(DeleteBehavior.Restrict);
+
+                    b.HasOne("ValdeTia.Models.Staff", "CreatedStaff")
+                        .WithMany()
+                        .HasForeignKey("CreatedBy")
+                        .OnDelete(DeleteBehavior.Restrict);
+
+                    b.HasOne("ValdeTia.Models.Customer", "Customer")
+                        .WithMany()
+                        .HasForeignKey("CustomerID")
+                        .OnDelete(DeleteBehavior.Restrict);
+
+                    b.HasOne("ValdeTia.Models.OrderType", "OrderType")
+                        .WithMany()
+                        .HasForeignKey("OrderTypeID")
+                        .OnDelete(DeleteBehavior.Restrict);
+
+                    b.HasOne("ValdeTia.Models.VoidReason", "VoidReason")
+                        .WithMany()
+                        .HasForeignKey("VoidReasonId")
+                        .OnDelete(DeleteBehavior.Restrict);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.OrderDetails", b =>
+                {
+                    b.HasOne("ValdeTia.Models.MenuItem", "MenuItem")
+                        .WithMany()
+                        .HasForeignKey("MenuItemID")
+                        .OnDelete(DeleteBehavior.Restrict);
+
+                    b.HasOne("ValdeTia.Models.Order")
+                        .WithMany("DetailsList")
+                        .HasForeignKey("OrderID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.OrderDetailsDiscount", b =>
+                {
+                    b.HasOne("ValdeTia.Models.OrderDetails")
+                        .WithMany("DiscountList")
+                        .HasForeignKey("OrderDetailsID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.OrderDetailsPromotion", b =>
+                {
+                    b.HasOne("ValdeTia.Models.OrderDetails")
+                        .WithMany("PromotionList")
+                        .HasForeignKey("OrderDetailsID")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("ValdeTia.Models.Promotion", "Promotion")
+                        .WithMany()
+                        .HasForeignKey("PromotionID")
+                        .OnDelete(DeleteBehavior.Restrict);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.OrderDetailsTaxItem", b =>
+                {
+                    b.HasOne("ValdeTia.Models.OrderDetails")
+                        .WithMany("TaxList")
+                        .HasForeignKey("OrderDetailsID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.OrderDetailsVariant", b =>
+                {
+                    b.HasOne("ValdeTia.Models.OrderDetails")
+                        .WithMany("VariantList")
+                        .HasForeignKey("OrderDetailsID")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("ValdeTia.Models.Variant", "Variant")
+                        .WithMany()
+                        .HasForeignKey("VariantID")
+                        .OnDelete(DeleteBehavior.Restrict);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.OrderDiscount", b =>
+                {
+                    b.HasOne("ValdeTia.Models.Order")
+                        .WithMany("DiscountList")
+                        .HasForeignKey("OrderID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.OrderTaxItem", b =>
+                {
+                    b.HasOne("ValdeTia.Models.Order")
+                        .WithMany("TaxList")
+                        .HasForeignKey("OrderID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.Payout", b =>
+                {
+                    // Cascade here means deleting a staff member deletes every payout recorded
+                    // against them. Because invoices and orders use Restrict on the same staff,
+                    // the delete still fails while any invoice or order references them.
+                    b.HasOne("ValdeTia.Models.Staff", "PayoutByStaff")
+                        .WithMany()
+                        .HasForeignKey("PayoutBy")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.Printer", b =>
+                {
+                    // Optional with no delete behaviour given. EF Core's default for an optional
+                    // relationship applies, so deleting a virtual receipt does not delete its
+                    // printers.
+                    b.HasOne("ValdeTia.Models.VirtualReceipt", "VirtualReceipt")
+                        .WithMany()
+                        .HasForeignKey("VirtualReceiptID");
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.PromotionDay", b =>
+                {
+                    b.HasOne("ValdeTia.Models.Promotion")
+                        .WithMany("DayList")
+                        .HasForeignKey("PromotionID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.PromotionName", b =>
+                {
+                    b.HasOne("ValdeTia.Models.Promotion")
+                        .WithMany("NameList")
+                        .HasForeignKey("PromotionID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.Shift", b =>
+                {
+                    // SetNull: deleting a staff type keeps the shift and clears StaffTypeID.
+                    // StaffTypeID is nullable on Shift, unlike on Attendance.
+                    b.HasOne("ValdeTia.Models.StaffType", "StaffType")
+                        .WithMany()
+                        .HasForeignKey("StaffTypeID")
+                        .OnDelete(DeleteBehavior.SetNull);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.Variant", b =>
+                {
+                    b.HasOne("ValdeTia.Models.VariantGroup")
+                        .WithMany("VariantList")
+                        .HasForeignKey("VariantGroupID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.VariantGroupName", b =>
+                {
+                    b.HasOne("ValdeTia.Models.VariantGroup")
+                        .WithMany("NameList")
+                        .HasForeignKey("VariantGroupID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("ValdeTia.Models.VariantName", b =>
+                {
+                    b.HasOne("ValdeTia.Models.Variant")
+                        .WithMany("NameList")
+                        .HasForeignKey("VariantID")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+#pragma warning restore 612, 618
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+namespace ValdeTia.Migrations
+{
+    public partial class Permissionv2 : Migration
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace ValdeTia.Models
+{
+    /// <summary>
+    /// Join row tying a discount setting to one order type.
+    /// </summary>
+    public class MapperDiscountSetting_OrderType
+    {
+        [Required, MaxLength(36)]
+        public string DiscountSettingId { get; set; }
+        public int OrderTypeId { get; set; }
+    }
+}
