@@ -184,7 +184,7 @@ namespace SyvaTra.Repository
 								response.TotalAmount = StringToDecimal(result.ApprovedAmount) / 100;
 								response.CardNum = result.BogusAccountNum;
 								response.CardType = result.CardType;
-								response.StatusID = result.ResultCode.Equals("100011") ? TrancationStatus.Duplicate : TrancationStatus.Sale;
+								response.StatusID = result.ResultCode.Equals("100011") ? TrancationStatus.Dup : TrancationStatus.Sale;
 								response.AuthCode = result.AuthCode;
 								response.TransactionType = result.PaymentEmvTag.AppLabel;
 
