@@ -37,10 +37,8 @@ start_mariadb() {
 }
 
 start_activemq() {
-  [ -x "$ROOT/stubs/activemq/start-activemq.sh" ] || return 0
-  "$ROOT/stubs/activemq/start-activemq.sh" "$RUN/activemq" 61613 >"$RUN/activemq.log" 2>&1 &
-  echo $! >"$RUN/activemq.pid"
-  wait_port 127.0.0.1 61613 120
+  [ -f "$ROOT/stubs/activemq/start-activemq.sh" ] || return 0
+  bash "$ROOT/stubs/activemq/start-activemq.sh" "$RUN/activemq" 61613 >"$RUN/activemq.log" 2>&1
 }
 
 start_cups() {
@@ -67,7 +65,7 @@ start_mongo() {
 }
 
 stop_all() {
-  for name in mongo-api mongo xvfb activemq mariadb; do
+  for name in mongo-api mongo xvfb mariadb; do
     pid=$(pidof_file $name) || continue
     kill -- "-$pid" 2>/dev/null || kill "$pid" 2>/dev/null
     rm -f "$RUN/$name.pid"
