@@ -42,8 +42,8 @@ start_activemq() {
 }
 
 start_cups() {
-  [ -x "$ROOT/stubs/cups/start-cups.sh" ] || return 0
-  "$ROOT/stubs/cups/start-cups.sh" "$RUN/cups" >"$RUN/cups.log" 2>&1
+  [ -f "$ROOT/stubs/cups/start-cups.sh" ] || return 0
+  sh "$ROOT/stubs/cups/start-cups.sh" "$RUN" >"$RUN/cups.log" 2>&1
 }
 
 start_xvfb() {
@@ -71,7 +71,7 @@ stop_all() {
     rm -f "$RUN/$name.pid"
   done
   [ -f "$RUN/activemq/activemq.pid" ] && kill "$(cat "$RUN/activemq/activemq.pid")" 2>/dev/null
-  [ -x "$ROOT/stubs/cups/start-cups.sh" ] && [ -f "$RUN/cups/cupsd.pid" ] && kill "$(cat "$RUN/cups/cupsd.pid")" 2>/dev/null
+  [ -f "$RUN/cups/cupsd.pid" ] && kill "$(cat "$RUN/cups/cupsd.pid")" 2>/dev/null
   true
 }
 

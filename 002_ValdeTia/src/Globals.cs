@@ -39,6 +39,13 @@ namespace ValdeTia
         public static int MySQLTimeToLive { get; private set; }
         public static bool UseMongoAPI { get; internal set; }
 
+        // Addresses of outside services; the config can point them elsewhere.
+        public static string MQBroker { get; private set; } = "failover:ssl://mq-broker.example:61617,ssl://mq-broker.example:61617";
+        public static string MongoConnection { get; private set; } = "mongodb+srv://<user>:<password>@{0}.cluster.example/{1}?retryWrites=true&w=majority";
+        public static string MongoApiUrl { get; private set; } = "https://mongosync.example";
+        public static string IPCheckUrl { get; private set; } = "http://ipcheck.example";
+        public static string ConnectivityCheckUrl { get; private set; } = "http://www.gstatic.com/generate_204";
+
         public static void InitFlags()
         {
             ApiService._log.Debug($"Initializing Parameters");
@@ -65,6 +72,13 @@ namespace ValdeTia
             ActiveMQQROrderIn = GetConfigString("qr_order_in", "");
             ActiveMQQROrderOut = GetConfigString("qr_order_out", "");
             UseMongoAPI = GetConfigBool("mongo_api");
+
+            // Outside services
+            MQBroker = GetConfigString("mq_broker", MQBroker);
+            MongoConnection = GetConfigString("mongo_connection", MongoConnection);
+            MongoApiUrl = GetConfigString("mongo_api_url", MongoApiUrl);
+            IPCheckUrl = GetConfigString("ipcheck_url", IPCheckUrl);
+            ConnectivityCheckUrl = GetConfigString("connectivity_check_url", ConnectivityCheckUrl);
         }
         public static readonly IPEndPoint Target = new IPEndPoint(IPAddress.Broadcast, 5555);
         #region PrivateMethods
@@ -109,7 +123,7 @@ namespace ValdeTia
             {
                 // GetResponse throws on timeouts and on 4xx or 5xx replies, so any of these makes
                 // this return false.
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://www.gstatic.com/generate_204");
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(ConnectivityCheckUrl);
                 request.KeepAlive = false;
                 // At 500 ms, a slow link is treated as unreachable.
                 request.Timeout = 500;
@@ -127,7 +141,7 @@ namespace ValdeTia
 
         internal static async Task<bool> IsABCPOS()
         {
-            RestSharp.RestClient client = new RestSharp.RestClient("http://ipcheck.example");
+            RestSharp.RestClient client = new RestSharp.RestClient(IPCheckUrl);
             var request = new RestSharp.RestRequest("", RestSharp.Method.GET);
             var response = await client.ExecuteAsync(request).ConfigureAwait(false);
             if (response.StatusCode == HttpStatusCode.OK)

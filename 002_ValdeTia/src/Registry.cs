@@ -3,6 +3,7 @@ using Unity.Lifetime;
 using ValdeTia.Online.Services;
 using ValdeTia.Repository;
 using ValdeTia.IRepository;
+using ValdeTia.Services;
 
 namespace ValdeTia
 {

@@ -9,6 +9,6 @@ namespace ValdeTia.IRepository
         /// <summary>
         /// Saves a payment that arrived with an online order.
         /// </summary>
-        CommonResponse SaveOnlineOrderPayment(OnlineOrder.OnlineOrderPayment op);
+        CommonResponse SaveOnlineOrderPayment(Online.Models.OnlineOrder.OnlineOrderPayment op);
     }
 }

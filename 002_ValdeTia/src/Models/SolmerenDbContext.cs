@@ -33,8 +33,7 @@ namespace ValdeTia.Models
                 mysqlOptions.CharSetBehavior(CharSetBehavior.AppendToAllColumns);
                 // Both ANSI and Unicode strings map to utf8mb4, so text such as emoji in names or
                 // notes round-trips for every string property.
-                mysqlOptions.AnsiCharSet(Pomelo.EntityFrameworkCore.MySql.Infrastructure.CharSet.Utf8mb4)
-                    .UnicodeCharSet(Pomelo.EntityFrameworkCore.MySql.Infrastructure.CharSet.Utf8mb4);
+                mysqlOptions.CharSet(Pomelo.EntityFrameworkCore.MySql.Storage.CharSet.Utf8Mb4);
             })
                     .EnableSensitiveDataLogging(true);
                     

@@ -35,7 +35,7 @@ namespace ValdeTia.Online
             {
                 ApiService._log.Debug($"Sending update to queue [{PublishTo}]: {payload}");
 
-                var factory = new ConnectionFactory(new Uri("failover:ssl://mq-broker.example:61617,ssl://mq-broker.example:61617"));
+                var factory = new ConnectionFactory(new Uri(Globals.MQBroker));
 
                 using (var connection = factory.CreateConnection("<MQ_USERNAME>", "<MQ_PASSWORD>"))
                 {

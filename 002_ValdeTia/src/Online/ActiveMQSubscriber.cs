@@ -43,7 +43,7 @@ namespace ValdeTia.Online
         {
             SubscribeTo = subscribeTarget;
             ApiService._log.Debug($"Subscriber created for queue {SubscribeTo}");
-            var uri = new Uri("failover:ssl://mq-broker.example:61617,ssl://mq-broker.example:61617");
+            var uri = new Uri(Globals.MQBroker);
             Factory = new ConnectionFactory(uri);
         }
 

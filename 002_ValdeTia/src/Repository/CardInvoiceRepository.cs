@@ -73,7 +73,7 @@ namespace ValdeTia.Repository
                         }
                         else if (invoice.PaymentList.Count() > 0)
                         {
-                            pymtString = PaymentType.GetName(invoice.PaymentList.First().PaymentTypeID);
+                            pymtString = PaymentType.GetName(invoice.PaymentList.First().PaymentTypeID, null);
                         }
                         GiftCardInvoiceDTO tmp = new GiftCardInvoiceDTO
                         {

@@ -559,7 +559,7 @@ namespace ValdeTia.Repository
 
 		private object GetImages(string companyId)
 		{
-			var res = _imageRepository.GetImages(companyId);
+			var res = _imageRepository.GetImages(companyId, null);
 			if (res.Code == CommonResponse.ERROR)
 			{
 				throw res.Data as Exception;

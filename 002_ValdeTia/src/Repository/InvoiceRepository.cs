@@ -522,7 +522,7 @@ namespace ValdeTia.Repository
                     var oldInvoice = _dbContext.TableInvoice.SingleOrDefault(o => o.ID == id);
                     if (oldInvoice == null)
                     {
-                        if (invoice.SplitType == Globals.SplitInvoiceType.NONE)
+                        if (invoice.SplitType == SplitType.None)
                             return Alert("Invoice not found!");
                         // A split invoice that is not found returns an alert with an empty
                         // message, while a bill that is not split reports "Invoice not found!".

@@ -1,7 +1,7 @@
 using ValdeTia.IRepository;
 using ValdeTia.Models;
 using System;
-using static ValdeTia.Online.Models.OnlineOrder;
+using ValdeTia.Online.Models.OnlineOrder;
 using static ValdeTia.Online.Models.QROrder;
 
 namespace ValdeTia.Repository

@@ -134,7 +134,7 @@ namespace ValdeTia.Repository
             catch (System.Exception ex)
             {
                 // The error is logged and also returned to the caller in the response.
-                _log.Error("Failed to generate Daily Summary", ex);
+                ApiService._log.Error("Failed to generate Daily Summary", ex);
                 return Error(ex);
             }
         }

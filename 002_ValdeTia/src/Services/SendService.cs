@@ -4,6 +4,7 @@ using Newtonsoft.Json;
 using RestSharp;
 using System;
 using System.Threading.Tasks;
+using ValdeTia.Online.Services;
 
 namespace ValdeTia.Services
 {

@@ -69,6 +69,8 @@ namespace PeripheralService.Models
         Modified,
         Deleted,
         DeletedSent,
+        // Matches no status a detail carries, so every status prints its banner.
+        None = -1
     }
 
     public enum GiftCardTransType
@@ -103,7 +105,13 @@ namespace PeripheralService.Models
         Unsupported2,
         Unsupported3,
         Unsupported4,
-        Unsupported5
+        Unsupported5,
+        // Names the builders pass for a printer that prints Chinese, or for one that does not.
+        CN = Chinese,
+        TraditionalChinese = Chinese,
+        ChtEng = Chinese,
+        EN = English,
+        Primary = English
     };
 
     public enum OrderStatus

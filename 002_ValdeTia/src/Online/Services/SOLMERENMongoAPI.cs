@@ -16,7 +16,7 @@ namespace ValdeTia.Online.Services
     /// </summary>
     public class SOLMERENMongoAPI : SOLMERENMongo
     {
-        private static readonly RestClient MongoService = new RestClient("https://mongosync.example");
+        private static readonly RestClient MongoService = new RestClient(Globals.MongoApiUrl);
 
         /// <summary>
         /// The useQA flag is accepted but not used; the same endpoint is always used.

@@ -28,7 +28,7 @@ namespace ValdeTia.Online.Services
             {
                 // The company ID is trimmed and upper-cased, so " solmeren " and "SOLMEREN" share
                 // one database name.
-                var settings = MongoClientSettings.FromConnectionString(string.Format("mongodb+srv://<user>:<password>@{0}.cluster.example/{1}?retryWrites=true&w=majority",(useQA ? "posdatasync" : "online-order"),companyID.Trim().ToUpper()));
+                var settings = MongoClientSettings.FromConnectionString(string.Format(Globals.MongoConnection,(useQA ? "posdatasync" : "online-order"),companyID.Trim().ToUpper()));
                 // The pool cap of 10 is per client, and there is only one client per process.
                 settings.MaxConnectionPoolSize = 10;
 

@@ -1,0 +1,8 @@
+namespace ValdeTia.Models
+{
+    public class Certificate
+    {
+        public int ID { get; set; }
+        public string CompanyID { get; set; }
+    }
+}
