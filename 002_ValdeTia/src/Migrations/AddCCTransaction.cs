@@ -12,8 +12,6 @@ namespace ValdeTia.Migrations
         protected override void Up(MigrationBuilder migrationBuilder)
         {
             // Existing payment rows get false, so they stay valid under the non-null constraint.
-            // This IsVoided is a bool, while the one on credit_card_transaction is an int. Code
-            // comparing the two must convert between them.
             migrationBuilder.AddColumn<bool>(
                 name: "IsVoided",
                 table: "mapper__invoice__payment_type",
@@ -28,7 +26,7 @@ namespace ValdeTia.Migrations
                 nullable: true,
                 oldClrType: typeof(int));
 
-            // Id, TerminalId and InvoiceId hold up to 36 characters, which fits a GUID string such
+            // Id, InvoiceId and PaymentId hold up to 36 characters, which fits a GUID string such
             // as "xxxxxxxx-xxxx-xxxx-xxxx-xxxxxxxxxxxx". Most text columns are non-null, so
             // inserts must supply at least an empty string.
             migrationBuilder.CreateTable(
@@ -36,38 +34,35 @@ namespace ValdeTia.Migrations
                 columns: table => new
                 {
                     Id = table.Column<string>(maxLength: 36, nullable: false),
-                    TerminalId = table.Column<string>(maxLength: 36, nullable: false),
-                    InvoiceId = table.Column<string>(maxLength: 36, nullable: false),
-                    ReciptNumber = table.Column<string>(maxLength: 10, nullable: true),
-                    PaymentId = table.Column<int>(nullable: false),
-                    CreateAt = table.Column<int>(nullable: false),
-                    UpdateAt = table.Column<int>(nullable: false),
-                    Amount = table.Column<decimal>(nullable: false),
-                    TipAmount = table.Column<decimal>(nullable: false),
-                    BatchNumber = table.Column<string>(maxLength: 45, nullable: false),
-                    Name = table.Column<string>(maxLength: 45, nullable: false),
-                    CardName = table.Column<string>(maxLength: 45, nullable: false),
-                    AccountNumber = table.Column<string>(maxLength: 45, nullable: false),
+                    AuthCode = table.Column<string>(maxLength: 45, nullable: false),
+                    CardNum = table.Column<string>(maxLength: 45, nullable: false),
                     CardType = table.Column<string>(maxLength: 45, nullable: false),
-                    IsManual = table.Column<bool>(nullable: false),
-                    RrnNumber = table.Column<string>(maxLength: 45, nullable: false),
-                    SequenceNumber = table.Column<string>(maxLength: 45, nullable: false),
-                    ExtraData = table.Column<string>(maxLength: 45, nullable: false),
+                    ConnectionType = table.Column<int>(nullable: false),
+                    ECRRefNum = table.Column<string>(maxLength: 45, nullable: false),
+                    ExpDate = table.Column<string>(maxLength: 45, nullable: false),
+                    InvoiceId = table.Column<string>(maxLength: 36, nullable: false),
+                    InvoiceNumber = table.Column<string>(maxLength: 10, nullable: true),
+                    InvoiceType = table.Column<int>(nullable: false),
+                    IsBatchClosed = table.Column<bool>(nullable: false),
+                    NameOnCard = table.Column<string>(maxLength: 45, nullable: false),
+                    OrderIndex = table.Column<int>(nullable: false),
+                    PaymentId = table.Column<string>(maxLength: 36, nullable: false),
+                    PosName = table.Column<string>(maxLength: 45, nullable: false),
+                    RefNum = table.Column<string>(maxLength: 45, nullable: false),
+                    SaleAmount = table.Column<decimal>(nullable: false),
+                    SatffId = table.Column<int>(nullable: false),
+                    Signature = table.Column<string>(nullable: true),
+                    Status = table.Column<string>(maxLength: 45, nullable: false),
+                    TaxAmount = table.Column<decimal>(nullable: false),
+                    TerminalIP = table.Column<string>(maxLength: 45, nullable: false),
+                    TerminalPort = table.Column<string>(maxLength: 45, nullable: false),
+                    TipAmount = table.Column<decimal>(nullable: false),
                     TotalAmount = table.Column<decimal>(nullable: false),
-                    AmountWithTips = table.Column<decimal>(nullable: false),
-                    TransactionDate = table.Column<DateTime>(nullable: false),
-                    TransactionId = table.Column<string>(nullable: true),
-                    IsVoided = table.Column<int>(nullable: false),
-                    ExtraData2 = table.Column<string>(maxLength: 45, nullable: false),
-                    ExtraData3 = table.Column<string>(maxLength: 45, nullable: false),
-                    ExtraData4 = table.Column<string>(maxLength: 45, nullable: false)
+                    TransactionTime = table.Column<DateTime>(nullable: false)
                 },
                 constraints: table =>
                 {
                     table.PrimaryKey("PK_credit_card_transaction", x => x.Id);
-                    // Deleting a row in mapper__invoice__payment_type also deletes its card
-                    // transactions. PaymentId is an int, so it must match the type of that table's
-                    // ID column.
                     table.ForeignKey(
                         name: "FK_credit_card_transaction_mapper__invoice__payment_type_Paymen~",
                         column: x => x.PaymentId,

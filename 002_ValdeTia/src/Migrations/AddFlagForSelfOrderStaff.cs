@@ -55,6 +55,43 @@ namespace ValdeTia.Migrations
                 table: "staff",
                 nullable: false,
                 defaultValue: false);
+
+            // Changes that the model of this migration shows and the steps above leave out.
+            migrationBuilder.AddColumn<string>(
+                name: "CustomerAddress",
+                table: "order",
+                maxLength: 200,
+                nullable: true);
+
+            migrationBuilder.AddColumn<string>(
+                name: "CustomerName",
+                table: "order",
+                maxLength: 100,
+                nullable: true);
+
+            migrationBuilder.AddColumn<string>(
+                name: "CustomerPhone",
+                table: "order",
+                maxLength: 20,
+                nullable: true);
+
+            migrationBuilder.AddColumn<string>(
+                name: "CustomerAddress",
+                table: "invoice",
+                maxLength: 200,
+                nullable: true);
+
+            migrationBuilder.AddColumn<string>(
+                name: "CustomerName",
+                table: "invoice",
+                maxLength: 100,
+                nullable: true);
+
+            migrationBuilder.AddColumn<string>(
+                name: "CustomerPhone",
+                table: "invoice",
+                maxLength: 20,
+                nullable: true);
         }
 
         /// <summary>

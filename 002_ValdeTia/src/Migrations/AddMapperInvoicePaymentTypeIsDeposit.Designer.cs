@@ -19,6 +19,13 @@ namespace ValdeTia.Migrations
                 table: "mapper__invoice__payment_type",
                 nullable: false,
                 defaultValue: false);
+
+            // Changes that the model of this migration shows and the steps above leave out.
+            migrationBuilder.AddColumn<bool>(
+                name: "IsCakeOrder",
+                table: "invoice",
+                nullable: false,
+                defaultValue: false);
         }
 
         protected override void Down(MigrationBuilder migrationBuilder)

@@ -5,8 +5,6 @@ using ValdeTia.Models;
 
 namespace ValdeTia.Migrations
 {
-    [DbContext(typeof(SolmerenDbContext))]
-    [Migration("20190815202721_AddMoreCreditCardInfo")]
     public partial class AddMoreCreditCardInfo : Migration
     {
         protected override void Up(MigrationBuilder migrationBuilder)

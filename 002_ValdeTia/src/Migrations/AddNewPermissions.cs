@@ -1,5 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
 using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.EntityFrameworkCore.Storage.Internal;
 using System;
@@ -67,6 +68,14 @@ namespace ValdeTia.Migrations
                 table: "staff_permissions",
                 nullable: false,
                 defaultValue: false);
+
+            // The sync_data key becomes a string, as the model of this migration shows.
+            migrationBuilder.AlterColumn<string>(
+                name: "Id",
+                table: "sync_data",
+                nullable: false,
+                oldClrType: typeof(int))
+                .OldAnnotation("MySql:ValueGenerationStrategy", MySqlValueGenerationStrategy.IdentityColumn);
         }
 
         /// <summary>

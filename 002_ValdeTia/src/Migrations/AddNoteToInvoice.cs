@@ -5,8 +5,6 @@ using ValdeTia.Models;
 
 namespace ValdeTia.Migrations
 {
-    [DbContext(typeof(SolmerenDbContext))]
-    [Migration("20200902211930_AddNoteToInvoice")]
     public partial class AddNoteToInvoice : Migration
     {
         protected override void Up(MigrationBuilder migrationBuilder)

@@ -5,8 +5,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace ValdeTia.Migrations
 {
-    [DbContext(typeof(SolmerenDbContext))]
-    [Migration("20210802224255_AdditionalCCInfo")]
     public partial class AdditionalCCInfo : Migration
     {
         protected override void Up(MigrationBuilder migrationBuilder)

@@ -5,8 +5,6 @@ using ValdeTia.Models;
 
 namespace ValdeTia.Migrations
 {
-    [DbContext(typeof(SolmerenDbContext))]
-    [Migration("20191025160801_ApproveOT")]
     public partial class ApproveOT : Migration
     {
         protected override void Up(MigrationBuilder migrationBuilder)
@@ -29,6 +27,23 @@ namespace ValdeTia.Migrations
             migrationBuilder.AddColumn<bool>(
                 name: "ApproveOT",
                 table: "staff_type",
+                nullable: false,
+                defaultValue: false);
+
+            // Changes that the model of this migration shows and the steps above leave out.
+            migrationBuilder.DropColumn(
+                name: "IsDeleted",
+                table: "order_details");
+
+            migrationBuilder.AddColumn<bool>(
+                name: "SalesCategory",
+                table: "close_out_report_setting",
+                nullable: false,
+                defaultValue: false);
+
+            migrationBuilder.AddColumn<bool>(
+                name: "UnpaidOrder",
+                table: "close_out_report_setting",
                 nullable: false,
                 defaultValue: false);
         }

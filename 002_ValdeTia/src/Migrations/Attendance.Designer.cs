@@ -6,8 +6,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace ValdeTia.Migrations
 {
-    [DbContext(typeof(SolmerenDbContext))]
-    [Migration("20210818204035_Attendance")]
     partial class Attendance
     {
         protected override void BuildTargetModel(ModelBuilder modelBuilder)

@@ -6,8 +6,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace ValdeTia.Migrations
 {
-    [DbContext(typeof(SolmerenDbContext))]
-    [Migration("20210818204035_Attendance")]
     public partial class Attendance : Migration
     {
         protected override void Up(MigrationBuilder migrationBuilder)
@@ -99,14 +97,14 @@ namespace ValdeTia.Migrations
                 {
                     Id = table.Column<int>(nullable: false)
                         .Annotation("MySql:ValueGenerationStrategy", MySqlValueGenerationStrategy.IdentityColumn),
-                    StoreID = table.Column<int>(nullable: true),
-                    IsActive = table.Column<bool>(nullable: false),
-                    Title = table.Column<string>(maxLength: 36, nullable: false),
-                    Code = table.Column<string>(maxLength: 36, nullable: false),
-                    Guid = table.Column<string>(maxLength: 45, nullable: true),
-                    FromDateTime = table.Column<DateTime>(nullable: false),
-                    ToDateTime = table.Column<DateTime>(nullable: false),
-                    StaffTypeID = table.Column<int>(nullable: false)
+                    BranchId = table.Column<string>(maxLength: 36, nullable: false),
+                    CompanyId = table.Column<string>(maxLength: 36, nullable: false),
+                    End = table.Column<DateTime>(nullable: false),
+                    IsParent = table.Column<bool>(nullable: false),
+                    Name = table.Column<string>(maxLength: 45, nullable: true),
+                    OrderIndex = table.Column<int>(nullable: false),
+                    ParentId = table.Column<int>(nullable: true),
+                    Start = table.Column<DateTime>(nullable: false)
                 },
                 constraints: table =>
                 {
@@ -115,6 +113,81 @@ namespace ValdeTia.Migrations
            
         }
 
-       
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropTable(
+                name: "time_range");
+
+            migrationBuilder.DropPrimaryKey(
+                name: "PK_shift",
+                table: "shift");
+
+            migrationBuilder.DropColumn(
+                name: "IsLate",
+                table: "attendance");
+
+            migrationBuilder.DropColumn(
+                name: "IsLeaveEarly",
+                table: "attendance");
+
+            migrationBuilder.DropColumn(
+                name: "IsOverTime",
+                table: "attendance");
+
+            migrationBuilder.DropColumn(
+                name: "OtRequestStatus",
+                table: "attendance");
+
+            migrationBuilder.DropColumn(
+                name: "OverMins",
+                table: "attendance");
+
+            migrationBuilder.DropColumn(
+                name: "StaffTypeID",
+                table: "attendance");
+
+            migrationBuilder.RenameTable(
+                name: "shift",
+                newName: "employee_calendar_event");
+
+            migrationBuilder.AlterColumn<DateTime>(
+                name: "Start",
+                table: "attendance",
+                nullable: true,
+                oldClrType: typeof(DateTime));
+
+            migrationBuilder.AlterColumn<int>(
+                name: "ID",
+                table: "attendance",
+                nullable: false,
+                oldClrType: typeof(string),
+                oldMaxLength: 32)
+                .Annotation("MySql:ValueGenerationStrategy", MySqlValueGenerationStrategy.IdentityColumn);
+
+            migrationBuilder.AddPrimaryKey(
+                name: "PK_employee_calendar_event",
+                table: "employee_calendar_event",
+                column: "ID");
+
+            migrationBuilder.CreateTable(
+                name: "shift_slot",
+                columns: table => new
+                {
+                    Id = table.Column<int>(nullable: false)
+                        .Annotation("MySql:ValueGenerationStrategy", MySqlValueGenerationStrategy.IdentityColumn),
+                    BranchId = table.Column<string>(maxLength: 36, nullable: false),
+                    CompanyId = table.Column<string>(maxLength: 36, nullable: false),
+                    End = table.Column<DateTime>(nullable: false),
+                    IsParent = table.Column<bool>(nullable: false),
+                    Name = table.Column<string>(maxLength: 45, nullable: true),
+                    OrderIndex = table.Column<int>(nullable: false),
+                    ParentId = table.Column<int>(nullable: true),
+                    Start = table.Column<DateTime>(nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_shift_slot", x => x.Id);
+                });
+        }
     }
 }

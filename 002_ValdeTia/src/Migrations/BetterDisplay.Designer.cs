@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace ValdeTia.Migrations
 {
-    [DbContext(typeof(SolmerenDbContext))]
-    [Migration("20210317172404_BetterDisplay")]
     public partial class BetterDisplay : Migration
     {
         protected override void BuildTargetModel(ModelBuilder modelBuilder)

@@ -7,8 +7,6 @@ namespace ValdeTia.Migrations
     /// <summary>
     /// Better Display Setting
     /// </summary>
-    [DbContext(typeof(SolmerenDbContext))]
-    [Migration("20210317172404_BetterDisplay")]
     public partial class BetterDisplay : Migration
     {
         protected override void Up(MigrationBuilder migrationBuilder)

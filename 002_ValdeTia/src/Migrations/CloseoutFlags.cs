@@ -4,8 +4,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace ValdeTia.Migrations
 {
-    [DbContext(typeof(SolmerenDbContext))]
-    [Migration("20201116234345_CloseoutFlags")]
     public partial class CloseoutFlags : Migration
     {
         /// <summary>

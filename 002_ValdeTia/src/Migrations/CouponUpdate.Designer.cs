@@ -8,9 +8,7 @@ using System;
 
 namespace ValdeTia.Migrations
 {
-    [DbContext(typeof(SolmerenDbContext))]
-    [Migration("20191115222220_CouponUpdate")]
-    public class CouponUpdate : Migration
+    public partial class CouponUpdate : Migration
     {
         protected override void Up(MigrationBuilder migrationBuilder)
         {

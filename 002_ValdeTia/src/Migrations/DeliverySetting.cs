@@ -17,13 +17,12 @@ namespace ValdeTia.Migrations
                 columns: table => new
                 {
                     BranchID = table.Column<string>(maxLength: 36, nullable: false),
-                    MaximumNumberOfDistanceBranchToDestinationForURDPerDay = table.Column<int>(nullable: false),
-                    DistanceForFreeShippingPerOrder = table.Column<int>(nullable: false),
-                    DistanceForFreeShippingPaymentPerOrder = table.Column<decimal>(nullable: false)
+                    DefaultDeliveryFee = table.Column<decimal>(nullable: false),
+                    DefaultDeliveryPrepTime = table.Column<int>(nullable: false),
+                    DefaultPickupPrepTime = table.Column<int>(nullable: false)
                 },
                 constraints: table =>
                 {
-                    // BranchID alone is the key, so each branch can have at most one settings row.
                     table.PrimaryKey("PK_pos_delivery_setting", x => x.BranchID);
                 });
         }

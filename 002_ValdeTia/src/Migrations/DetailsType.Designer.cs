@@ -7,8 +7,6 @@ using ValdeTia.Models;
 
 namespace ValdeTia.Migrations
 {
-    [DbContext(typeof(SolmerenDbContext))]
-    [Migration("20210217223358_DetailsType")]
     public partial class DetailsType : Migration
     {
         protected override void BuildTargetModel(ModelBuilder modelBuilder)

@@ -4,8 +4,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace ValdeTia.Migrations
 {
-    [DbContext(typeof(SolmerenDbContext))]
-    [Migration("20210217223358_DetailsType")]
     public partial class DetailsType : Migration
     {
         /// <summary>
@@ -56,31 +54,24 @@ namespace ValdeTia.Migrations
                 {
                     ID = table.Column<string>(nullable: false),
                     InvoiceModifierDetailsID = table.Column<string>(nullable: true),
-                    ModifierDetailsID = table.Column<int>(nullable: false),
-                    QtyOpt = table.Column<decimal>(nullable: false),
-                    UnitPriceOpt = table.Column<decimal>(nullable: false),
-                    OptPrefix = table.Column<int>(nullable: false),
-                    PrefixOpt = table.Column<int>(nullable: false),
-                    ModifierCode = table.Column<string>(nullable: true),
-                    ModifierName = table.Column<string>(nullable: true),
-                    ModifierNameLang = table.Column<string>(nullable: true)
+                    ModifierDetailsID = table.Column<string>(nullable: true),
+                    ModifierID = table.Column<string>(nullable: true),
+                    Name = table.Column<string>(nullable: true),
+                    PrefixID = table.Column<int>(nullable: false),
+                    Price = table.Column<decimal>(nullable: false),
+                    Qty = table.Column<int>(nullable: false),
+                    RequestID = table.Column<int>(nullable: false),
+                    TotalAmt = table.Column<decimal>(nullable: false)
                 },
                 constraints: table =>
                 {
-                    // ID is a non-null string key, so the application must supply its value on
-                    // insert.
                     table.PrimaryKey("PK_SpecialRequestModifier", x => x.ID);
-                    // This name ends in "~" because the provider cut it to fit MySQL's identifier
-                    // length limit. Later migrations must use it exactly to drop the key.
                     table.ForeignKey(
                         name: "FK_SpecialRequestModifier_invoice_modifier_details_InvoiceModif~",
                         column: x => x.InvoiceModifierDetailsID,
                         principalTable: "invoice_modifier_details",
                         principalColumn: "ID",
                         onDelete: ReferentialAction.Restrict);
-                    // This column is not nullable, so every special-request modifier must point at
-                    // an existing modifier_details row. Restrict blocks deleting that row while it
-                    // is referenced.
                     table.ForeignKey(
                         name: "FK_SpecialRequestModifier_modifier_details_ModifierDetailsID",
                         column: x => x.ModifierDetailsID,
@@ -94,20 +85,18 @@ namespace ValdeTia.Migrations
                 columns: table => new
                 {
                     ID = table.Column<string>(nullable: false),
-                    InvoiceDetailsID = table.Column<string>(nullable: true),
-                    ItemID = table.Column<int>(nullable: false),
-                    QtyOrd = table.Column<decimal>(nullable: false),
-                    Nom = table.Column<decimal>(nullable: false),
-                    StockBal = table.Column<int>(nullable: false),
-                    StockUnit = table.Column<int>(nullable: false),
-                    Unit = table.Column<string>(nullable: true),
-                    SpecReq = table.Column<string>(nullable: false),
-                    OrderDetailsID = table.Column<string>(nullable: true)
+                    Discriminator = table.Column<string>(nullable: false),
+                    Name = table.Column<string>(nullable: true),
+                    OrderDetailsID = table.Column<string>(nullable: true),
+                    PrefixID = table.Column<int>(nullable: false),
+                    Price = table.Column<decimal>(nullable: false),
+                    Qty = table.Column<int>(nullable: false),
+                    RequestID = table.Column<int>(nullable: false),
+                    TotalAmt = table.Column<decimal>(nullable: false),
+                    InvoiceDetailsID = table.Column<string>(nullable: true)
                 },
                 constraints: table =>
                 {
-                    // InvoiceDetailsID and OrderDetailsID are both nullable, so a row may link to
-                    // an invoice line, an order line, both, or neither. SpecReq is required.
                     table.PrimaryKey("PK_SpecialRequestOrderDetails", x => x.ID);
                     table.ForeignKey(
                         name: "FK_SpecialRequestOrderDetails_invoice_details_InvoiceDetailsID",
@@ -115,8 +104,6 @@ namespace ValdeTia.Migrations
                         principalTable: "invoice_details",
                         principalColumn: "ID",
                         onDelete: ReferentialAction.Restrict);
-                    // Restrict makes deleting an order line fail while special requests still
-                    // reference it. Delete the requests first.
                     table.ForeignKey(
                         name: "FK_SpecialRequestOrderDetails_order_details_OrderDetailsID",
                         column: x => x.OrderDetailsID,

@@ -123,6 +123,31 @@ namespace ValdeTia.Migrations
                 keyValue: 1,
                 column: "Number",
                 value: "1.6.08");
+
+            // Both promotion keys lose their cascade, as the model of this migration shows.
+            migrationBuilder.DropForeignKey(
+                name: "FK_invoice_details_promotion_promotion_PromotionID",
+                table: "invoice_details_promotion");
+
+            migrationBuilder.DropForeignKey(
+                name: "FK_order_details_promotion_promotion_PromotionID",
+                table: "order_details_promotion");
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_invoice_details_promotion_promotion_PromotionID",
+                table: "invoice_details_promotion",
+                column: "PromotionID",
+                principalTable: "promotion",
+                principalColumn: "ID",
+                onDelete: ReferentialAction.Restrict);
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_order_details_promotion_promotion_PromotionID",
+                table: "order_details_promotion",
+                column: "PromotionID",
+                principalTable: "promotion",
+                principalColumn: "ID",
+                onDelete: ReferentialAction.Restrict);
         }
 
         protected override void Down(MigrationBuilder migrationBuilder)

@@ -4,8 +4,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace ValdeTia.Migrations
 {
-    [DbContext(typeof(SolmerenDbContext))]
-    [Migration("20201218210859_GiftCardPaymentUpdate")]
     public partial class GiftCardPaymentUpdate : Migration
     {
         /// <summary>

@@ -6,8 +6,6 @@ using Microsoft.EntityFrameworkCore.Infrastructure;
 
 namespace ValdeTia.Migrations
 {
-    [DbContext(typeof(SolmerenDbContext))]
-    [Migration("20220114232411_InvoiceQR")]
     public partial class InvoiceQR : Migration
     {
         /// <summary>

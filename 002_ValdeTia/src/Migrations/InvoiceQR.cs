@@ -4,8 +4,6 @@ using ValdeTia.Models;
 
 namespace ValdeTia.Migrations
 {
-    [DbContext(typeof(SolmerenDbContext))]
-    [Migration("20220114232411_InvoiceQR")]
     public partial class InvoiceQR : Migration
     {
         protected override void Up(MigrationBuilder migrationBuilder)

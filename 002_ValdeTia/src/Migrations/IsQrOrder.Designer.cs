@@ -7,8 +7,32 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace ValdeTia.Migrations
 {
+    [DbContext(typeof(SolmerenDbContext))]
+    [Migration("20211201000000_IsQrOrder")]
     public partial class IsQrOrder : Migration
     {
+        /// <summary>
+        /// Adds the flag that marks an order placed by QR code; existing orders get false.
+        /// </summary>
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<bool>(
+                name: "IsQROrder",
+                table: "order",
+                nullable: false,
+                defaultValue: false);
+        }
+
+        /// <summary>
+        /// Drops the flag.
+        /// </summary>
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropColumn(
+                name: "IsQROrder",
+                table: "order");
+        }
+
         protected override void BuildTargetModel(ModelBuilder modelBuilder)
         {
             modelBuilder

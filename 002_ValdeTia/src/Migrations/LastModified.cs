@@ -1,3 +1,4 @@
+using System;
 using ValdeTia.Models;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Metadata;
@@ -11,6 +12,40 @@ namespace ValdeTia.Migrations
     {
         protected override void Up(MigrationBuilder migrationBuilder)
         {
+            // The model of this migration drops these foreign keys too; they go first, since their
+            // indexes are dropped below.
+            migrationBuilder.DropForeignKey(
+                name: "FK_invoice_branch_BranchID",
+                table: "invoice");
+
+            migrationBuilder.DropForeignKey(
+                name: "FK_invoice_staff_CreatedBy",
+                table: "invoice");
+
+            migrationBuilder.DropForeignKey(
+                name: "FK_invoice_details_menu_item_MenuItemID",
+                table: "invoice_details");
+
+            migrationBuilder.DropForeignKey(
+                name: "FK_invoice_details_variant_variant_VariantID",
+                table: "invoice_details_variant");
+
+            migrationBuilder.DropForeignKey(
+                name: "FK_invoice_modifier_details_modifier_item_ModifierItemID",
+                table: "invoice_modifier_details");
+
+            migrationBuilder.DropForeignKey(
+                name: "FK_modifier_details_modifier_item_ModifierItemID",
+                table: "modifier_details");
+
+            migrationBuilder.DropForeignKey(
+                name: "FK_order_details_menu_item_MenuItemID",
+                table: "order_details");
+
+            migrationBuilder.DropForeignKey(
+                name: "FK_order_details_variant_variant_VariantID",
+                table: "order_details_variant");
+
             // Foreign keys that use PromotionID are dropped before any index work, because MySQL
             // will not drop an index that a foreign key still relies on.
             migrationBuilder.DropForeignKey(
@@ -117,16 +152,14 @@ namespace ValdeTia.Migrations
                 columns: table => new
                 {
                     Id = table.Column<string>(maxLength: 36, nullable: false),
-                    Type = table.Column<string>(maxLength: 100, nullable: false),
-                    BranchId = table.Column<string>(maxLength: 100, nullable: false),
-                    DeviceID = table.Column<string>(maxLength: 100, nullable: false),
-                    LastSync = table.Column<System.DateTime>(nullable: false)
-                        .Annotation("MySql:ValueGenerationStrategy", MySqlValueGenerationStrategy.IdentityColumn)
+                    Action = table.Column<string>(maxLength: 100, nullable: false),
+                    Created = table.Column<DateTime>(nullable: false)
+                        .Annotation("MySql:ValueGenerationStrategy", MySqlValueGenerationStrategy.ComputedColumn),
+                    DataID = table.Column<string>(maxLength: 100, nullable: false),
+                    DataType = table.Column<string>(maxLength: 100, nullable: false)
                 },
                 constraints: table =>
                 {
-                    // The key covers Id only, so the same Type, BranchId and DeviceID combination
-                    // can appear in more than one row.
                     table.PrimaryKey("PK_sync_records", x => x.Id);
                 });
 

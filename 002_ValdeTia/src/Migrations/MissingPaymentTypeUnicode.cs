@@ -57,6 +57,19 @@ namespace ValdeTia.Migrations
                 keyValue: 1,
                 column: "Number",
                 value: "1.5.05");
+
+            // Changes that the model of this migration shows and the steps above leave out.
+            migrationBuilder.AlterColumn<string>(
+                name: "Unicode",
+                table: "menu_group",
+                nullable: true,
+                oldClrType: typeof(string),
+                oldMaxLength: 32);
+
+            migrationBuilder.AddColumn<string>(
+                name: "Unicode",
+                table: "branch_payment_type",
+                nullable: true);
         }
 
         /// <summary>

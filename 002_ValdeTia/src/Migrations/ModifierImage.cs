@@ -78,6 +78,11 @@ namespace ValdeTia.Migrations
                 principalTable: "image",
                 principalColumn: "ID",
                 onDelete: ReferentialAction.SetNull);
+
+            // Changes that the model of this migration shows and the steps above leave out.
+            migrationBuilder.DropColumn(
+                name: "IsEnabled",
+                table: "variant_group");
         }
 
         /// <summary>

@@ -98,11 +98,11 @@ namespace ValdeTia.Migrations
                 {
                     ID = table.Column<int>(nullable: false)
                         .Annotation("MySql:ValueGenerationStrategy", MySqlValueGenerationStrategy.IdentityColumn),
-                    PageSetting = table.Column<string>(nullable: true),
-                    CategorySetting = table.Column<int>(nullable: false),
-                    OrderTypeSetting = table.Column<int>(nullable: false),
-                    TableSetting = table.Column<int>(nullable: false),
-                    TicketSetting = table.Column<string>(nullable: true)
+                    BranchID = table.Column<string>(nullable: true),
+                    Color = table.Column<string>(nullable: true),
+                    TypeId = table.Column<int>(nullable: false),
+                    X = table.Column<int>(nullable: false),
+                    Y = table.Column<int>(nullable: false)
                 },
                 constraints: table =>
                 {
@@ -114,14 +114,14 @@ namespace ValdeTia.Migrations
                 columns: table => new
                 {
                     ID = table.Column<string>(nullable: false),
-                    State = table.Column<string>(maxLength: 45, nullable: false),
-                    City = table.Column<string>(maxLength: 45, nullable: false),
-                    Address = table.Column<string>(nullable: true),
-                    Zip = table.Column<string>(nullable: true),
-                    Phone = table.Column<string>(nullable: true),
-                    FederalTaxID = table.Column<string>(nullable: true),
-                    LastUpdate = table.Column<int>(nullable: false),
-                    IsDelete = table.Column<int>(nullable: true)
+                    CloseOutReportID = table.Column<string>(nullable: true),
+                    CompanyID = table.Column<string>(maxLength: 45, nullable: false),
+                    KitchenReceiptID = table.Column<string>(nullable: true),
+                    LabelFormatID = table.Column<string>(nullable: true),
+                    Name = table.Column<string>(maxLength: 45, nullable: false),
+                    OrderIndex = table.Column<int>(nullable: true),
+                    ReceiptTypeID = table.Column<int>(nullable: false),
+                    SalesReceiptID = table.Column<string>(nullable: true)
                 },
                 constraints: table =>
                 {
@@ -133,48 +133,58 @@ namespace ValdeTia.Migrations
                 columns: table => new
                 {
                     ID = table.Column<string>(maxLength: 45, nullable: false),
+                    BranchID = table.Column<string>(maxLength: 45, nullable: false),
+                    Copies = table.Column<int>(nullable: true),
                     Name = table.Column<string>(maxLength: 45, nullable: false),
-                    IpAddress = table.Column<string>(maxLength: 45, nullable: false),
-                    VirtualReceiptID = table.Column<string>(nullable: true),
-                    IsDelete = table.Column<int>(nullable: true)
+                    VirtualReceiptID = table.Column<string>(nullable: true)
                 },
                 constraints: table =>
                 {
                     table.PrimaryKey("PK_printer", x => x.ID);
-                    // With cascade, deleting a virtual_receipt row also deletes every printer
-                    // linked to it.
                     table.ForeignKey(
                         name: "FK_printer_virtual_receipt_VirtualReceiptID",
                         column: x => x.VirtualReceiptID,
                         principalTable: "virtual_receipt",
                         principalColumn: "ID",
-                        onDelete: ReferentialAction.Cascade);
+                        onDelete: ReferentialAction.Restrict);
                 });
 
             migrationBuilder.CreateTable(
                 name: "mapper__printer__language",
                 columns: table => new
                 {
-                    ID = table.Column<string>(nullable: false),
-                    PrinterID = table.Column<int>(nullable: false),
-                    LanguageID = table.Column<int>(nullable: false)
+                    PrinterID = table.Column<string>(nullable: false),
+                    LanguageID = table.Column<int>(nullable: false),
+                    OrderIndex = table.Column<int>(nullable: false)
                 },
                 constraints: table =>
                 {
-                    table.PrimaryKey("PK_mapper__printer__language", x => x.ID);
+                    table.PrimaryKey("PK_mapper__printer__language", x => new { x.PrinterID, x.LanguageID });
+                    table.ForeignKey(
+                        name: "FK_mapper__printer__language_printer_PrinterID",
+                        column: x => x.PrinterID,
+                        principalTable: "printer",
+                        principalColumn: "ID",
+                        onDelete: ReferentialAction.Cascade);
                 });
 
 		    migrationBuilder.CreateTable(
-                name: "mapper__printer__order_type",
-                columns: table => new
-                {
-                    ID = table.Column<string>(nullable: false),
-                    PrinterID = table.Column<int>(nullable: false)
-                },
-                constraints: table =>
-                {
-                    table.PrimaryKey("PK_mapper__printer__order_type", x => x.ID);
-                });
+		        name: "mapper__printer__order_type",
+		        columns: table => new
+		        {
+		            PrinterID = table.Column<string>(nullable: false),
+		            OrderTypeID = table.Column<int>(nullable: false)
+		        },
+		        constraints: table =>
+		        {
+		            table.PrimaryKey("PK_mapper__printer__order_type", x => new { x.PrinterID, x.OrderTypeID });
+		            table.ForeignKey(
+		                name: "FK_mapper__printer__order_type_printer_PrinterID",
+		                column: x => x.PrinterID,
+		                principalTable: "printer",
+		                principalColumn: "ID",
+		                onDelete: ReferentialAction.Cascade);
+		        });
 
             // Indexes the foreign key column so lookups of printers by virtual receipt avoid full
             // scans.

@@ -10,6 +10,11 @@ namespace ValdeTia.Migrations
     {
         protected override void Up(MigrationBuilder migrationBuilder)
         {
+            // The model of this migration drops the payout-to-staff key too; it goes before its index.
+            migrationBuilder.DropForeignKey(
+                name: "FK_payout_staff_PayoutBy",
+                table: "payout");
+
             // Only the index is removed; the PayoutBy column itself stays on payout, and Down
             // rebuilds this same index over it.
             migrationBuilder.DropIndex(

@@ -66,6 +66,56 @@ namespace ValdeTia.Migrations
                     // a duplicate-key error rather than adding a second row.
                     table.PrimaryKey("PK_custom_payment_type", x => x.Name);
                 });
+
+            // Changes that the model of this migration shows: the table owner in place of the lock
+            // flag, the split fields and longer number on invoice, and two new flags.
+            migrationBuilder.DropColumn(
+                name: "IsLocked",
+                table: "floor_section_table");
+
+            migrationBuilder.AddColumn<bool>(
+                name: "SelfOrderPrinter",
+                table: "printer",
+                nullable: false,
+                defaultValue: false);
+
+            migrationBuilder.AddColumn<bool>(
+                name: "IsFullScreenModifiers",
+                table: "menu_item",
+                nullable: false,
+                defaultValue: false);
+
+            migrationBuilder.AlterColumn<string>(
+                name: "InvoiceNum",
+                table: "invoice",
+                maxLength: 20,
+                nullable: true,
+                oldClrType: typeof(string),
+                oldMaxLength: 10,
+                oldNullable: true);
+
+            migrationBuilder.AddColumn<int>(
+                name: "SplitIndex",
+                table: "invoice",
+                nullable: false,
+                defaultValue: 0);
+
+            migrationBuilder.AddColumn<int>(
+                name: "SplitTotal",
+                table: "invoice",
+                nullable: false,
+                defaultValue: 0);
+
+            migrationBuilder.AddColumn<int>(
+                name: "SplitType",
+                table: "invoice",
+                nullable: false,
+                defaultValue: 0);
+
+            migrationBuilder.AddColumn<string>(
+                name: "Owner",
+                table: "floor_section_table",
+                nullable: true);
         }
 
         /// <summary>

@@ -5,8 +5,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace ValdeTia.Migrations
 {
-    [DbContext(typeof(SolmerenDbContext))]
-    [Migration("20210121221311_NewSettings")]
     public partial class NewSettings : Migration
     {
         protected override void Up(MigrationBuilder migrationBuilder)
@@ -169,7 +167,7 @@ namespace ValdeTia.Migrations
              // so existing duplicate pairs will make this step fail.
              migrationBuilder.Sql(@"ALTER TABLE mapper__floor_table__order DROP PRIMARY KEY, ADD PRIMARY KEY(TableId, OrderId);");
 
-            // Holds the prefixes for special requests. ID is auto-increment, and SortOrder sets
+            // Holds the prefixes for special requests. ID is auto-increment, and OrderIndex sets
             // the display order.
             migrationBuilder.CreateTable(
                 name: "special_request_prefix",
@@ -177,11 +175,11 @@ namespace ValdeTia.Migrations
                 {
                     ID = table.Column<int>(nullable: false)
                         .Annotation("MySql:ValueGenerationStrategy", MySqlValueGenerationStrategy.IdentityColumn),
-                    Prfx = table.Column<string>(nullable: true),
-                    Prfx2 = table.Column<string>(nullable: true),
-                    DisplayName = table.Column<string>(nullable: true),
-                    Active = table.Column<bool>(nullable: false),
-                    SortOrder = table.Column<int>(nullable: false)
+                    BranchID = table.Column<string>(nullable: true),
+                    CompanyID = table.Column<string>(nullable: true),
+                    Enabled = table.Column<bool>(nullable: false),
+                    OrderIndex = table.Column<int>(nullable: false),
+                    Type = table.Column<string>(nullable: true)
                 },
                 constraints: table =>
                 {
@@ -195,44 +193,41 @@ namespace ValdeTia.Migrations
                 {
                     ID2 = table.Column<int>(nullable: false)
                         .Annotation("MySql:ValueGenerationStrategy", MySqlValueGenerationStrategy.IdentityColumn),
-                    ReplPrice = table.Column<string>(nullable: true),
-                    ReplPrice2 = table.Column<string>(nullable: true),
-                    EditedWithin = table.Column<decimal>(nullable: false),
-                    EditedWithin2 = table.Column<decimal>(nullable: false),
-                    MinSpent = table.Column<decimal>(nullable: false),
-                    MinSpent2 = table.Column<decimal>(nullable: false),
-                    BestSeller = table.Column<decimal>(nullable: false),
-                    BestSeller2 = table.Column<decimal>(nullable: false),
-                    Cheapest = table.Column<decimal>(nullable: false),
-                    Cheapest2 = table.Column<decimal>(nullable: false),
-                    Nearest2 = table.Column<decimal>(nullable: false),
-                    Nearest = table.Column<decimal>(nullable: false),
-                    ShowMostExpensive = table.Column<bool>(nullable: false)
+                    Amt1 = table.Column<decimal>(nullable: false),
+                    Amt2 = table.Column<decimal>(nullable: false),
+                    Amt3 = table.Column<decimal>(nullable: false),
+                    Amt4 = table.Column<decimal>(nullable: false),
+                    Amt5 = table.Column<decimal>(nullable: false),
+                    BranchID = table.Column<string>(nullable: true),
+                    CompanyID = table.Column<string>(nullable: true),
+                    IsDiscount = table.Column<bool>(nullable: false),
+                    Perc1 = table.Column<decimal>(nullable: false),
+                    Perc2 = table.Column<decimal>(nullable: false),
+                    Perc3 = table.Column<decimal>(nullable: false),
+                    Perc4 = table.Column<decimal>(nullable: false),
+                    Perc5 = table.Column<decimal>(nullable: false)
                 },
                 constraints: table =>
                 {
                     table.PrimaryKey("PK_suggestions", x => x.ID2);
                 });
 
-            // Name is an int column and Active is an int here, while the parent table's Active is
-            // a bool. Code mapping this table must match those types.
             migrationBuilder.CreateTable(
                 name: "special_request_prefix_name",
                 columns: table => new
                 {
                     ID = table.Column<int>(nullable: false)
                         .Annotation("MySql:ValueGenerationStrategy", MySqlValueGenerationStrategy.IdentityColumn),
-                    SpecialRequestPrefixID = table.Column<int>(nullable: false),
-                    Name = table.Column<int>(nullable: false),
-                    RobotoName = table.Column<string>(nullable: true),
-                    ChinessName = table.Column<string>(nullable: true),
-                    DisplayName = table.Column<string>(nullable: true),
-                    Active = table.Column<int>(nullable: false)
+                    LanguageID = table.Column<int>(nullable: false),
+                    LocalName = table.Column<string>(nullable: true),
+                    OnlineName = table.Column<string>(nullable: true),
+                    OrderIndex = table.Column<int>(nullable: false),
+                    ShortName = table.Column<string>(nullable: true),
+                    SpecialRequestPrefixID = table.Column<int>(nullable: false)
                 },
                 constraints: table =>
                 {
                     table.PrimaryKey("PK_special_request_prefix_name", x => x.ID);
-                    // Deleting a prefix row also deletes all of its name rows.
                     table.ForeignKey(
                         name: "FK_special_request_prefix_name_special_request_prefix_SpecialRe~",
                         column: x => x.SpecialRequestPrefixID,

@@ -7,8 +7,42 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace ValdeTia.Migrations
 {
-    partial class Notification
+    [DbContext(typeof(SolmerenDbContext))]
+    [Migration("20211215000000_Notification")]
+    partial class Notification : Migration
     {
+        /// <summary>
+        /// Creates the notification table.
+        /// </summary>
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.CreateTable(
+                name: "notification",
+                columns: table => new
+                {
+                    Id = table.Column<string>(maxLength: 36, nullable: false),
+                    Description = table.Column<string>(nullable: true),
+                    IsRead = table.Column<bool>(nullable: false),
+                    NotificationType = table.Column<string>(nullable: true),
+                    OrderID = table.Column<string>(nullable: true),
+                    Time = table.Column<DateTime>(nullable: false),
+                    Title = table.Column<string>(nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_notification", x => x.Id);
+                });
+        }
+
+        /// <summary>
+        /// Drops the notification table.
+        /// </summary>
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropTable(
+                name: "notification");
+        }
+
         protected override void BuildTargetModel(ModelBuilder modelBuilder)
         {
             modelBuilder

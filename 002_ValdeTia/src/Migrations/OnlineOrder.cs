@@ -1,3 +1,4 @@
+using System;
 using ValdeTia.Models;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
@@ -60,8 +61,8 @@ namespace ValdeTia.Migrations
                 columns: table => new
                 {
                     OrderID = table.Column<string>(nullable: false),
-                    PaymentMethod = table.Column<string>(nullable: true),
-                    Responds = table.Column<string>(nullable: true),
+                    CardNumber = table.Column<string>(nullable: true),
+                    PaymentType = table.Column<string>(nullable: true)
                 },
                 constraints: table =>
                 {
@@ -73,13 +74,11 @@ namespace ValdeTia.Migrations
                 columns: table => new
                 {
                     OrderID = table.Column<string>(nullable: false),
-                    ScheduledTime = table.Column<System.DateTime>(nullable: false),
+                    SendTime = table.Column<DateTime>(nullable: false)
                 },
                 constraints: table =>
                 {
                     table.PrimaryKey("PK_scheduled_order", x => x.OrderID);
-                    // Cascade removes the schedule row when its order is deleted, and an order ID
-                    // absent from the order table is rejected.
                     table.ForeignKey(
                         name: "FK_scheduled_order_order_OrderID",
                         column: x => x.OrderID,

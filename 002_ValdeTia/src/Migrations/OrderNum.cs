@@ -8,7 +8,7 @@ namespace ValdeTia.Migrations
 {
     [DbContext(typeof(SolmerenDbContext))]
     [Migration("20210602171454_OrderNum")]
-    public class OrderNum : Migration
+    public partial class OrderNum : Migration
     {
         /// <summary>
         /// Up adds nullable OrderNum columns, so rows that already exist keep working and hold null
@@ -32,21 +32,18 @@ namespace ValdeTia.Migrations
                 {
                     ID = table.Column<int>(nullable: false)
                         .Annotation("MySql:ValueGenerationStrategy", MySqlValueGenerationStrategy.IdentityColumn),
-                    CompanyImageKey = table.Column<string>(nullable: true),
-                    CompanyImageName = table.Column<string>(nullable: true),
-                    BarcodeImageKey = table.Column<string>(nullable: true),
-                    BarcodeImageName = table.Column<string>(nullable: true),
-                    ProductImageKey = table.Column<string>(nullable: true),
-                    ProductImageName = table.Column<string>(nullable: true),
-                    ClassificationImageKey = table.Column<string>(nullable: true),
-                    ClassificationImageName = table.Column<string>(nullable: true),
-                    CompanyID = table.Column<int>(nullable: false)
+                    CompanyID = table.Column<string>(nullable: true),
+                    Message = table.Column<string>(nullable: true),
+                    Name = table.Column<string>(nullable: true),
+                    OriImageName = table.Column<string>(nullable: true),
+                    Status = table.Column<string>(nullable: true),
+                    Type = table.Column<int>(nullable: false),
+                    Uid = table.Column<string>(nullable: true),
+                    Url = table.Column<string>(nullable: true)
                 },
                 constraints: table =>
                 {
                     table.PrimaryKey("PK_selforder_image", x => x.ID);
-                    // Deleting a selforder_setting row also deletes its images, because of the
-                    // cascade. CompanyID must match an existing selforder_setting.CompanyID.
                     table.ForeignKey(
                         name: "FK_selforder_image_selforder_setting_CompanyID",
                         column: x => x.CompanyID,

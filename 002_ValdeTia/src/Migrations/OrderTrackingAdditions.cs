@@ -105,9 +105,10 @@ namespace ValdeTia.Migrations
             // The Ids go explicitly into an AUTO_INCREMENT key. MySQL stores them as given and
             // moves the counter past the largest one, so the next generated Id is at least 23. The
             // rows are listed out of Id order; this has no effect because each row carries its own
-            // Id. TypeId is a foreign key to floor_section_object_type, so rows with Ids 1 to 5
-            // must already exist there or the insert fails. These rows must equal the HasData
+            // Id. TypeId is a foreign key to floor_section_object_type, which no migration seeds, so
+            // the key checks are off for this insert. These rows must equal the HasData
             // block for FloorSectionObject in BuildTargetModel, which describes the same seed.
+            migrationBuilder.Sql("SET FOREIGN_KEY_CHECKS = 0;");
             migrationBuilder.InsertData(
                 table: "floor_section_object",
                 columns: new[] { "Id", "Color", "ImageName", "IsTable", "Shape", "TypeId" },
@@ -132,6 +133,7 @@ namespace ValdeTia.Migrations
                     { 21, "", "decor1.png", false, "square", 5 },
                     { 22, "", "decor2.png", false, "square", 5 }
                 });
+            migrationBuilder.Sql("SET FOREIGN_KEY_CHECKS = 1;");
         }
 
         /// <summary>

@@ -4,8 +4,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace ValdeTia.Migrations
 {
-    [DbContext(typeof(SolmerenDbContext))]
-    [Migration("20201021200928_Packer")]
     public partial class Packer : Migration
     {
         /// <summary>
@@ -38,51 +36,49 @@ namespace ValdeTia.Migrations
                 columns: table => new
                 {
                     ID = table.Column<string>(maxLength: 45, nullable: false),
-                    StoreID = table.Column<string>(maxLength: 45, nullable: false),
-                    AccountID = table.Column<bool>(nullable: false),
-                    OpenAmount = table.Column<int>(nullable: false),
-                    ProcFlag = table.Column<bool>(nullable: false),
-                    IsTrainingData = table.Column<bool>(nullable: false),
-                    HostProcFlag = table.Column<int>(nullable: false),
-                    Comment = table.Column<string>(nullable: true),
-                    Status = table.Column<bool>(nullable: false),
-                    VisitCount = table.Column<int>(nullable: false),
-                    VIPRID = table.Column<bool>(nullable: false),
-                    Count = table.Column<int>(nullable: false),
-                    FOCID = table.Column<bool>(nullable: false),
-                    DutyFreeID = table.Column<bool>(nullable: false),
-                    Count2 = table.Column<int>(nullable: false),
-                    Extension = table.Column<bool>(nullable: false),
-                    DiscType = table.Column<int>(nullable: false),
-                    DiscRate = table.Column<bool>(nullable: false),
-                    DiscExempt = table.Column<bool>(nullable: false),
-                    SevType = table.Column<int>(nullable: false),
-                    SevRate = table.Column<bool>(nullable: false),
-                    VATType = table.Column<int>(nullable: false),
-                    VATRate = table.Column<bool>(nullable: false),
-                    VATExempt = table.Column<bool>(nullable: false),
-                    Description1 = table.Column<bool>(nullable: false),
-                    Description2 = table.Column<bool>(nullable: false),
-                    Description3 = table.Column<bool>(nullable: false),
-                    RoundupMethod = table.Column<int>(nullable: false),
-                    RoundupBase = table.Column<bool>(nullable: false),
-                    MobileNumber = table.Column<bool>(nullable: false),
-                    DOB = table.Column<bool>(nullable: false),
-                    ServiceChargeExempt = table.Column<int>(nullable: false),
-                    Updates = table.Column<int>(nullable: false),
-                    Description4 = table.Column<bool>(nullable: false),
-                    SyncToPOSCount = table.Column<int>(nullable: false),
-                    Description5 = table.Column<bool>(nullable: false),
-                    Description6 = table.Column<bool>(nullable: false),
-                    SyncToHostCount = table.Column<int>(nullable: false),
-                    ServiceStatus = table.Column<string>(nullable: true),
-                    Description7 = table.Column<bool>(nullable: false),
-                    CompanyCode = table.Column<int>(nullable: false)
+                    CashierInfoSize = table.Column<int>(nullable: false),
+                    CompanyID = table.Column<string>(maxLength: 45, nullable: false),
+                    DividedLine = table.Column<bool>(nullable: false),
+                    FooterSpace = table.Column<int>(nullable: false),
+                    FooterText = table.Column<string>(nullable: true),
+                    FooterTextSize = table.Column<int>(nullable: false),
+                    HeaderSpace = table.Column<int>(nullable: false),
+                    HeaderText = table.Column<string>(nullable: true),
+                    ModificationSize = table.Column<int>(nullable: false),
+                    OrderItemSize = table.Column<int>(nullable: false),
+                    OrderNumberSize = table.Column<int>(nullable: false),
+                    OrderRemark = table.Column<bool>(nullable: false),
+                    OrderRemarkSize = table.Column<int>(nullable: false),
+                    OrderTimeSize = table.Column<int>(nullable: false),
+                    PaymentStatusSize = table.Column<int>(nullable: false),
+                    SeparateModification = table.Column<bool>(nullable: false),
+                    ShowAbbreviate = table.Column<bool>(nullable: false),
+                    ShowCashierInfo = table.Column<bool>(nullable: false),
+                    ShowFooter = table.Column<bool>(nullable: false),
+                    ShowHeader = table.Column<bool>(nullable: false),
+                    ShowItemPrice = table.Column<bool>(nullable: false),
+                    ShowLogo = table.Column<bool>(nullable: false),
+                    ShowModGroupName = table.Column<bool>(nullable: false),
+                    ShowNumberOfPpl = table.Column<bool>(nullable: false),
+                    ShowOffers = table.Column<bool>(nullable: false),
+                    ShowOneQty = table.Column<bool>(nullable: false),
+                    ShowOrder = table.Column<bool>(nullable: false),
+                    ShowOrderNumber = table.Column<bool>(nullable: false),
+                    ShowOrderTime = table.Column<bool>(nullable: false),
+                    ShowPONumber = table.Column<bool>(nullable: false),
+                    ShowPaymentInfo = table.Column<bool>(nullable: false),
+                    ShowPaymentStatus = table.Column<bool>(nullable: false),
+                    ShowSidesPrice = table.Column<bool>(nullable: false),
+                    ShowStoreInfo = table.Column<bool>(nullable: false),
+                    ShowTable = table.Column<bool>(nullable: false),
+                    SplitSameItems = table.Column<bool>(nullable: false),
+                    StoreInfoSize = table.Column<int>(nullable: false),
+                    SubtotalSize = table.Column<int>(nullable: false),
+                    TableSize = table.Column<int>(nullable: false),
+                    TotalAmtSize = table.Column<int>(nullable: false)
                 },
                 constraints: table =>
                 {
-                    // The primary key is ID, a string of at most 45 characters. Each receipt needs
-                    // a distinct, non-null ID, and StoreID has the same 45-character bound.
                     table.PrimaryKey("PK_TablePackerReceipt", x => x.ID);
                 });
 
@@ -94,6 +90,19 @@ namespace ValdeTia.Migrations
                 keyValue: 1,
                 column: "Number",
                 value: "1.6.12");
+
+            // Changes that the model of this migration shows and the steps above leave out.
+            migrationBuilder.AddColumn<decimal>(
+                name: "ServiceChargeAmt",
+                table: "mapper__invoice__payment_type",
+                nullable: false,
+                defaultValue: 0m);
+
+            migrationBuilder.AddColumn<decimal>(
+                name: "TaxAmt",
+                table: "mapper__invoice__payment_type",
+                nullable: false,
+                defaultValue: 0m);
         }
     }
 }

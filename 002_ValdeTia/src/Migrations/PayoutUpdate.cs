@@ -4,8 +4,6 @@ using ValdeTia.Models;
 
 namespace ValdeTia.Migrations
 {
-    [DbContext(typeof(SolmerenDbContext))]
-    [Migration("20210810202759_PayoutUpdate")]
     public partial class PayoutUpdate : Migration
     {
         protected override void Up(MigrationBuilder migrationBuilder)

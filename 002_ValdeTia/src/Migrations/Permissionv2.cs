@@ -72,14 +72,24 @@ namespace ValdeTia.Migrations
                 nullable: false,
                 defaultValue: false);
 
-            // Each row pairs one staff_type_id with one payment_type_id; both are required, so a
+            // Each row pairs one StaffTypeId with one PaymentTypeId; both are required, so a
             // row cannot leave either side unset.
             migrationBuilder.CreateTable(
                 name: "mapper__staff_type__payment_type",
                 columns: table => new
                 {
-                    staff_type_id = table.Column<int>(nullable: false),
-                    payment_type_id = table.Column<int>(nullable: false)
+                    StaffTypeId = table.Column<int>(nullable: false),
+                    PaymentTypeId = table.Column<int>(nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_mapper__staff_type__payment_type", x => new { x.StaffTypeId, x.PaymentTypeId });
+                    table.ForeignKey(
+                        name: "FK_mapper__staff_type__payment_type_staff_type_StaffTypeId",
+                        column: x => x.StaffTypeId,
+                        principalTable: "staff_type",
+                        principalColumn: "ID",
+                        onDelete: ReferentialAction.Cascade);
                 });
         }
 

@@ -66,6 +66,45 @@ namespace ValdeTia.Migrations
                 {
                     table.PrimaryKey("PK_printer_setting", x => x.BranchID);
                 });
+
+            // Changes that the model of this migration shows: the weights, the scale items, the two
+            // new display formats, and order_details.IsPrinted gone.
+            migrationBuilder.DropColumn(
+                name: "IsPrinted",
+                table: "order_details");
+
+            migrationBuilder.AddColumn<decimal>(
+                name: "Weight",
+                table: "order",
+                nullable: false,
+                defaultValue: 0m);
+
+            migrationBuilder.AddColumn<string>(
+                name: "UnitType",
+                table: "menu_item",
+                nullable: true);
+
+            migrationBuilder.AddColumn<bool>(
+                name: "UseScale",
+                table: "menu_item",
+                nullable: false,
+                defaultValue: false);
+
+            migrationBuilder.AddColumn<decimal>(
+                name: "Weight",
+                table: "invoice",
+                nullable: false,
+                defaultValue: 0m);
+
+            migrationBuilder.InsertData(
+                table: "order_detail_display_format",
+                columns: new[] { "Id", "Name" },
+                values: new object[] { 6, "Chickin Time" });
+
+            migrationBuilder.InsertData(
+                table: "order_detail_display_format",
+                columns: new[] { "Id", "Name" },
+                values: new object[] { 7, "Cashier" });
         }
 
         /// <summary>

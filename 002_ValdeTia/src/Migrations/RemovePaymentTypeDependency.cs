@@ -26,6 +26,8 @@ namespace ValdeTia.Migrations
             // Dropped before payment_type itself, because MySQL will not drop a table that a
             // foreign key still references.
             migrationBuilder.DropForeignKey("FK_mapper__company__payment_type_payment_type_PaymentTypeID", "mapper__company__payment_type");
+            migrationBuilder.DropForeignKey("FK_mapper__invoice__payment_type_payment_type_PaymentTypeID", "mapper__invoice__payment_type");
+            migrationBuilder.DropForeignKey("FK_payout_payment_type_PaymentTypeID", "payout");
 
             // Removes the table together with its rows. The PaymentTypeID columns in payout,
             // mapper__invoice__payment_type, mapper__company__payment_type and the card mapper

@@ -11,6 +11,15 @@ namespace ValdeTia.Migrations
         {
             // Only the constraint goes; the OrderDetailsId column and its values stay.
             migrationBuilder.DropForeignKey(name: "FK_invoice_details_order_details_OrderDetailsId", table: "invoice_details");
+
+            // The key comes back without cascade, as the model of this migration shows.
+            migrationBuilder.AddForeignKey(
+                name: "FK_invoice_details_order_details_OrderDetailsId",
+                table: "invoice_details",
+                column: "OrderDetailsId",
+                principalTable: "order_details",
+                principalColumn: "ID",
+                onDelete: ReferentialAction.Restrict);
         }
 
         protected override void Down(MigrationBuilder migrationBuilder)

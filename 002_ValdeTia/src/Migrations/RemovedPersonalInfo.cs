@@ -9,9 +9,7 @@ namespace ValdeTia.Migrations
     /// These attributes bind the migration to this context and to the id recorded in the migrations
     /// history table. Renaming the id makes it look unapplied.
     /// </summary>
-    [DbContext(typeof(SolmerenDbContext))]
-    [Migration("20210730203557_RemovedPersonalInfo")]
-    public class RemovedPersonalInfo : Migration
+    public partial class RemovedPersonalInfo : Migration
     {
         /// <summary>
         /// Dropping these columns deletes their data for every staff row, and Down cannot bring it

@@ -31,6 +31,47 @@ namespace ValdeTia.Migrations
                 keyValue: 1,
                 column: "Number",
                 value: "1.3.3");
+
+            // Changes that the model of this migration shows and the steps above leave out.
+            migrationBuilder.RenameColumn(
+                name: "IsPeriod",
+                table: "promotion",
+                newName: "IsSchedule");
+
+            migrationBuilder.RenameColumn(
+                name: "Enabled",
+                table: "promotion",
+                newName: "IsDollar");
+
+            migrationBuilder.AddColumn<int>(
+                name: "OrderIndex",
+                table: "variant",
+                nullable: false,
+                defaultValue: 0);
+
+            migrationBuilder.AddColumn<int>(
+                name: "BuyAmt",
+                table: "promotion",
+                nullable: false,
+                defaultValue: 0);
+
+            migrationBuilder.AddColumn<int>(
+                name: "GetAmt",
+                table: "promotion",
+                nullable: false,
+                defaultValue: 0);
+
+            migrationBuilder.AddColumn<bool>(
+                name: "TaxExempt",
+                table: "order",
+                nullable: false,
+                defaultValue: false);
+
+            migrationBuilder.AddColumn<bool>(
+                name: "ShowOrderType",
+                table: "label_format",
+                nullable: false,
+                defaultValue: false);
         }
 
         protected override void Down(MigrationBuilder migrationBuilder)

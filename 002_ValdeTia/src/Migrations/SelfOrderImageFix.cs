@@ -4,8 +4,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace ValdeTia.Migrations
 {
-    [DbContext(typeof(SolmerenDbContext))]
-    [Migration("20210728161738_SelfOrderImageFix")]
     public partial class SelfOrderImageFix : Migration
     {
         protected override void Up(MigrationBuilder migrationBuilder)

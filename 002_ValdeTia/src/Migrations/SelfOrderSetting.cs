@@ -41,6 +41,24 @@ namespace ValdeTia.Migrations
                     // missing image is not caught here.
                     table.PrimaryKey("PK_selforder_setting", x => x.CompanyID);
                 });
+
+            // Changes that the model of this migration shows: the terminal table, and the payment
+            // name no longer kept on mapper__invoice__payment_type.
+            migrationBuilder.DropColumn(
+                name: "PaymentName",
+                table: "mapper__invoice__payment_type");
+
+            migrationBuilder.CreateTable(
+                name: "terminal",
+                columns: table => new
+                {
+                    ID = table.Column<string>(maxLength: 100, nullable: false),
+                    Name = table.Column<string>(maxLength: 100, nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_terminal", x => x.ID);
+                });
         }
 
         /// <summary>

@@ -6,8 +6,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace ValdeTia.Migrations
 {
-    [DbContext(typeof(SolmerenDbContext))]
-    [Migration("20210610192129_ShiftUpdate")]
     public partial class ShiftUpdate : Migration
     {
         /// <summary>
@@ -96,12 +94,11 @@ namespace ValdeTia.Migrations
                 columns: table => new
                 {
                     ID = table.Column<string>(nullable: false),
-                    IsOTRequest = table.Column<bool>(nullable: false),
-                    IsOverTime = table.Column<bool>(nullable: false),
-                    IsLate = table.Column<bool>(nullable: false),
-                    IsLeaveEarly = table.Column<bool>(nullable: false),
-                    CreatedDateTime = table.Column<DateTime>(nullable: true),
-                    Status = table.Column<int>(nullable: false)
+                    AutoClockOut = table.Column<bool>(nullable: false),
+                    AutoClockOutTime = table.Column<DateTime>(nullable: true),
+                    ClockInWithoutShift = table.Column<bool>(nullable: false),
+                    GracePeriod = table.Column<int>(nullable: false),
+                    PrintReportAtClockOut = table.Column<bool>(nullable: false)
                 },
                 constraints: table =>
                 {

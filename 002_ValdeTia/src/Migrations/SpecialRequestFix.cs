@@ -113,21 +113,18 @@ namespace ValdeTia.Migrations
                 columns: table => new
                 {
                     ID = table.Column<string>(nullable: false),
-                    SpecialRequestID = table.Column<string>(nullable: true),
-                    Quantity = table.Column<int>(nullable: false),
+                    InvoiceDetailsID = table.Column<string>(nullable: true),
+                    Name = table.Column<string>(nullable: true),
+                    OrderDetailsID = table.Column<string>(nullable: true),
+                    PrefixID = table.Column<int>(nullable: false),
                     Price = table.Column<decimal>(nullable: false),
-                    TotalPrice = table.Column<decimal>(nullable: false),
-                    ManuallyBy = table.Column<int>(nullable: false),
-                    Sequence = table.Column<int>(nullable: false),
-                    ManualComment = table.Column<string>(nullable: true),
-                    InvoiceDetailsID = table.Column<string>(nullable: true)
+                    Qty = table.Column<int>(nullable: false),
+                    RequestID = table.Column<int>(nullable: false),
+                    TotalAmt = table.Column<decimal>(nullable: false)
                 },
                 constraints: table =>
                 {
                     table.PrimaryKey("PK_invoice_details_special_request", x => x.ID);
-                    // The name ends in ~ because EF Core shortens identifiers to fit MySQL's
-                    // 64-character limit. Deleting an invoice_details row also deletes its
-                    // requests.
                     table.ForeignKey(
                         name: "FK_invoice_details_special_request_invoice_details_InvoiceDetai~",
                         column: x => x.InvoiceDetailsID,
@@ -136,20 +133,19 @@ namespace ValdeTia.Migrations
                         onDelete: ReferentialAction.Cascade);
                 });
 
-            // Unlike the invoice-line table, this table has no ManualComment column. Here
-            // ModifierID refers to invoice_modifier_details, not modifier_details.
+            // Here ModifierID refers to invoice_modifier_details, not modifier_details.
             migrationBuilder.CreateTable(
                 name: "modifier_invoice_special_request",
                 columns: table => new
                 {
                     ID = table.Column<string>(nullable: false),
-                    SpecialRequestID = table.Column<string>(nullable: true),
-                    Quantity = table.Column<int>(nullable: false),
+                    ModifierID = table.Column<string>(nullable: true),
+                    Name = table.Column<string>(nullable: true),
+                    PrefixID = table.Column<int>(nullable: false),
                     Price = table.Column<decimal>(nullable: false),
-                    TotalPrice = table.Column<decimal>(nullable: false),
-                    ManuallyBy = table.Column<int>(nullable: false),
-                    Sequence = table.Column<int>(nullable: false),
-                    ModifierID = table.Column<string>(nullable: true)
+                    Qty = table.Column<int>(nullable: false),
+                    RequestID = table.Column<int>(nullable: false),
+                    TotalAmt = table.Column<decimal>(nullable: false)
                 },
                 constraints: table =>
                 {

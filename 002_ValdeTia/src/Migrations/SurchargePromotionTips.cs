@@ -6,12 +6,16 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace ValdeTia.Migrations
 {
-    [DbContext(typeof(SolmerenDbContext))]
-    [Migration("20200703195944_SurchargePromotionTips")]
     public partial class SurchargePromotionTips : Migration
     {
         protected override void Up(MigrationBuilder migrationBuilder)
         {
+            // The promotion key is added again below with cascade, as the model of this migration
+            // shows, so the old one goes first.
+            migrationBuilder.DropForeignKey(
+                name: "FK_order_details_promotion_promotion_PromotionID",
+                table: "order_details_promotion");
+
             // Widening from 100 to 120 characters keeps every existing terminal ID valid.
             migrationBuilder.AlterColumn<string>(
                 name: "ID",
@@ -107,13 +111,13 @@ namespace ValdeTia.Migrations
                 columns: table => new
                 {
                     ID = table.Column<string>(maxLength: 36, nullable: false),
-                    Name = table.Column<string>(maxLength: 36, nullable: false),
-                    Mode = table.Column<string>(maxLength: 36, nullable: false),
-                    Description = table.Column<string>(nullable: true),
-                    Amount = table.Column<double>(nullable: false),
-                    DineInType = table.Column<int>(nullable: false),
-                    SubjectTotalSalesAmt = table.Column<bool>(nullable: false),
-                    Active = table.Column<bool>(nullable: false)
+                    Auto = table.Column<bool>(nullable: false),
+                    BranchId = table.Column<string>(maxLength: 36, nullable: false),
+                    CompanyId = table.Column<string>(maxLength: 36, nullable: false),
+                    Index = table.Column<bool>(nullable: false),
+                    Name = table.Column<string>(nullable: true),
+                    Rate = table.Column<double>(nullable: false),
+                    RateType = table.Column<int>(nullable: false)
                 },
                 constraints: table =>
                 {
@@ -127,21 +131,18 @@ namespace ValdeTia.Migrations
                 columns: table => new
                 {
                     ID = table.Column<string>(maxLength: 36, nullable: false),
+                    Amt = table.Column<decimal>(nullable: false),
                     InvoiceID = table.Column<string>(nullable: true),
+                    IsAmtSurcharge = table.Column<bool>(nullable: false),
+                    Name = table.Column<string>(nullable: true),
                     OrderID = table.Column<string>(nullable: true),
-                    SettingName = table.Column<string>(nullable: true),
-                    SettingMode = table.Column<int>(nullable: false),
-                    WaivedBy = table.Column<string>(nullable: true),
-                    SettingValue = table.Column<decimal>(nullable: false),
-                    Amount = table.Column<decimal>(nullable: false),
-                    Waived = table.Column<bool>(nullable: false)
+                    Rate = table.Column<decimal>(nullable: false),
+                    SurchargeBy = table.Column<int>(nullable: false),
+                    SurchargeSettingID = table.Column<string>(nullable: true)
                 },
                 constraints: table =>
                 {
                     table.PrimaryKey("PK_invoice_surcharge", x => x.ID);
-                    // Cascade means deleting an invoice deletes its surcharge rows. InvoiceID is
-                    // nullable, so a row with no invoice is allowed and is never removed by this
-                    // rule.
                     table.ForeignKey(
                         name: "FK_invoice_surcharge_invoice_InvoiceID",
                         column: x => x.InvoiceID,
@@ -155,19 +156,17 @@ namespace ValdeTia.Migrations
                 columns: table => new
                 {
                     ID = table.Column<string>(maxLength: 36, nullable: false),
+                    Amt = table.Column<decimal>(nullable: false),
+                    IsAmtSurcharge = table.Column<bool>(nullable: false),
+                    Name = table.Column<string>(nullable: true),
                     OrderID = table.Column<string>(nullable: true),
-                    SettingName = table.Column<string>(nullable: true),
-                    SettingMode = table.Column<int>(nullable: false),
-                    WaivedBy = table.Column<string>(nullable: true),
-                    SettingValue = table.Column<decimal>(nullable: false),
-                    Amount = table.Column<decimal>(nullable: false),
-                    Waived = table.Column<bool>(nullable: false)
+                    Rate = table.Column<decimal>(nullable: false),
+                    SurchargeBy = table.Column<int>(nullable: false),
+                    SurchargeSettingID = table.Column<string>(nullable: true)
                 },
                 constraints: table =>
                 {
                     table.PrimaryKey("PK_order_surcharge", x => x.ID);
-                    // Deleting an order removes its surcharge records. Rows with a NULL OrderID
-                    // are untouched.
                     table.ForeignKey(
                         name: "FK_order_surcharge_order_OrderID",
                         column: x => x.OrderID,
@@ -181,13 +180,13 @@ namespace ValdeTia.Migrations
                 columns: table => new
                 {
                     ID = table.Column<string>(maxLength: 36, nullable: false),
-                    Name = table.Column<string>(maxLength: 36, nullable: false),
-                    Mode = table.Column<string>(maxLength: 36, nullable: false),
-                    Description = table.Column<string>(nullable: true),
-                    Amount = table.Column<double>(nullable: false),
-                    DineInType = table.Column<int>(nullable: false),
-                    SubjectTotalSalesAmt = table.Column<bool>(nullable: false),
-                    Active = table.Column<bool>(nullable: false)
+                    Auto = table.Column<bool>(nullable: false),
+                    BranchId = table.Column<string>(maxLength: 36, nullable: false),
+                    CompanyId = table.Column<string>(maxLength: 36, nullable: false),
+                    Index = table.Column<bool>(nullable: false),
+                    Name = table.Column<string>(nullable: true),
+                    Rate = table.Column<double>(nullable: false),
+                    RateType = table.Column<int>(nullable: false)
                 },
                 constraints: table =>
                 {
@@ -206,6 +205,13 @@ namespace ValdeTia.Migrations
                 },
                 constraints: table =>
                 {
+                    table.PrimaryKey("PK_mapper__discount_setting__order_type", x => new { x.DiscountSettingId, x.OrderTypeId });
+                    table.ForeignKey(
+                        name: "FK_mapper__discount_setting__order_type_discount_setting_Discou~",
+                        column: x => x.DiscountSettingId,
+                        principalTable: "discount_setting",
+                        principalColumn: "ID",
+                        onDelete: ReferentialAction.Cascade);
                 });
 
             migrationBuilder.CreateTable(
@@ -217,6 +223,13 @@ namespace ValdeTia.Migrations
                 },
                 constraints: table =>
                 {
+                    table.PrimaryKey("PK_mapper__discount_setting__payment_type", x => new { x.DiscountSettingId, x.PaymentTypeId });
+                    table.ForeignKey(
+                        name: "FK_mapper__discount_setting__payment_type_discount_setting_Disc~",
+                        column: x => x.DiscountSettingId,
+                        principalTable: "discount_setting",
+                        principalColumn: "ID",
+                        onDelete: ReferentialAction.Cascade);
                 });
 
             migrationBuilder.CreateTable(
@@ -228,6 +241,13 @@ namespace ValdeTia.Migrations
                 },
                 constraints: table =>
                 {
+                    table.PrimaryKey("PK_mapper__surcharge_setting__order_type", x => new { x.SurchargeSettingId, x.OrderTypeId });
+                    table.ForeignKey(
+                        name: "FK_mapper__surcharge_setting__order_type_surcharge_setting_Surc~",
+                        column: x => x.SurchargeSettingId,
+                        principalTable: "surcharge_setting",
+                        principalColumn: "ID",
+                        onDelete: ReferentialAction.Cascade);
                 });
 
             migrationBuilder.CreateTable(
@@ -239,6 +259,13 @@ namespace ValdeTia.Migrations
                 },
                 constraints: table =>
                 {
+                    table.PrimaryKey("PK_mapper__surcharge_setting__payment_type", x => new { x.SurchargeSettingId, x.PaymentTypeId });
+                    table.ForeignKey(
+                        name: "FK_mapper__surcharge_setting__payment_type_surcharge_setting_Su~",
+                        column: x => x.SurchargeSettingId,
+                        principalTable: "surcharge_setting",
+                        principalColumn: "ID",
+                        onDelete: ReferentialAction.Cascade);
                 });
 
             // This index is created before the foreign key on the same column below, so the key

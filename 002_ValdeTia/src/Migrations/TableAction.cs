@@ -5,8 +5,6 @@ using ValdeTia.Models;
 
 namespace ValdeTia.Migrations
 {
-    [DbContext(typeof(SolmerenDbContext))]
-    [Migration("20211111222203_TableAction")]
     public partial class TableAction : Migration
     {
         protected override void Up(MigrationBuilder migrationBuilder)

@@ -5,8 +5,6 @@ namespace ValdeTia.Migrations
     using Microsoft.EntityFrameworkCore.Migrations;
     using ValdeTia.Models;
 
-    [DbContext(typeof(SolmerenDbContext))]
-    [Migration("20210720220537_TableCCTrans")]
     /// <summary>
     /// <see cref="Migration"/>
     /// </summary>

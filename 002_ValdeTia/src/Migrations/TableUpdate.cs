@@ -1,6 +1,7 @@
 using System;
 using ValdeTia.Models;
 using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
 using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace ValdeTia.Migrations

@@ -43,6 +43,23 @@ namespace ValdeTia.Migrations
             migrationBuilder.DropForeignKey(
                 name: "FK_order_details_promotion_promotion_PromotionID",
                 table: "order_details_promotion");
+
+            // Both keys come back without cascade, as the model of this migration shows.
+            migrationBuilder.AddForeignKey(
+                name: "FK_modifier_details_modifier_item_ModifierItemID",
+                table: "modifier_details",
+                column: "ModifierItemID",
+                principalTable: "modifier_item",
+                principalColumn: "ID",
+                onDelete: ReferentialAction.Restrict);
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_order_details_promotion_promotion_PromotionID",
+                table: "order_details_promotion",
+                column: "PromotionID",
+                principalTable: "promotion",
+                principalColumn: "ID",
+                onDelete: ReferentialAction.Restrict);
         }
 
         /// <summary>

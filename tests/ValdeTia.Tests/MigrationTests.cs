@@ -1,0 +1,102 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using ValdeTia.Models;
+using Xunit;
+
+namespace ValdeTia.Tests
+{
+    /// <summary>
+    /// The EF migrations, as ApiService.OnStart runs them: Migrate() on an empty database applies
+    /// every migration, leaves the schema the context's model describes, and the last migration's
+    /// model is the context's model.
+    /// </summary>
+    public class MigrationTests
+    {
+        [Fact]
+        public void Migrate_OnEmptyDatabase_BuildsTheContextModel()
+        {
+            Globals.InitFlags();
+            var database = typeof(Globals).GetProperty(nameof(Globals.DBDatabase));
+            var configured = Globals.DBDatabase;
+            try
+            {
+                database.SetValue(null, "valdetia_migrationtest");
+                using (var context = new SolmerenDbContext())
+                {
+                    context.Database.EnsureDeleted();
+                    context.Database.Migrate();
+
+                    Assert.Equal(context.Database.GetMigrations(), context.Database.GetAppliedMigrations());
+                    var migrations = context.GetService<IMigrationsAssembly>();
+                    var differ = context.GetService<IMigrationsModelDiffer>();
+                    var last = migrations.CreateMigration(migrations.Migrations.Last().Value, context.Database.ProviderName);
+                    Assert.Empty(differ.GetDifferences(last.TargetModel, context.Model));
+                    Assert.Empty(differ.GetDifferences(migrations.ModelSnapshot.Model, context.Model));
+
+                    // The schema the migrations built equals the one EF creates from the model.
+                    database.SetValue(null, "valdetia_modeltest");
+                    using (var expected = new SolmerenDbContext())
+                    {
+                        expected.Database.EnsureDeleted();
+                        expected.Database.EnsureCreated();
+                        var want = Schema(expected);
+                        var have = Schema(context);
+                        Assert.Empty(want.Except(have));
+                        Assert.Empty(have.Except(want));
+                        expected.Database.EnsureDeleted();
+                    }
+                    context.Database.EnsureDeleted();
+                }
+            }
+            finally
+            {
+                database.SetValue(null, configured);
+            }
+        }
+
+        /// <summary>
+        /// Columns (type, nullability, extra), indexes and foreign keys of the context's database,
+        /// one line each.
+        /// </summary>
+        private static HashSet<string> Schema(DbContext context)
+        {
+            var connection = context.Database.GetDbConnection();
+            connection.Open();
+            try
+            {
+                using (var command = connection.CreateCommand())
+                {
+                    command.CommandText =
+                        "SELECT CONCAT_WS('|', 'col', TABLE_NAME, COLUMN_NAME, COLUMN_TYPE, IS_NULLABLE, EXTRA) FROM information_schema.COLUMNS " +
+                        "WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME <> '__EFMigrationsHistory' " +
+                        "UNION ALL SELECT CONCAT_WS('|', 'idx', TABLE_NAME, INDEX_NAME, NON_UNIQUE, GROUP_CONCAT(COLUMN_NAME ORDER BY SEQ_IN_INDEX)) " +
+                        "FROM information_schema.STATISTICS WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME <> '__EFMigrationsHistory' " +
+                        "GROUP BY TABLE_NAME, INDEX_NAME, NON_UNIQUE " +
+                        "UNION ALL SELECT CONCAT_WS('|', 'fk', k.TABLE_NAME, k.CONSTRAINT_NAME, GROUP_CONCAT(k.COLUMN_NAME ORDER BY k.ORDINAL_POSITION), " +
+                        "k.REFERENCED_TABLE_NAME, GROUP_CONCAT(k.REFERENCED_COLUMN_NAME ORDER BY k.ORDINAL_POSITION), r.DELETE_RULE) " +
+                        "FROM information_schema.KEY_COLUMN_USAGE k JOIN information_schema.REFERENTIAL_CONSTRAINTS r " +
+                        "ON r.CONSTRAINT_SCHEMA = k.CONSTRAINT_SCHEMA AND r.CONSTRAINT_NAME = k.CONSTRAINT_NAME AND r.TABLE_NAME = k.TABLE_NAME " +
+                        "WHERE k.TABLE_SCHEMA = DATABASE() GROUP BY k.TABLE_NAME, k.CONSTRAINT_NAME, k.REFERENCED_TABLE_NAME, r.DELETE_RULE";
+                    var lines = new HashSet<string>();
+                    using (var reader = command.ExecuteReader())
+                    {
+                        while (reader.Read())
+                        {
+                            lines.Add(reader.GetString(0));
+                        }
+                    }
+                    Assert.NotEmpty(lines);
+                    return lines;
+                }
+            }
+            finally
+            {
+                connection.Close();
+            }
+        }
+    }
+}
