@@ -112,6 +112,18 @@ namespace PeripheralService.ReceiptPrinting
                     // Layout widths come from the driver's printable area, so every percent width
                     // scales to the actual paper.
                     PageWidth = DOCUMENT.DefaultPageSettings.PrintableArea.Width;
+                    // Mono never fills PrintableArea, keeps the document's page settings from the
+                    // default printer, gives a printer's default paper only to its first
+                    // PrinterSettings, and places text in points but lines and images in the page
+                    // unit: there take this printer's page settings with its first real paper (a
+                    // receipt queue offers one), its width in points, and draw all in points.
+                    if (PageWidth == 0)
+                    {
+                        DOCUMENT.DefaultPageSettings = PRINTERSETTINGS.DefaultPageSettings;
+                        DOCUMENT.DefaultPageSettings.PaperSize = PRINTERSETTINGS.PaperSizes.Cast<PaperSize>().First(p => p.Width > 0);
+                        PageWidth = DOCUMENT.DefaultPageSettings.PaperSize.Width * 72 / 100;
+                        DOCUMENT.PrintPage += (sender, e) => e.Graphics.PageUnit = GraphicsUnit.Point;
+                    }
                     DOCUMENT.PrintPage += CreateReceipt;
                 }
             }
@@ -222,7 +234,7 @@ namespace PeripheralService.ReceiptPrinting
         /// <param name="percentPadding">
         /// The percent padding at the beginning of this text block.
         /// </param>
-        protected void PrintTextLine(string text, float fontSize, Alignment align, FontStyle fontWeight = FontStyle.Regular, double percentWidth = 1, double percentPadding = 0, PALanguage lang = PALanguage.None)
+        protected void PrintTextLine(string text, float fontSize, Alignment align, FontStyle fontWeight = FontStyle.Regular, double percentWidth = 1, double percentPadding = 0, PALanguage language = PALanguage.None)
         {
             // Blank or null text becomes empty; otherwise only the first character is upper-cased,
             // so "cash" prints as "Cash".
@@ -238,7 +250,7 @@ namespace PeripheralService.ReceiptPrinting
                 fontSize = Math.Max(fontSize, 8);
 
                 Font TextFont = new Font(FONTFAMILYENGLISH, fontSize, fontWeight);
-                if (lang == PALanguage.Chinese)
+                if (language == PALanguage.Chinese)
                 {
                     TextFont = new Font(ChineseFontFamily, fontSize, fontWeight);
                 }
@@ -289,7 +301,7 @@ namespace PeripheralService.ReceiptPrinting
         /// <param name="percentPadding">
         /// The percent padding at the beginning of this text block.
         /// </param>
-        protected void PrintTextLine(string text, float fontSize, FontStyle fontWeight, double percentWidth = 1, double percentPadding = 0, PALanguage lang = PALanguage.None)
+        protected void PrintTextLine(string text, float fontSize, FontStyle fontStyle, double percentWidth = 1, double percentPadding = 0, PALanguage lang = PALanguage.None)
         {
             // Same as the aligned overload, except the StringFormat keeps its default near
             // alignment.
@@ -304,10 +316,10 @@ namespace PeripheralService.ReceiptPrinting
                 // Enforce a minimum font size of 8
                 fontSize = Math.Max(fontSize, 8);
 
-                Font TextFont = new Font(FONTFAMILYENGLISH, fontSize, fontWeight);
+                Font TextFont = new Font(FONTFAMILYENGLISH, fontSize, fontStyle);
                 if (lang == PALanguage.Chinese)
                 {
-                    TextFont = new Font(ChineseFontFamily, fontSize, fontWeight);
+                    TextFont = new Font(ChineseFontFamily, fontSize, fontStyle);
                 }
 
                 // If percentPadding + percentWidth > 1 adjust so that their sum = 1 and doesn't exceed page width
@@ -344,7 +356,7 @@ namespace PeripheralService.ReceiptPrinting
         /// <param name="percentPadding">
         /// The percent padding at the beginning of this text block.
         /// </param>
-        protected void PrintTextLine(string text, float fontSize, double percentWidth = 1, double percentPadding = 0, PALanguage lang = PALanguage.None)
+        protected void PrintTextLine(string text, float fontSize = 8, double percentWidth = 1, double percentPadding = 0, PALanguage language = PALanguage.None)
         {
             // Same as the other PrintTextLine overloads, but always regular style and near
             // alignment.
@@ -360,7 +372,7 @@ namespace PeripheralService.ReceiptPrinting
                 fontSize = Math.Max(fontSize, 8);
 
                 Font TextFont = new Font(FONTFAMILYENGLISH, fontSize, FontStyle.Regular);
-                if (lang == PALanguage.Chinese)
+                if (language == PALanguage.Chinese)
                 {
                     TextFont = new Font(ChineseFontFamily, fontSize, FontStyle.Regular);
                 }
@@ -895,14 +907,14 @@ namespace PeripheralService.ReceiptPrinting
         /// <summary>
         /// Gets the price formatted with currency.
         /// </summary>
-        protected string ConvertMesos(decimal amt, bool dollar = true)
+        protected string ConvertMesos(decimal amt, bool showCurrencySymbol = true)
         {
             // The "C" format follows the current culture's currency, so the symbol and separators
             // depend on the machine's locale.
             string priceString = amt.ToString("C");
-            // With dollar false only a leading or trailing '$' is trimmed; other currency symbols
+            // With showCurrencySymbol false only a leading or trailing '$' is trimmed; other currency symbols
             // stay.
-            return dollar ? priceString : priceString.Trim(new Char[] { '$' });
+            return showCurrencySymbol ? priceString : priceString.Trim(new Char[] { '$' });
         }
     }
 }

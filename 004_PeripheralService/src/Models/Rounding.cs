@@ -1,0 +1,6 @@
+namespace PeripheralService.Models
+{
+    public enum RoundingRule { }
+
+    public enum RoundingType { }
+}

@@ -1,0 +1,3 @@
+namespace PeripheralService.Messaging { }
+
+namespace PeripheralService.HardwareControl.EMVPayment { }

@@ -1,0 +1,4 @@
+namespace PeripheralService.ReceiptPrinting.Templets
+{
+    public static class Template { }
+}
