@@ -62,6 +62,7 @@ namespace ValdeTia.Controllers
         [Route("new")]
         public void OnlineOrder([FromBody] OnlineOrder onlineOrder)
         {
+            _OnlineOrderService.NewOrderIncoming(this, onlineOrder);
         }
 
         private List<MenuItem> GetMenuItems()

@@ -219,5 +219,11 @@ namespace ValdeTia.Models
 
             return (o == "new" || o == "missed" || o == "rejected" || o == "void") ? false : true;
         }
+
+        /// <summary>
+        /// IsActiveOO in a form a database query can run.
+        /// </summary>
+        internal static readonly System.Linq.Expressions.Expression<Func<Order, bool>> ActiveOO = x => string.IsNullOrEmpty(x.OnlineOrderStatus)
+            || !(x.OnlineOrderStatus.ToLower() == "new" || x.OnlineOrderStatus.ToLower() == "missed" || x.OnlineOrderStatus.ToLower() == "rejected" || x.OnlineOrderStatus.ToLower() == "void");
     }
 }

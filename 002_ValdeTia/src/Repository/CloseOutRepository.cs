@@ -205,7 +205,8 @@ namespace ValdeTia.Repository
                     .AsNoTracking()
                     .Include(o => o.DetailsList)
                     .Include(o => o.VoidReason)
-                    .Where(o => o.BranchID == branchID && o.CheckInTime >= start && o.CheckInTime <= end && o.IsActiveOO())
+                    .Where(o => o.BranchID == branchID && o.CheckInTime >= start && o.CheckInTime <= end)
+                    .Where(Order.ActiveOO)
                     .AsQueryable();
                 // Invoices with status 2 are left out of every invoice-based total.
                 var invoices = _dbContext.TableInvoice

@@ -213,6 +213,7 @@ namespace ValdeTia.Repository
 						_closeOutReportSettingRepository.InitSetting(data.CloseOutReportSetting);
 						_voidReasonRepository.InitVoidReasons(data.VoidReasons);
 						_payoutCategoryRepository.InitCategories(data.PayoutCategories);
+						_paymentTypeRepository.InitPaymentTypes(data.PaymentTypes);
 						_paymentTypeRepository.InitBranchPaymentTypes(data.PaymentTypesBranch);
 						_paymentTypeRepository.InitCustomPaymentTypes(data.PaymentTypesCustom);
 						_certificateRepository.InitCertificates(data.Certificates);

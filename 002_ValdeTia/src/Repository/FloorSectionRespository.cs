@@ -130,6 +130,8 @@ namespace ValdeTia.Repository
                             // entity, so the incoming object itself is never attached.
                             _dbContext.Entry(newTable).CurrentValues.SetValues(table);
                             floor.TableList.Add(newTable);
+                            // A new table that already carries its Id is inserted, not updated.
+                            _dbContext.Add(newTable);
                         }
                         else
                         {

@@ -262,6 +262,9 @@ namespace ValdeTia.Repository
             dbOrder.TaxList.AddRange(order.TaxList);
             dbOrder.DiscountList.AddRange(order.DiscountList);
             dbOrder.SurchargeList.AddRange(order.SurchargeList);
+            // EF Core 3 would track a re-added row whose generated key is set as modified, so the
+            // new rows are added explicitly.
+            _dbContext.AddRange(order.DetailsList.Cast<object>().Concat(order.TaxList).Concat(order.DiscountList).Concat(order.SurchargeList));
 
             CreateSyncRecord(order.ID, "ORDER", "UPDATE");
             _dbContext.SaveChanges();
@@ -355,6 +358,8 @@ namespace ValdeTia.Repository
                         dbInv.DiscountList.AddRange(invoice.DiscountList);
                         dbInv.SurchargeList.AddRange(invoice.SurchargeList);
                         dbInv.PaymentList.AddRange(invoice.PaymentList);
+                        // Added explicitly as new rows, as in the order update above.
+                        _dbContext.AddRange(invoice.DetailsList.Cast<object>().Concat(invoice.TaxList).Concat(invoice.DiscountList).Concat(invoice.SurchargeList).Concat(invoice.PaymentList));
 
                         CreateSyncRecord(invoice.ID, "INVOICE", "UPDATE");
                     }
@@ -485,6 +490,8 @@ namespace ValdeTia.Repository
                             var currencyAmtType = new MapperInvoice_PaymentType();
                             _dbContext.Entry(currencyAmtType).CurrentValues.SetValues(payment);
                             dbInv.PaymentList.Add(currencyAmtType);
+                            // A new row: EF Core 3 would track it, its generated key set, as modified.
+                            _dbContext.Add(currencyAmtType);
                         }
                     }
 

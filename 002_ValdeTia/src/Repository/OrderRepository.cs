@@ -496,7 +496,7 @@ namespace ValdeTia.Repository
             {
                 // Online orders are included only when IsActiveOO holds. AsEnumerable makes every
                 // filter below run in memory.
-                var orders = _dbContext.TableOrder.Where(x => !x.IsOnlineOrder || x.IsActiveOO()).AsNoTracking().AsEnumerable();
+                var orders = _dbContext.TableOrder.AsNoTracking().AsEnumerable().Where(x => !x.IsOnlineOrder || x.IsActiveOO());
 
                 if (startDate != null)
                 {
@@ -665,8 +665,10 @@ namespace ValdeTia.Repository
                     order.OrderNum = oriOrder.OrderNum;
                     order.SeqNum = oriOrder.SeqNum;
                     // SetValues copies scalar properties only. The lists are re-added one by one
-                    // below.
+                    // below, as new rows: EF Core 3 would track a found row whose generated key is
+                    // set as modified, so they are added explicitly.
                     _dbContext.Entry(oriOrder).CurrentValues.SetValues(order);
+                    _dbContext.AddRange(order.DetailsList.Cast<object>().Concat(order.TaxList).Concat(order.DiscountList).Concat(order.SurchargeList));
                     oriOrder.DetailsList.AddRange(order.DetailsList);
                     oriOrder.TaxList.AddRange(order.TaxList);
                     oriOrder.DiscountList.AddRange(order.DiscountList);
@@ -775,7 +777,7 @@ namespace ValdeTia.Repository
                             .Include(o => o.TaxList)
                             .Include(o => o.DiscountList)
                             .Include(o => o.SurchargeList)
-                            .Where(o => orders.Any(x => x.ID == o.ID)).ToList();
+                            .Where(o => orders.Select(x => x.ID).Contains(o.ID)).ToList();
 
                     foreach (var existOrder in existOrders)
                     {
@@ -806,6 +808,8 @@ namespace ValdeTia.Repository
                             existOrder.TaxList.AddRange(order.TaxList);
                             existOrder.DiscountList.AddRange(order.DiscountList);
                             existOrder.SurchargeList.AddRange(order.SurchargeList);
+                            // Added explicitly as new rows, as in UpdateOrder.
+                            _dbContext.AddRange(order.DetailsList.Cast<object>().Concat(order.TaxList).Concat(order.DiscountList).Concat(order.SurchargeList));
                         }
                         else
                         {

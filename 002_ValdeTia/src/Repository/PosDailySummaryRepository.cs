@@ -81,7 +81,7 @@ namespace ValdeTia.Repository
                 else
                 {
                     // The order branch starts only from orders that pass IsActiveOO.
-                    var unFreshList = _dbContext.TableOrder.AsNoTracking().Where(x => x.IsActiveOO());
+                    var unFreshList = _dbContext.TableOrder.AsNoTracking().Where(Order.ActiveOO);
 
                     if (para.StaffID != null)
                     {
@@ -149,7 +149,7 @@ namespace ValdeTia.Repository
                     .Include(x => x.CreatedStaff)
                     .Include(x => x.OrderType)
                     .AsNoTracking()
-                    .Where(x => x.IsActiveOO());
+                    .Where(Order.ActiveOO);
 
                 var invList = _dbContext.TableInvoice
                     .Include(x => x.PaymentList)
@@ -199,12 +199,12 @@ namespace ValdeTia.Repository
 
                 List<PosDailySummaryDetail> list = new List<PosDailySummaryDetail>();
 
-                foreach (var order in orderList)
+                foreach (var order in orderList.ToList())
                 {
                     // This query runs once per order on the page. Voided payment lines are left
                     // out, and lines are grouped by payment type so one type paid in several parts
                     // shows once.
-                    var tempPaymentTypes = invList.Where(x => x.OrderID == order.ID).SelectMany(x => x.PaymentList).Where(x => !x.IsVoided).GroupBy(mapper => mapper.PaymentTypeID);
+                    var tempPaymentTypes = invList.Where(x => x.OrderID == order.ID).SelectMany(x => x.PaymentList).Where(x => !x.IsVoided).ToList().GroupBy(mapper => mapper.PaymentTypeID);
 
                     list.Add(new PosDailySummaryDetail()
                     {

@@ -103,7 +103,7 @@ namespace ValdeTia.Online.Services {
         /// and taxes that do not map to local records are logged and skipped, so a saved order can
         /// hold fewer lines than it was sent with.
         /// </summary>
-        private void NewOrderIncoming(object sender, Online.Models.OnlineOrder.OnlineOrder online) {
+        internal void NewOrderIncoming(object sender, Online.Models.OnlineOrder.OnlineOrder online) {
             // Count() on a null OrderItems would throw here, outside the try block below.
             if (online != null && online.OrderItems.Count() > 0) {
                 // Lookups are reloaded for every order so menu edits apply without a restart; a

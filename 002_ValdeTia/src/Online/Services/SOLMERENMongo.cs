@@ -1,4 +1,6 @@
 using log4net;
+using MongoDB.Bson.Serialization;
+using MongoDB.Bson.Serialization.Serializers;
 using Newtonsoft.Json;
 using RestSharp;
 using System;
@@ -26,6 +28,12 @@ namespace ValdeTia.Online.Services
         public abstract IEnumerable<T> Select<T>(string dataType, string timeString, DateTime startDate, DateTime endDate);
 
         protected static readonly ILog SYNCLOG = LogManager.GetLogger("syncfile");
+
+        // Lets the driver serialize the project's models when they are passed as object.
+        static SOLMERENMongo()
+        {
+            BsonSerializer.RegisterSerializer(new ObjectSerializer(ObjectSerializer.AllAllowedTypes));
+        }
 
         /// <summary>
         /// Ids are trimmed and upper-cased, so " br1 " and "BR1" name the same collections.
