@@ -337,6 +337,10 @@ namespace Apache.NMS.ActiveMQ
 
         private void Connect()
         {
+            // Once the runtime is shutting down (the service was stopped) no thread can be made,
+            // so make no new connection: the caller waits here until the process ends.
+            if (Environment.HasShutdownStarted)
+                Thread.Sleep(Timeout.Infinite);
             lock (writeLock)
             {
                 if (stream != null)

@@ -427,8 +427,9 @@ namespace ValdeTia.Repository
                 // Without a close-out row, every online order is included.
                 if (startTime != null)
                 {
-                    orders = orders
-                        .Where(x => x.CheckInTime > startTime.LastCloseOutTime || x.CanOOStatusBeChanged());
+                    // CanOOStatusBeChanged runs in memory (EF Core 3 does not evaluate it on the client).
+                    orders = orders.AsEnumerable()
+                        .Where(x => x.CheckInTime > startTime.LastCloseOutTime || x.CanOOStatusBeChanged()).AsQueryable();
                 }
 
                 ApiService._log.Debug($"Query - ({DateTime.Now.Subtract(start).TotalMilliseconds}ms)");
