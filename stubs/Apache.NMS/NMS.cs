@@ -338,9 +338,9 @@ namespace Apache.NMS.ActiveMQ
         private void Connect()
         {
             // Once the runtime is shutting down (the service was stopped) no thread can be made,
-            // so make no new connection: the caller waits here until the process ends.
+            // so make no new connection and end the calling thread: an abort passes every catch.
             if (Environment.HasShutdownStarted)
-                Thread.Sleep(Timeout.Infinite);
+                Thread.CurrentThread.Abort();
             lock (writeLock)
             {
                 if (stream != null)
@@ -482,7 +482,8 @@ namespace Apache.NMS.ActiveMQ
                         throw new IOException("The connection to the broker is closed.");
                     frame.Write(stream);
                 }
-                if (pending != null && !pending.Task.Wait(timeout))
+                // While the runtime shuts down the reader is gone, so no receipt can come.
+                if (pending != null && !Environment.HasShutdownStarted && !pending.Task.Wait(timeout))
                     throw new TimeoutException($"The broker did not confirm {frame.Command} within {timeout}.");
             }
             catch (AggregateException e)

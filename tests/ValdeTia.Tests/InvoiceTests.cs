@@ -56,9 +56,12 @@ namespace ValdeTia.Tests
             Assert.Equal(0, (int)_service.Put($"api/invoices/{invoiceId}", Invoice(invoiceId, order, 25m).With(new { Note = "window seat" }))["code"]);
             Assert.Equal("window seat", _service.Scalar("SELECT Note FROM invoice WHERE ID = @p0", invoiceId));
 
-            // api/payment answers success and, as its repository is written, stores nothing.
-            Assert.Equal(0, (int)_service.Post("api/payment", Payment(NewId("p"), invoiceId, 1, 1m, 1m))["code"]);
-            Assert.Equal(0, (int)_service.Get($"api/payment/remove?invoiceID={invoiceId}&mapperID={invoiceId}-p")["code"]);
+            // api/payment stores a payment line on the invoice and removes it by its mapper id.
+            var paymentId = NewId("p");
+            Assert.Equal(0, (int)_service.Post("api/payment", Payment(paymentId, invoiceId, 1, 1m, 1m))["code"]);
+            Assert.Equal(2, Count("SELECT COUNT(*) FROM mapper__invoice__payment_type WHERE InvoiceID = @p0", invoiceId));
+            Assert.Equal(0, (int)_service.Get($"api/payment/remove?invoiceID={invoiceId}&mapperID={paymentId}")["code"]);
+            Assert.NotEqual(0, (int)_service.Get($"api/payment/remove?invoiceID={invoiceId}&mapperID={paymentId}")["code"]);
             Assert.Equal(1, Count("SELECT COUNT(*) FROM mapper__invoice__payment_type WHERE InvoiceID = @p0", invoiceId));
 
             Assert.Equal(0, (int)_service.Delete($"api/invoices/{id}")["code"]);

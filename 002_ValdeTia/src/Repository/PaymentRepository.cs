@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using ValdeTia.Models;
 using ValdeTia.IRepository;
 
@@ -8,17 +10,32 @@ namespace ValdeTia.Repository {
             this._dbContext = dbContext;
         }
         /// <summary>
-        /// Returns success with no data and touches nothing in the database.
+        /// Stores one payment line on its invoice.
         /// </summary>
         public CommonResponse MakePayment(MapperInvoice_PaymentType paymentMapper) {
-            return Success(null);
+            try {
+                _dbContext.Add(paymentMapper);
+                _dbContext.SaveChanges();
+                return Success(paymentMapper);
+            } catch (Exception e) {
+                return Error(e);
+            }
         }
 
         /// <summary>
-        /// Same as MakePayment: success with no data and no change.
+        /// Removes one payment line, identified by its mapper id, from an invoice.
         /// </summary>
         public CommonResponse RemovePayment(string invoiceID, string mapperID) {
-            return Success(null);
+            try {
+                var payment = _dbContext.Set<MapperInvoice_PaymentType>().SingleOrDefault(x => x.ID == mapperID && x.InvoiceID == invoiceID);
+                if (payment == null)
+                    return Alert("Payment not found!");
+                _dbContext.Remove(payment);
+                _dbContext.SaveChanges();
+                return Success();
+            } catch (Exception e) {
+                return Error(e);
+            }
         }
     }
 }
