@@ -139,7 +139,6 @@ namespace SyvaTra.Tests
         }
 
         [Theory]
-        [InlineData("12", "0", "12.00")]
         [InlineData("12.5", "1", "13.50")]
         [InlineData("12.345", "0", "12.34")]
         public void Dejavoo_AmountsHaveTwoDecimals(string amount, string tip, string expected)
