@@ -1,6 +1,6 @@
 // Stand-in for the Clover remote-pay SDK (com.clover.*), which is not served: only the members
 // that SyvaTra calls, over a simulated device that answers each request from its own data and
-// keeps the payments it took by id. It reads a simulated card; no real device is involved.
+// keeps the payments and refunds it took by id. It reads a simulated card; no real device is involved.
 using com.clover.remotepay.sdk;
 using com.clover.sdk.v3.payments;
 using System;
@@ -66,6 +66,8 @@ namespace com.clover.remotepay.transport
         private readonly List<ICloverConnectorListener> listeners = new List<ICloverConnectorListener>();
         private readonly Dictionary<string, Payment> payments = new Dictionary<string, Payment>();
         private readonly HashSet<string> refunded = new HashSet<string>();
+        // The refunds of the open batch by refund id (a payment's id, or a manual refund's credit id).
+        private readonly Dictionary<string, long> credits = new Dictionary<string, long>();
         private SaleRequest pending;
         private int batch;
 
@@ -139,6 +141,7 @@ namespace com.clover.remotepay.transport
         {
             var payment = Find(request.PaymentId, request.OrderId);
             var ok = payment != null && payment.result != "VOIDED" && refunded.Add(payment.id);
+            if (ok) credits[payment.id] = payment.amount;
             Raise(l => l.OnRefundPaymentResponse(new RefundPaymentResponse { Success = ok, Message = ok ? "Refunded " + payment.amount : "Payment cannot be refunded" }));
         }
 
@@ -146,20 +149,24 @@ namespace com.clover.remotepay.transport
         {
             var credit = new Credit { id = NewId(), orderRef = new Reference { id = NewId() }, amount = request.Amount, createdTime = DateTime.Now.Ticks, cardTransaction = Card(request.Amount) };
             var ok = request.Amount > 0;
+            if (ok) credits[credit.id] = credit.amount;
             Raise(l => l.OnManualRefundResponse(new ManualRefundResponse { Success = ok, Message = ok ? "Refunded" : "Invalid amount", Credit = ok ? credit : null }));
         }
 
         public void VoidPaymentRefund(VoidPaymentRefundRequest request)
         {
             var ok = request.RefundId != null && refunded.Remove(request.RefundId);
+            if (ok) credits.Remove(request.RefundId);
             Raise(l => l.OnVoidPaymentRefundResponse(new VoidPaymentRefundResponse { Success = ok, Message = ok ? "Refund voided" : "Refund not found" }));
         }
 
         public void Closeout(CloseoutRequest request)
         {
             var open = payments.Values.Where(p => p.result == "SUCCESS").ToList();
-            var result = new Batch { id = NewId(), count = open.Count, amount = open.Sum(p => p.amount) };
+            // Refunds count as transactions of the batch and are netted out of its amount.
+            var result = new Batch { id = NewId(), count = open.Count + credits.Count, amount = open.Sum(p => p.amount) - credits.Values.Sum() };
             open.ForEach(p => p.result = "CLOSED");
+            credits.Clear();
             Raise(l => l.OnCloseoutResponse(new CloseoutResponse { Success = true, Batch = result }));
         }
     }

@@ -74,7 +74,12 @@ namespace SyvaTra.Tests
             Assert.Equal(-1, (int)host.Post("clover/tip-adjust", new { Tip = 1m, ids.ECRRefNum, ids.TransactionNum })["code"]);
 
             Assert.Equal(3.3m, Total(host.Post("clover/refund", new { Amount = 3.3m })));
-            Assert.Equal(0, (int)host.Post("clover/batch-close", new { })["code"]);
+            var sale = host.Post("clover/pay", new { Amount = 9.99m })["data"];
+            Assert.Equal(0, (int)host.Post("clover/refund", new { ECRRefNum = (string)sale["ecrRefNum"], TransactionNum = (string)sale["transactionNum"] })["code"]);
+            // The batch nets both refunds out, in cents: 9.99 sold, 9.99 and 3.30 refunded.
+            var batch = host.Post("clover/batch-close", new { })["data"];
+            Assert.Equal(-330, (long)batch["amount"]);
+            Assert.Equal(3, (int)batch["count"]);
             Assert.Equal(CommonResponse.INVALID_PARAMETER, (string)host.Post("clover/void", new { ids.ECRRefNum })["message"]);
             Assert.Equal(CommonResponse.INVALID_PARAMETER, (string)host.Post("clover/refund", new { })["message"]);
         }
