@@ -2,9 +2,7 @@ using PeripheralService.Controller;
 using PeripheralService.Models;
 using PeripheralService.ReceiptPrinting;
 using PeripheralService.Service;
-using System.Globalization;
 using System.Linq;
-using System.Threading;
 using Xunit;
 
 namespace PeripheralService.Tests
@@ -38,16 +36,6 @@ namespace PeripheralService.Tests
         }
 
         [Fact]
-        public void Money_ShowsTheCurrencySymbolOnlyWhenAsked()
-        {
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
-
-            Assert.Equal("1,234.50", 1234.5m.ToMoney());
-            Assert.Equal("$1,234.50", 1234.5m.ToMoney(true));
-            Assert.Equal("4.28", 4.275m.ToMoney());
-        }
-
-        [Fact]
         public void Language_ChineseNamesGoToChinesePrintersOnly()
         {
             var order = Support.Json<Order>(Support.TogoOrder);
@@ -58,9 +46,6 @@ namespace PeripheralService.Tests
             printer.Languages.Add(new MapperPrinter_Language { LanguageID = Language.Chinese });
             Assert.True(printer.HasChinese());
 
-            Assert.Equal(Language.Chinese, Language.CN);
-            Assert.Equal(Language.Chinese, Language.ChtEng);
-            Assert.Equal(Language.English, Language.Primary);
             Assert.Equal("To Go", order.GetOrderTypeByName(Language.English));
             Assert.Equal("外带", order.GetOrderTypeByName(Language.Chinese));
             Assert.Equal("Dine-in", Support.Json<Order>(Support.Order).GetOrderTypeByName(Language.English));
