@@ -338,9 +338,10 @@ namespace Apache.NMS.ActiveMQ
         private void Connect()
         {
             // Once the runtime is shutting down (the service was stopped) no thread can be made,
-            // so make no new connection and end the calling thread: an abort passes every catch.
+            // so make no new connection: like the failover transport while it cannot connect, the
+            // caller waits here, handed no exception to retry on, until the shutdown ends it.
             if (Environment.HasShutdownStarted)
-                Thread.CurrentThread.Abort();
+                Thread.Sleep(Timeout.Infinite);
             lock (writeLock)
             {
                 if (stream != null)

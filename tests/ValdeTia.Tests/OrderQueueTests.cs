@@ -214,6 +214,25 @@ namespace ValdeTia.Tests
             Assert.Equal(2L, Count("SELECT COUNT(*) FROM order_details WHERE OrderID = @p0", id));
         }
 
+        [Fact]
+        public void Service_EndsWhenStopped_AfterOnlineAndQrOrders()
+        {
+            string online = NewId(), qr = NewId();
+            using (var updates = new QueueReader(OnlineOut))
+            {
+                Send(OnlineIn, OnlineOrder(online, DateTime.Now, new { ID = 2, Name = "Fries", Quantity = 1 }));
+                updates.Next(m => (string)m["OrderId"] == online);
+            }
+            Send(QrIn, QrOrder(qr, new { ID = 1, MenuId = 1, Name = "Burger", Quantity = 1, BasePrice = 10m, Price = 10m, Total = 10m, OrderTime = DateTime.Now }));
+            WaitFor(() => Count("SELECT COUNT(*) FROM `order` WHERE ID = @p0", qr) == 1);
+            var logLength = _service.ReadLog().Length;
+
+            // Stopped as its users stop it (SIGTERM to mono-service), the service ends at once and
+            // its subscriptions do not loop on their way out.
+            Assert.True(_service.Stop(TimeSpan.FromSeconds(10)), "The service did not end within 10 s");
+            Assert.True(_service.ReadLog().Substring(logLength).Split('\n').Length < 20, _service.ReadLog().Substring(logLength));
+        }
+
         #region helpers
 
         private static string NewId() => Guid.NewGuid().ToString("N");
@@ -418,6 +437,19 @@ namespace ValdeTia.Tests
         {
             var text = _client.SendAsync(request).Result.Content.ReadAsStringAsync().Result;
             return string.IsNullOrEmpty(text) ? new JObject() : JObject.Parse(text);
+        }
+
+        /// <summary>
+        /// Stops the service with SIGTERM, as `kill` does; true when it ended within the limit. The
+        /// next <see cref="Start"/> starts it again.
+        /// </summary>
+        public bool Stop(TimeSpan limit)
+        {
+            Process.Start("kill", _service.Id.ToString()).WaitForExit();
+            var ended = _service.WaitForExit((int)limit.TotalMilliseconds);
+            Dispose();
+            _service = null;
+            return ended;
         }
 
         public void Dispose()
