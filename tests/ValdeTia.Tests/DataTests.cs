@@ -42,6 +42,23 @@ namespace ValdeTia.Tests
         }
 
         [Fact]
+        public void Init_SentAgain_KeepsPrintersAndMenu()
+        {
+            var tables = new[] { "printer", "virtual_receipt", "menu_item", "menu_group", "mapper__menu_item__printer", "mapper__menu__menu_item" };
+            var before = tables.Select(t => Count($"SELECT COUNT(*) FROM `{t}`")).ToArray();
+            Assert.DoesNotContain(0L, before);
+            var init = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "init-data.json"));
+
+            var res = _service.Post("api/datas/b1", init);
+            // Staff that orders refer to cannot be deleted, so the load keeps them, while the staff
+            // types it replaces take their mappings along: put those back for the other tests.
+            _service.Execute("INSERT IGNORE INTO mapper__staff__staff_type (StaffId, StaffTypeId) VALUES (1, 1), (2, 2)");
+
+            Assert.Equal(0, (int)res["code"]);
+            Assert.Equal(before, tables.Select(t => Count($"SELECT COUNT(*) FROM `{t}`")));
+        }
+
+        [Fact]
         public void SelfOrderData_HoldsOnlyActiveSelfOrderEntries()
         {
             var data = _service.Get("api/datas/selforder/b1")["data"];

@@ -54,6 +54,8 @@ namespace ValdeTia.Tests
 
             Assert.Equal(1, (int)_service.Patch($"api/invoices/print/{invoiceId}")["data"]);
             Assert.Equal(0, (int)_service.Put($"api/invoices/{invoiceId}", Invoice(invoiceId, order, 25m).With(new { Note = "window seat" }))["code"]);
+            // Read at once: the sync timer sends and deletes pending rows every 30 seconds.
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM sync_records WHERE DataID = @p0 AND DataType = 'INVOICE' AND Action = 'UPDATE'", invoiceId));
             Assert.Equal("window seat", _service.Scalar("SELECT Note FROM invoice WHERE ID = @p0", invoiceId));
 
             // api/payment stores a payment line on the invoice and removes it by its mapper id.

@@ -141,12 +141,14 @@ namespace ValdeTia.Migrations
                 constraints: table =>
                 {
                     table.PrimaryKey("PK_printer", x => x.ID);
+                    // With cascade, deleting a virtual_receipt row also deletes every printer
+                    // linked to it.
                     table.ForeignKey(
                         name: "FK_printer_virtual_receipt_VirtualReceiptID",
                         column: x => x.VirtualReceiptID,
                         principalTable: "virtual_receipt",
                         principalColumn: "ID",
-                        onDelete: ReferentialAction.Restrict);
+                        onDelete: ReferentialAction.Cascade);
                 });
 
             migrationBuilder.CreateTable(

@@ -546,9 +546,8 @@ namespace ValdeTia.Repository
                     foreach (var p in oldInvoice.PaymentList)
                         p.InvoiceTime = oldInvoice.InvoiceTime;
 
-                    _dbContext.SaveChanges();
-
                     CreateSyncRecord(invoice.ID, "INVOICE", "UPDATE");
+                    _dbContext.SaveChanges();
                     dbTran.Commit();
 
                     return Success();
