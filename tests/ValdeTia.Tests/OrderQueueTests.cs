@@ -224,7 +224,8 @@ namespace ValdeTia.Tests
                 updates.Next(m => (string)m["OrderId"] == online);
             }
             Send(QrIn, QrOrder(qr, new { ID = 1, MenuId = 1, Name = "Burger", Quantity = 1, BasePrice = 10m, Price = 10m, Total = 10m, OrderTime = DateTime.Now }));
-            WaitFor(() => Count("SELECT COUNT(*) FROM `order` WHERE ID = @p0", qr) == 1);
+            // The notification is the QR order's last write.
+            WaitFor(() => Count("SELECT COUNT(*) FROM notification WHERE OrderID = @p0 AND NotificationType = 'QR_ORDER'", qr) == 1);
             var logLength = _service.ReadLog().Length;
 
             // Stopped as its users stop it (SIGTERM to mono-service), the service ends at once and
