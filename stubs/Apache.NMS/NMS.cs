@@ -338,10 +338,11 @@ namespace Apache.NMS.ActiveMQ
         private void Connect()
         {
             // Once the runtime is shutting down (the service was stopped) no thread can be made,
-            // so make no new connection: like the failover transport while it cannot connect, the
-            // caller waits here, handed no exception to retry on, until the shutdown ends it.
+            // so make no new connection: the calling thread ends here, handed no exception to retry
+            // on (during shutdown Mono's Environment.Exit ends the calling thread and the shutdown
+            // goes on), so a caller that caught the shutdown's abort once cannot keep it waiting.
             if (Environment.HasShutdownStarted)
-                Thread.Sleep(Timeout.Infinite);
+                Environment.Exit(0);
             lock (writeLock)
             {
                 if (stream != null)

@@ -217,21 +217,27 @@ namespace ValdeTia.Tests
         [Fact]
         public void Service_EndsWhenStopped_AfterOnlineAndQrOrders()
         {
-            string online = NewId(), qr = NewId();
-            using (var updates = new QueueReader(OnlineOut))
+            // Five rounds, each on a fresh start; the stop comes at once or 2 s after the QR order.
+            for (var round = 0; round < 5; round++)
             {
-                Send(OnlineIn, OnlineOrder(online, DateTime.Now, new { ID = 2, Name = "Fries", Quantity = 1 }));
-                updates.Next(m => (string)m["OrderId"] == online);
-            }
-            Send(QrIn, QrOrder(qr, new { ID = 1, MenuId = 1, Name = "Burger", Quantity = 1, BasePrice = 10m, Price = 10m, Total = 10m, OrderTime = DateTime.Now }));
-            // The notification is the QR order's last write.
-            WaitFor(() => Count("SELECT COUNT(*) FROM notification WHERE OrderID = @p0 AND NotificationType = 'QR_ORDER'", qr) == 1);
-            var logLength = _service.ReadLog().Length;
+                _service.Start(_db);
+                string online = NewId(), qr = NewId();
+                using (var updates = new QueueReader(OnlineOut))
+                {
+                    Send(OnlineIn, OnlineOrder(online, DateTime.Now, new { ID = 2, Name = "Fries", Quantity = 1 }));
+                    updates.Next(m => (string)m["OrderId"] == online);
+                }
+                Send(QrIn, QrOrder(qr, new { ID = 1, MenuId = 1, Name = "Burger", Quantity = 1, BasePrice = 10m, Price = 10m, Total = 10m, OrderTime = DateTime.Now }));
+                // The notification is the QR order's last write.
+                WaitFor(() => Count("SELECT COUNT(*) FROM notification WHERE OrderID = @p0 AND NotificationType = 'QR_ORDER'", qr) == 1);
+                Thread.Sleep(round % 2 * 2000);
+                var logLength = _service.ReadLog().Length;
 
-            // Stopped as its users stop it (SIGTERM to mono-service), the service ends at once and
-            // its subscriptions do not loop on their way out.
-            Assert.True(_service.Stop(TimeSpan.FromSeconds(10)), "The service did not end within 10 s");
-            Assert.True(_service.ReadLog().Substring(logLength).Split('\n').Length < 20, _service.ReadLog().Substring(logLength));
+                // Stopped as its users stop it (SIGTERM to mono-service), the service ends at once and
+                // its subscriptions do not loop on their way out.
+                Assert.True(_service.Stop(TimeSpan.FromSeconds(10)), $"Round {round}: the service did not end within 10 s");
+                Assert.True(_service.ReadLog().Substring(logLength).Split('\n').Length < 20, _service.ReadLog().Substring(logLength));
+            }
         }
 
         #region helpers
