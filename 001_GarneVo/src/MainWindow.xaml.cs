@@ -92,6 +92,7 @@ namespace GarneVo
 
         private async void Connection_RequestReceived(AppServiceConnection sender, AppServiceRequestReceivedEventArgs args)
         {
+            var deferral = args.GetDeferral();
             bool success = false;
 
             try
@@ -154,7 +155,14 @@ namespace GarneVo
             // return "false".
             var toReturn = new ValueSet();
             toReturn.Add("result", success ? "true" : "false");
-            await args.Request.SendResponseAsync(toReturn);
+            try
+            {
+                await args.Request.SendResponseAsync(toReturn);
+            }
+            finally
+            {
+                deferral.Complete();
+            }
         }
 
         public static void AppendLog(string text)
