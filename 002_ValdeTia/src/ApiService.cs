@@ -113,17 +113,31 @@ namespace ValdeTia
         {
             // Each tick builds and disposes its own container, so ticks share no resolved
             // instances.
-            using (var container = Registry.BuildSyncContainer())
+            try
             {
-                container.Resolve<ISyncService>().DoSync();
+                using (var container = Registry.BuildSyncContainer())
+                {
+                    container.Resolve<ISyncService>().DoSync();
+                }
+            }
+            catch (Exception e)
+            {
+                _log.Error("Sync failed - ", e);
             }
         }
 
         private void DoSend(object state)
         {
-            using (var container = Registry.BuildSendContainer())
+            try
             {
-                container.Resolve<ISendService>().DoSend();
+                using (var container = Registry.BuildSendContainer())
+                {
+                    container.Resolve<ISendService>().DoSend();
+                }
+            }
+            catch (Exception e)
+            {
+                _log.Error("Send failed - ", e);
             }
         }
 
