@@ -353,6 +353,7 @@ namespace ValdeTia.Migrations
                 constraints: table =>
                 {
                     table.PrimaryKey("PK_product_price_list_out_tmp", x => x.ID);
+                    table.UniqueConstraint("AK_product_price_list_out_tmp_PriceListCode", x => x.PriceListCode);
                     table.ForeignKey(
                         name: "FK_product_price_list_out_tmp_customer_group_CustomerGroupID",
                         column: x => x.CustomerGroupID,
@@ -385,6 +386,7 @@ namespace ValdeTia.Migrations
                 constraints: table =>
                 {
                     table.PrimaryKey("PK_product_type", x => x.ID);
+                    table.UniqueConstraint("AK_product_type_TypeCode", x => x.TypeCode);
                     table.ForeignKey(
                         name: "FK_product_type_flavor_FlavorID",
                         column: x => x.FlavorID,
