@@ -9,10 +9,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace ValdeTia.Migrations
 
 {
-    [DbContext(typeof(SolmerenDbContext))]
-
-    [Migration("20190919165244_MultiPrinter")]
-
     public partial class MultiPrinter : Migration
 
     {
