@@ -9,24 +9,6 @@ namespace ValdeTia.Migrations
     {
         protected override void Up(MigrationBuilder migrationBuilder)
         {
-            // The four old tip columns are dropped without copying their values into the new
-            // Amt/Perc pairs, so existing tip presets are lost when this runs.
-            migrationBuilder.DropColumn(
-                name: "Tip1",
-                table: "tips_setting");
-
-            migrationBuilder.DropColumn(
-                name: "Tip2",
-                table: "tips_setting");
-
-            migrationBuilder.DropColumn(
-                name: "Tip3",
-                table: "tips_setting");
-
-            migrationBuilder.DropColumn(
-                name: "Tip4",
-                table: "tips_setting");
-
             // Changes double to decimal and makes the column required. Existing NULLs must be
             // cleared first, or the alter fails or they are coerced, depending on the MySQL SQL
             // mode.
@@ -62,8 +44,8 @@ namespace ValdeTia.Migrations
                 oldMaxLength: 36);
 
             // New non-null columns are given a default so existing rows get 0 instead of the ALTER
-            // failing on missing values. Every tip, rate and threshold added below starts at 0 for
-            // existing settings.
+            // failing on missing values. Every rate, threshold and tip amount added below starts at
+            // 0 for existing settings.
             migrationBuilder.AddColumn<decimal>(
                 name: "CreditCardTipRate",
                 table: "tips_setting",
@@ -135,6 +117,25 @@ namespace ValdeTia.Migrations
                 table: "tips_setting",
                 nullable: false,
                 defaultValue: 0m);
+
+            // The four old tip columns are copied into the new Perc columns before they are dropped.
+            migrationBuilder.Sql(@"UPDATE tips_setting SET Tip1Perc = COALESCE(Tip1, 0), Tip2Perc = COALESCE(Tip2, 0), Tip3Perc = COALESCE(Tip3, 0), Tip4Perc = COALESCE(Tip4, 0);");
+
+            migrationBuilder.DropColumn(
+                name: "Tip1",
+                table: "tips_setting");
+
+            migrationBuilder.DropColumn(
+                name: "Tip2",
+                table: "tips_setting");
+
+            migrationBuilder.DropColumn(
+                name: "Tip3",
+                table: "tips_setting");
+
+            migrationBuilder.DropColumn(
+                name: "Tip4",
+                table: "tips_setting");
 
             // Existing modifier items get 0 as their second price until it is set.
             migrationBuilder.AddColumn<decimal>(
