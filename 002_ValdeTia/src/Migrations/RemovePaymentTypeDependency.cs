@@ -79,6 +79,9 @@ namespace ValdeTia.Migrations
                 nullable: false,
                 defaultValue: "");
 
+            // Gives each existing row its own ID before the key on ID is added.
+            migrationBuilder.Sql("UPDATE `mapper__card_invoice__payment_type` SET `ID` = UUID();");
+
             // Reuses the name of the key dropped above; that drop must run first. ID was added as
             // non-null just before, which a primary key column requires.
             migrationBuilder.AddPrimaryKey(
