@@ -164,6 +164,10 @@ namespace ValdeTia.Migrations
             migrationBuilder.DropTable(
                 name: "payment_method");
 
+            migrationBuilder.DropColumn(
+                name: "complete",
+                table: "orders");
+
             // These values must stay the ones Up replaced, so that Up followed by Down leaves each
             // row as it was.
             migrationBuilder.UpdateData(
