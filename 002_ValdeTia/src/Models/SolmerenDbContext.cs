@@ -35,7 +35,7 @@ namespace ValdeTia.Models
                 // notes round-trips for every string property.
                 mysqlOptions.CharSet(Pomelo.EntityFrameworkCore.MySql.Storage.CharSet.Utf8Mb4);
             })
-                    .EnableSensitiveDataLogging(true);
+                    .EnableSensitiveDataLogging(false);
                     
         }
 
