@@ -72,7 +72,7 @@ namespace ValdeTia.Online.Services
                         // A non-generic enumerable of value types fails the cast to
                         // IEnumerable<object>, so the call throws and the method returns false. An
                         // empty sequence is rejected by InsertMany and also returns false.
-                        Table.InsertMany((obj as System.Collections.Generic.IEnumerable<object>).Select(x => x.ToBsonDocument()));
+                        Table.InsertMany((obj as System.Collections.Generic.IEnumerable<object>).Select(x => x.ToBsonDocument()), new InsertManyOptions { IsOrdered = false });
                     }
                     else
                     {
@@ -99,6 +99,16 @@ namespace ValdeTia.Online.Services
                 }
 
                 SYNCLOG.Error("MongoSyncInsert", mwx);
+            }
+            catch (MongoBulkWriteException mbx)
+            {
+                if (mbx.WriteConcernError == null && mbx.WriteErrors.All(e => e.Code == 11000))
+                {
+                    SYNCLOG.Error(string.Format("Insert Sync: Duplicate record ({0}) found. Ignoring", dataID));
+                    return true;
+                }
+
+                SYNCLOG.Error("MongoSyncInsert", mbx);
             }
             catch (System.TimeoutException tox)
             {
