@@ -295,10 +295,10 @@ namespace ValdeTia.Online.Services
                     if (s.AutoClockOutTime != null)
                     {
                         // Today's date with the configured time of day; if that time has not come
-                        // yet, 18 hours are taken off, e.g. a 23:00 setting checked at 10:00 gives
-                        // 05:00 today.
+                        // yet, one day is taken off, e.g. a 23:00 setting checked at 10:00 gives
+                        // 23:00 yesterday.
                         var clockOutTime = DateTime.Now.Date.Add(s.AutoClockOutTime.Value.TimeOfDay);
-                        _AttendanceRepository.DoAutoClockOut(clockOutTime <= DateTime.Now ? clockOutTime : clockOutTime.AddHours(-18));
+                        _AttendanceRepository.DoAutoClockOut(clockOutTime <= DateTime.Now ? clockOutTime : clockOutTime.AddDays(-1));
                     }
                 }
 
