@@ -100,9 +100,8 @@ namespace ValdeTia.Repository
             var att = _dbContext.TableAttendance.AsNoTracking().SingleOrDefault(o => o.StaffID == staffID && o.End == null);
             if (att != null)
             {
-                // The extra End == null filter means a shift that already has an End is passed to
-                // EndShift as null.
-                Shift shift = _dbContext.TableShift.AsNoTracking().FirstOrDefault(x => x.ID == att.ShiftID && x.End == null);
+                // The shift the attendance was started against, or null when it had none.
+                Shift shift = _dbContext.TableShift.AsNoTracking().FirstOrDefault(x => x.ID == att.ShiftID);
 
                 using (var transaction = _dbContext.Database.BeginTransaction())
                 {
