@@ -87,15 +87,19 @@ namespace ValdeTia.Repository
                     // passed as null, so every staff member is counted.
                     foreach (var terminal in terminals)
                     {
-                        var closeout1 = GetCloseOutSummary(para.BranchID, start, para.To, para.CloseOutBy, null, terminal.Name).Data as CloseOut;
+                        var summary1 = GetCloseOutSummary(para.BranchID, start, para.To, para.CloseOutBy, null, terminal.Name);
+                        var closeout1 = summary1.Data as CloseOut;
                         // If the summary call failed, Data is not a CloseOut and the cast yields
-                        // null, which is then passed into the history.
+                        // null. The error is then returned and nothing queued here is committed.
+                        if (closeout1 == null) return summary1;
                         CreateSyncData(CREATE_CLOSE_OUT_HISTORY, new CloseOutHistory(para.BranchID, closeout1, para.To, para.CloseOutBy, terminal.Name));
                     }
                     // With a null terminal and null staff, this summary covers the whole branch.
                     // Its history is stored with an empty terminal name to mark it as the overall
                     // total.
-                    var closeout = GetCloseOutSummary(para.BranchID, start, para.To, para.CloseOutBy, null, null).Data as CloseOut;
+                    var summaryAll = GetCloseOutSummary(para.BranchID, start, para.To, para.CloseOutBy, null, null);
+                    var closeout = summaryAll.Data as CloseOut;
+                    if (closeout == null) return summaryAll;
                     CreateSyncData(CREATE_CLOSE_OUT_HISTORY, new CloseOutHistory(para.BranchID, closeout, para.To, para.CloseOutBy, ""));
 
                     // The close-out time table holds a single row. It is created on the first
@@ -326,12 +330,12 @@ namespace ValdeTia.Repository
                         .Where(o => o.PaymentTypeID == 1)
                         .Sum(o=>o.Amt),
                     cardInvoicesList
-                        .Where(o => o.DetailsList.Any(d => d.CardType == 2))
+                        .Where(o => !o.IsVoid && o.DetailsList.Any(d => d.CardType == 2))
                         .SelectMany(o => o.PaymentList)
                         .Where(o => o.PaymentTypeID == 1)
                         .Sum(o => o.Amt),
                     cardInvoicesList
-                        .Where(o => o.DetailsList.Any(d => d.CardType == 3))
+                        .Where(o => !o.IsVoid && o.DetailsList.Any(d => d.CardType == 3))
                         .SelectMany(o => o.PaymentList)
                         .Where(o => o.PaymentTypeID == 1)
                         .Sum(o => o.Amt)
