@@ -41,13 +41,13 @@ namespace ValdeTia.Tests
             var unknown = _service.Put("api/credit-card-transactions/adjust-tip", Card("no-such-card", sale.Invoice, sale.Payment, time, 44m, 1m, "VISA", ip, 1));
             Assert.Equal("Cannot update closed credit transaction!", (string)unknown["message"]);
 
-            // A void takes the payment's tip off the totals, its paid amount off the invoice, and
-            // reopens both.
+            // A void takes the payment's tip off the totals, its paid amount off the invoice and
+            // the order, and reopens both.
             tip["StatusID"] = 3;
             Assert.Equal(0, (int)_service.Put("api/credit-card-transactions/void", tip)["code"]);
             Assert.Equal(3, Convert.ToInt32(_service.Scalar("SELECT Status FROM invoice WHERE ID = @p0", sale.Invoice)));
             Assert.Equal(0m, Convert.ToDecimal(_service.Scalar("SELECT PaidAmt FROM invoice WHERE ID = @p0", sale.Invoice)));
-            Assert.Equal(44m, Convert.ToDecimal(_service.Scalar("SELECT PaidAmt FROM `order` WHERE ID = @p0", sale.Order)));
+            Assert.Equal(0m, Convert.ToDecimal(_service.Scalar("SELECT PaidAmt FROM `order` WHERE ID = @p0", sale.Order)));
             Assert.Equal(1, Convert.ToInt32(_service.Scalar("SELECT OrderStatus FROM `order` WHERE ID = @p0", sale.Order)));
             Assert.Null(_service.Scalar("SELECT InvoiceId FROM credit_card_transaction WHERE Id = @p0", sale.Card));
 

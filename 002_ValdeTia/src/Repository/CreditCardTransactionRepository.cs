@@ -216,9 +216,9 @@ namespace ValdeTia.Repository
                             order.OrderStatus = 1;
                             order.TotalAmt -= paymentType.TipsAmt;
                             order.TipsAmt -= paymentType.TipsAmt;
-                            // The order's paid amount is reduced only by the tip, unlike the
-                            // invoice, which is reduced by the full paid amount.
-                            order.PaidAmt -= paymentType.TipsAmt;
+                            // The order's paid amount is reduced by the payment's full paid
+                            // amount, matching the invoice.
+                            order.PaidAmt -= paymentType.PaidAmt;
 
                             _dbContext.Update(order);
 
