@@ -323,6 +323,7 @@ namespace ValdeTia.Repository
                     FloorSections = GetFloorSections(),
                     FloorSectionTables = GetFloorSectionTableTypes(),
                     Certificates = GetCertficates(companyId),
+                    SalesCategories = GetSalesCategories(companyId),
                     SelfOrderSetting = GetSelfOrderSetting(),
                     SurchargeSetting = GetSurchargeSetting(),
                     DiscountSetting = GetDiscountSetting(),
