@@ -129,8 +129,8 @@ namespace ValdeTia.Repository
             // throw is not caught here.
             var daily = _dbContext.TableDailySeq.First();
             
-            // SEQ and PadLength are static, so they are reloaded only when the stored date differs
-            // from today.
+            // SEQ and PadLength are static, so they are reloaded when the stored date differs
+            // from today or when they have not yet been loaded in this process.
             if (daily.LastUpdate.Date != DateTime.Now.Date)
             {
                 var branch = _dbContext.TableBranch.Include(o => o.OpenDays).Single(o => o.ID == branchId);
@@ -156,24 +156,31 @@ namespace ValdeTia.Repository
                     SEQ = daily.SeqNumber;
                 }
 
-                // PadLength is also set only inside this branch, so after a process restart on the
-                // same day it stays zero and numbers are unpadded.
+                // PadLength is set here and, after a process restart on the same day, in the
+                // branch below.
+                PadLength = _dbContext.TablePosDisplaySetting.AsNoTracking().First().OrderNumbers.ToString().Length;
+            }
+            else if (PadLength == 0)
+            {
+                SEQ = daily.SeqNumber;
                 PadLength = _dbContext.TablePosDisplaySetting.AsNoTracking().First().OrderNumbers.ToString().Length;
             }
             try
             {
+                int seq;
                 // The increment and save share one lock so concurrent callers never receive the
                 // same number.
                 lock (__SEQLOCK)
                 {
                     SEQ++;
-                    daily.SeqNumber = SEQ;
+                    seq = SEQ;
+                    daily.SeqNumber = seq;
                     _dbContext.SaveChanges();
                 }
 
-                ApiService._log.Debug(SEQ);
+                ApiService._log.Debug(seq);
 
-                return new SeqNumReturn(SEQ, SEQ.ToString($"D{PadLength}"));
+                return new SeqNumReturn(seq, seq.ToString($"D{PadLength}"));
             }
             catch (Exception ex)
             {
