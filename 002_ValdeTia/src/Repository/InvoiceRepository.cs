@@ -471,7 +471,7 @@ namespace ValdeTia.Repository
                 {
                     var dbInv = _dbContext.TableInvoice.Include(o => o.PaymentList).SingleOrDefault(o => o.ID == id);
 
-                    var dbTerminal = _dbContext.TableTerminal.SingleOrDefault(x => x.ID == terminalID && x.OrderID == invoice.OrderID);
+                    var dbTerminal = _dbContext.TableTerminal.SingleOrDefault(x => x.ID == terminalID && x.OrderID == dbInv.OrderID);
 
                     if (dbTerminal == null)
                         return Alert("Order must be owned before updating");
@@ -526,7 +526,7 @@ namespace ValdeTia.Repository
                 {
                     invoice.OrderType = null;
 
-                    var oldInvoice = _dbContext.TableInvoice.SingleOrDefault(o => o.ID == id);
+                    var oldInvoice = _dbContext.TableInvoice.Include(o => o.PaymentList).SingleOrDefault(o => o.ID == id);
                     if (oldInvoice == null)
                     {
                         if (invoice.SplitType == SplitType.None)
@@ -747,7 +747,7 @@ namespace ValdeTia.Repository
                     invoice.IsReprint = true;
                     _dbContext.Update(invoice);
 
-                    CreateSyncRecord(invoice.ID, "ORDER", "UPDATE");
+                    CreateSyncRecord(invoice.ID, "INVOICE", "UPDATE");
 
                     var order = _dbContext.TableOrder.Where(o => o.ID == invoice.OrderID).SingleOrDefault();
 
@@ -755,7 +755,7 @@ namespace ValdeTia.Repository
                         return Alert("Order not found!");
 
                     order.TipsAmt += paymentMapper.TipsAmt - payment.TipsAmt;
-                    order.PaidAmt += paymentMapper.TipsAmt - payment.TipsAmt;
+                    order.PaidAmt += paymentMapper.PaidAmt - payment.PaidAmt;
                     order.TotalAmt += paymentMapper.TipsAmt - payment.TipsAmt;
                     _dbContext.Update(order);
 
