@@ -1239,6 +1239,10 @@ namespace ValdeTia.Repository
                         {
                             transaction.Commit();
                         }
+                        else
+                        {
+                            return Error("Failed to publish order status");
+                        }
                     }
                     else
                     {
