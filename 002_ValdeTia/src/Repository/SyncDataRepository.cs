@@ -135,7 +135,20 @@ namespace ValdeTia.Repository
             catch (DbUpdateConcurrencyException e)
             {
                 ApiService._log.Error("Sync record no longer exists. Skipping",e);
-                return true;
+                foreach (var entry in e.Entries)
+                {
+                    entry.State = EntityState.Detached;
+                }
+                try
+                {
+                    _dbContext.SaveChanges();
+                    return true;
+                }
+                catch (Exception ex)
+                {
+                    ApiService._log.Error("Failed to delete Syncs",ex);
+                    return false;
+                }
             }
             catch(Exception e)
             {
