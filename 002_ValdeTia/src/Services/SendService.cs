@@ -77,19 +77,26 @@ namespace ValdeTia.Services
 
         private async void Send(Order o)
         {
-            var request = new RestRequest("api/print/send", Method.POST);
-            request.AddParameter("application/json; charset=utf-8", JsonConvert.SerializeObject(o), ParameterType.RequestBody);
-            request.RequestFormat = DataFormat.Json;
-
-            IRestResponse response = await PeripheralService.ExecuteAsync(request).ConfigureAwait(false);
-
-            if (response.StatusCode == System.Net.HttpStatusCode.OK)
+            try
             {
-                ApiService._log.Debug("Sent order " + o.ID);
-                return; // success no further action necessary
-            }
+                var request = new RestRequest("api/print/send", Method.POST);
+                request.AddParameter("application/json; charset=utf-8", JsonConvert.SerializeObject(o), ParameterType.RequestBody);
+                request.RequestFormat = DataFormat.Json;
 
-            ApiService._log.Error("Failed to send order: " + o.ID);
+                IRestResponse response = await PeripheralService.ExecuteAsync(request).ConfigureAwait(false);
+
+                if (response.StatusCode == System.Net.HttpStatusCode.OK)
+                {
+                    ApiService._log.Debug("Sent order " + o.ID);
+                    return; // success no further action necessary
+                }
+
+                ApiService._log.Error("Failed to send order: " + o.ID);
+            }
+            catch (Exception ex)
+            {
+                ApiService._log.Error("Failed to send order: " + o.ID, ex);
+            }
         }
     }
 }
