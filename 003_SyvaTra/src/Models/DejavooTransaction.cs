@@ -76,7 +76,7 @@ namespace SyvaTra.Models
 
         protected static string ToMoney(decimal value)
         {
-            string base_ = value.ToString();
+            string base_ = value.ToString(System.Globalization.CultureInfo.InvariantCulture);
             int len = base_.Length - 3;
             int pos = base_.IndexOf('.');
             if (pos < 0)
