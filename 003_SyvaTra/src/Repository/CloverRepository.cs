@@ -98,9 +98,9 @@ namespace SyvaTra.Repository
                     var response = new TransactionResponse(saleResponse.Message, "", "");
                     try
                     {
-                        // createdTime is used as ticks. If it lies outside the DateTime range the
-                        // constructor throws and local time is used.
-                        response.TransactionTime = new DateTime(payment.createdTime);
+                        // createdTime is milliseconds since the Unix epoch. If it lies outside the
+                        // DateTime range the conversion throws and local time is used.
+                        response.TransactionTime = DateTimeOffset.FromUnixTimeMilliseconds(payment.createdTime).LocalDateTime;
                     }
                     catch
                     {
@@ -163,7 +163,7 @@ namespace SyvaTra.Repository
                         var response = new TransactionResponse(refundReponse.Message, "", "");
                         try
                         {
-                            response.TransactionTime = new DateTime(credit.createdTime);
+                            response.TransactionTime = DateTimeOffset.FromUnixTimeMilliseconds(credit.createdTime).LocalDateTime;
                         }
                         catch
                         {
