@@ -126,7 +126,16 @@ namespace SyvaTra.Repository
             if (payload != null && payload.IsValidTransaction())
             {
                 String result = this.GET(payload.ToString()).Result;
-                return new CommonResponse(CommonResponse.SUCCESS, "", ParseDejavooResponse(result));
+                var adjusted = ParseDejavooResponse(result);
+                if (adjusted != null)
+                {
+                    return new CommonResponse(CommonResponse.SUCCESS, "", adjusted);
+                }
+                else if (!String.IsNullOrEmpty(result))
+                {
+                    return new CommonResponse(CommonResponse.ALERT, GetValueFromXML(result, "Message"), null);
+                }
+                return new CommonResponse(CommonResponse.ALERT, "Unable to communicate with terminal", null);
             }
             return new CommonResponse(CommonResponse.ALERT, "Invalid Request", null);
         }
@@ -140,7 +149,16 @@ namespace SyvaTra.Repository
             if (payload != null && payload.IsValidTransaction())
             {
                 String result = this.GET(payload.ToString()).Result;
-                return new CommonResponse(CommonResponse.SUCCESS, "", ParseDejavooResponse(result));
+                var voided = ParseDejavooResponse(result);
+                if (voided != null)
+                {
+                    return new CommonResponse(CommonResponse.SUCCESS, "", voided);
+                }
+                else if (!String.IsNullOrEmpty(result))
+                {
+                    return new CommonResponse(CommonResponse.ALERT, GetValueFromXML(result, "Message"), null);
+                }
+                return new CommonResponse(CommonResponse.ALERT, "Unable to communicate with terminal", null);
             }
             return new CommonResponse(CommonResponse.ALERT, "Invalid Request", null);
         }
