@@ -194,9 +194,9 @@ namespace SyvaTra.Repository
 									response.ECRRefNum = GetTagValueFromData(result.ExtData, "ECRRefNum");
 									response.ExpDate = GetTagValueFromData(result.ExtData, "ExpDate");
 									response.TipAmount = StringToDecimal(GetTagValueFromData(result.ExtData, "TipAmount")) / 100;
-									// Unlike the tip, the tax is not divided by 100, so it stays
-									// in the terminal's units.
-									response.TaxAmount = StringToDecimal(GetTagValueFromData(result.ExtData, "TaxAmount"));
+									// Like the tip, the tax is divided by 100 to convert it from
+									// the terminal's cents.
+									response.TaxAmount = StringToDecimal(GetTagValueFromData(result.ExtData, "TaxAmount")) / 100;
 									// SaleAmount is the approved total minus the tip. A total of
 									// 20.00 with a tip of 3.00 gives 17.00. Without ExtData,
 									// TipAmount and SaleAmount stay unset.
