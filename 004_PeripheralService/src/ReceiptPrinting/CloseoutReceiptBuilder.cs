@@ -244,7 +244,7 @@ namespace PeripheralService.ReceiptPrinting
                 // Passes when there is any non-cash entry, any card entry, or a positive cash
                 // balance. The cash block inside also accepts a positive CashIn, but it is reached
                 // only if this outer condition already holds.
-                if (Closeout.OtherPaymentSummary.Count > 0 || Closeout.OtherPaymentSummary.Count > 0 || Closeout.CreditCardPaymentSummary.Count > 0 || Closeout.CashPaymentSummary.CashRemain > 0)
+                if (Closeout.OtherPaymentSummary.Count > 0 || Closeout.CustomPaymentSummary.Count > 0 || Closeout.CreditCardPaymentSummary.Count > 0 || Closeout.CreditCardPaymentSummary.OnlineDetails.Count() > 0 || Closeout.CashPaymentSummary.CashRemain > 0)
                 {
                     PrintVerticalSpacing(32);
                     PrintTextLine($"Payment Summary", 14, Alignment.Center, FontStyle.Bold);
@@ -1119,7 +1119,7 @@ namespace PeripheralService.ReceiptPrinting
             // Crops the 400 by 10000 canvas to the width and height actually drawn, so CurrentY
             // must be the final draw position; calling this before CreateCloseoutReceipt would
             // return an empty or partial strip.
-            return CloseoutImage.Clone(new RectangleF(0.0f, 0.0f, PageWidth, CurrentY), CloseoutImage.PixelFormat);
+            return CloseoutImage.Clone(new RectangleF(0.0f, 0.0f, PageWidth, Math.Min((float)CurrentY, CloseoutImage.Height)), CloseoutImage.PixelFormat);
         }
         #endregion
     }
