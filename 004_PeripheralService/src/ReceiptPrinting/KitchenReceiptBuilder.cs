@@ -82,7 +82,7 @@ namespace PeripheralService.ReceiptPrinting
             // rebuilt lists are written back into the caller's detail. They stay there after
             // printing.
             CompareDetails.OldQty = oldDetail.Qty;
-            CompareDetails.OldOrderTypeID = oldDetail.OldOrderTypeID;
+            CompareDetails.OldOrderTypeID = oldDetail.OrderTypeID;
 
             // The diff mutates the modifier objects from both lists. Shared lists are not left as
             // they came in.
@@ -1001,9 +1001,9 @@ namespace PeripheralService.ReceiptPrinting
             {
                 PrintVerticalSpacing(ReceiptFormat.HeaderSpace);
 
-                // The status banner comes from the first detail, so OrderDetails must not be empty
-                // here. First throws on an empty list.
-                if (OrderDetails.First().Status != DetailStatus.None)
+                // The status banner comes from the first detail and is skipped when OrderDetails
+                // is empty.
+                if (OrderDetails.Count > 0 && OrderDetails.First().Status != DetailStatus.None)
                 {
                     PrintTextLine("►" + OrderDetails.First().GetStatusPrintName() + "◄", ReceiptFormat.OrderNumberSize, Alignment.Center, FontStyle.Regular, 1, 0);
                     PrintVerticalSpacing(30);
