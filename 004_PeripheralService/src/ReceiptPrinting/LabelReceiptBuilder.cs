@@ -66,9 +66,9 @@ namespace PeripheralService.ReceiptPrinting
             // label, not one per unit.
             if (LabelTotal == 0)
             {
-                // Compares only the first variant of each line; newDetail.VariantList.First()
-                // throws if the new line has no variants while the old one had some.
-                if (oldDetail.VariantList.Count() > 0 && oldDetail.VariantList.First().VariantID != newDetail.VariantList.First().VariantID)
+                // Compares only the first variant of each line; a new line with no variants while
+                // the old one had some counts as a change.
+                if (oldDetail.VariantList.Count() > 0 && (newDetail.VariantList.Count() == 0 || oldDetail.VariantList.First().VariantID != newDetail.VariantList.First().VariantID))
                 {
                     LabelTotal = 1;
                 }
