@@ -98,7 +98,7 @@ namespace PeripheralService.ReceiptPrinting
                 {
                     // The pickup branch is looked up by its location key and is shown only for
                     // cake orders.
-                    PrintTextLine("Pick up location: " + StoreData.GetBranch(Order.PickupLocation).Name, ReceiptFormat.CustomerInfoSize);
+                    PrintTextLine("Pick up location: " + StoreData.GetBranch(Order.PickupLocation)?.Name, ReceiptFormat.CustomerInfoSize);
                 }
 
                 // The divider is drawn only if at least one customer line moved CurrentY, so a
