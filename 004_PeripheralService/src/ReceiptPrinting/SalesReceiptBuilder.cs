@@ -40,6 +40,7 @@ namespace PeripheralService.ReceiptPrinting
             ReceiptFormat = PRINTER.Format as SalesReceipt;
             Split = split;
             IncludeCCDetails = includeCCDetails;
+            PrintCustomerCC = false;
             Branch = StoreData.GetBranch(PRINTER.BranchID);
 
             if (Content is Order)
@@ -175,18 +176,23 @@ namespace PeripheralService.ReceiptPrinting
             }
 
             var finalBMP = FinalizeBitmap();
-            var imageStream = new MemoryStream();
+            Graphics.Dispose();
+            ReceiptImage.Dispose();
 
-            finalBMP.Save(imageStream, System.Drawing.Imaging.ImageFormat.Jpeg);
+            using (finalBMP)
+            using (var imageStream = new MemoryStream())
+            {
+                finalBMP.Save(imageStream, System.Drawing.Imaging.ImageFormat.Jpeg);
 
-            return Convert.ToBase64String(imageStream.ToArray());
+                return Convert.ToBase64String(imageStream.ToArray());
+            }
         }
 
         private Bitmap FinalizeBitmap()
         {
-            // Crops to the width PageWidth and the height CurrentY actually reached. The clone
-            // throws if either value is 0 or goes beyond the 400 x 10000 canvas.
-            return ReceiptImage.Clone(new RectangleF(0, 0, PageWidth, CurrentY), ReceiptImage.PixelFormat);
+            // Crops to the width PageWidth and the height CurrentY actually reached, at most the
+            // canvas height. The clone throws if either value is 0 or the width goes beyond 400.
+            return ReceiptImage.Clone(new RectangleF(0, 0, PageWidth, Math.Min(CurrentY, ReceiptImage.Height)), ReceiptImage.PixelFormat);
         }
 
         /// <summary>
@@ -215,11 +221,11 @@ namespace PeripheralService.ReceiptPrinting
         }
 
         /// <summary>
-        /// This method does not call ResetY, so it starts from whatever CurrentY the builder
-        /// already holds.
+        /// This method calls ResetY, so it starts from the top of the page.
         /// </summary>
         private void CreateOrderReceipt()
         {
+            ResetY();
             if (ReceiptFormat.ShowHeader)
             {
                 CreateReceiptHeader();
@@ -441,7 +447,7 @@ namespace PeripheralService.ReceiptPrinting
         }
 
         /// <summary>
-        /// Unlike the order receipt, this one resets the vertical position first.
+        /// Like the order receipt, this one resets the vertical position first.
         /// </summary>
         private void CreateInvoiceReceipt()
         {
