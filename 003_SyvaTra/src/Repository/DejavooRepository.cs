@@ -179,9 +179,9 @@ namespace SyvaTra.Repository
             {
                 String ext = GetValueFromXML(xml, "ExtData");
                 Decimal totalAmount, tipAmount, taxAmount;
-                Decimal.TryParse(GetValueFromExtData(ext, "TotalAmt"), out totalAmount);
-                Decimal.TryParse(GetValueFromExtData(ext, "Tip"), out tipAmount);
-                Decimal.TryParse(GetValueFromExtData(ext, "TaxAmount"), out taxAmount);
+                Decimal.TryParse(GetValueFromExtData(ext, "TotalAmt"), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out totalAmount);
+                Decimal.TryParse(GetValueFromExtData(ext, "Tip"), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tipAmount);
+                Decimal.TryParse(GetValueFromExtData(ext, "TaxAmount"), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out taxAmount);
                 var transaction = new TransactionResponse("", Dejavoo.BaseUrl.Host, Dejavoo.BaseUrl.Port.ToString())
                 {
                     TransactionTime = DateTime.Now,
