@@ -427,7 +427,7 @@ namespace SyvaTra.Repository
 							response.ECRRefNum = GetTagValueFromData(result.ExtData, "ECRRefNum");
 							response.ExpDate = GetTagValueFromData(result.ExtData, "ExpDate");
 							response.TipAmount = StringToDecimal(GetTagValueFromData(result.ExtData, "TipAmount")) / 100;
-							response.TaxAmount = StringToDecimal(GetTagValueFromData(result.ExtData, "TaxAmount"));
+							response.TaxAmount = StringToDecimal(GetTagValueFromData(result.ExtData, "TaxAmount")) / 100;
 							response.SaleAmount = response.TotalAmount - response.TipAmount;
 						}
 						LoggingService.log.Info($"Success: Auth={response.AuthCode} EREF:{response.ECRRefNum}");
@@ -503,7 +503,7 @@ namespace SyvaTra.Repository
 							response.ECRRefNum = GetTagValueFromData(result.ExtData, "ECRRefNum");
 							response.ExpDate = GetTagValueFromData(result.ExtData, "ExpDate");
 							response.TipAmount = StringToDecimal(GetTagValueFromData(result.ExtData, "TipAmount")) / 100;
-							response.TaxAmount = StringToDecimal(GetTagValueFromData(result.ExtData, "TaxAmount"));
+							response.TaxAmount = StringToDecimal(GetTagValueFromData(result.ExtData, "TaxAmount")) / 100;
 							response.SaleAmount = response.TotalAmount - response.TipAmount;
 						}
 						LoggingService.log.Info($"Success: Auth={response.AuthCode} EREF:{response.ECRRefNum}");
@@ -632,7 +632,7 @@ namespace SyvaTra.Repository
 								response.NameOnCard = GetTagValueFromData(result.ExtData, "PLNameOnCard");
 								response.ExpDate = GetTagValueFromData(result.ExtData, "ExpDate");
 								response.TipAmount = StringToDecimal(GetTagValueFromData(result.ExtData, "TipAmount")) / 100;
-								response.TaxAmount = StringToDecimal(GetTagValueFromData(result.ExtData, "TaxAmount"));
+								response.TaxAmount = StringToDecimal(GetTagValueFromData(result.ExtData, "TaxAmount")) / 100;
 								response.SaleAmount = response.TotalAmount - response.TipAmount;
 
 								StringBuilder sb = new StringBuilder();
