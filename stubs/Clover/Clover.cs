@@ -102,7 +102,7 @@ namespace com.clover.remotepay.transport
             pending = null;
             payment.id = NewId();
             payment.order = new Reference { id = NewId() };
-            payment.createdTime = DateTime.Now.Ticks;
+            payment.createdTime = DateTimeOffset.Now.ToUnixTimeMilliseconds();
             payment.cardTransaction = Card(payment.amount);
             payment.result = "SUCCESS";
             payments[payment.id] = payment;
@@ -147,7 +147,7 @@ namespace com.clover.remotepay.transport
 
         public void ManualRefund(ManualRefundRequest request)
         {
-            var credit = new Credit { id = NewId(), orderRef = new Reference { id = NewId() }, amount = request.Amount, createdTime = DateTime.Now.Ticks, cardTransaction = Card(request.Amount) };
+            var credit = new Credit { id = NewId(), orderRef = new Reference { id = NewId() }, amount = request.Amount, createdTime = DateTimeOffset.Now.ToUnixTimeMilliseconds(), cardTransaction = Card(request.Amount) };
             var ok = request.Amount > 0;
             if (ok) credits[credit.id] = credit.amount;
             Raise(l => l.OnManualRefundResponse(new ManualRefundResponse { Success = ok, Message = ok ? "Refunded" : "Invalid amount", Credit = ok ? credit : null }));
