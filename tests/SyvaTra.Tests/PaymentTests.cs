@@ -1,4 +1,5 @@
 using Newtonsoft.Json.Linq;
+using System;
 using SyvaTra.Models;
 using SyvaTra.Repository;
 using Xunit;
@@ -38,6 +39,10 @@ namespace SyvaTra.Tests
 
             var voided = host.Post("dejavoo/void", new { ECRRefNum = "D-1", terminal.TerminalIP, terminal.TerminalPort });
             Assert.Equal((int)TrancationStatus.Void, (int)voided["data"]["statusID"]);
+            // The terminal refuses a second void: that is no success.
+            var again = host.Post("dejavoo/void", new { ECRRefNum = "D-1", terminal.TerminalIP, terminal.TerminalPort });
+            Assert.Equal(CommonResponse.ALERT, (int)again["code"]);
+            Assert.Equal("Transaction already voided", (string)again["message"]);
 
             var refund = host.Post("dejavoo/refund", new { Amount = 4m, terminal.TerminalIP, terminal.TerminalPort });
             Assert.Equal((int)TrancationStatus.Return, (int)refund["data"]["statusID"]);
@@ -64,6 +69,8 @@ namespace SyvaTra.Tests
         {
             var pay = host.Post("clover/pay", new { Amount = 20m })["data"];
             Assert.Equal(20m, (decimal)pay["totalAmount"]);
+            // The device's time of the sale, not year 0001.
+            Assert.InRange((DateTime)pay["transactionTime"], DateTime.Now.AddHours(-1), DateTime.Now.AddHours(1));
             var ids = new { ECRRefNum = (string)pay["ecrRefNum"], TransactionNum = (string)pay["transactionNum"] };
 
             var tip = host.Post("clover/tip-adjust", new { Tip = 2.5m, ids.ECRRefNum, ids.TransactionNum });
