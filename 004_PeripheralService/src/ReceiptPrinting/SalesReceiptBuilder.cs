@@ -260,7 +260,7 @@ namespace PeripheralService.ReceiptPrinting
 
                 if (!string.IsNullOrWhiteSpace(Order.PickupLocation) && Order.IsCakeOrder)
                 {
-                    PrintTextLine("Pick up location: " + StoreData.GetBranch(Order.PickupLocation).Name, ReceiptFormat.CustomerInfoSize, 1);
+                    PrintTextLine("Pick up location: " + StoreData.GetBranch(Order.PickupLocation)?.Name, ReceiptFormat.CustomerInfoSize, 1);
                 }
 
                 if (oldY < CurrentY)
@@ -482,7 +482,7 @@ namespace PeripheralService.ReceiptPrinting
 
                 if (!string.IsNullOrWhiteSpace(Invoice.PickupLocation) && Invoice.IsCakeOrder)
                 {
-                    PrintTextLine("Pick up location: " + StoreData.GetBranch(Invoice.PickupLocation).Name, ReceiptFormat.CustomerInfoSize, 1);
+                    PrintTextLine("Pick up location: " + StoreData.GetBranch(Invoice.PickupLocation)?.Name, ReceiptFormat.CustomerInfoSize, 1);
                 }
 
                 if (oldY < CurrentY)
