@@ -52,6 +52,7 @@ namespace PeripheralService.ReceiptPrinting
         #region Helpers
         private void CreateHistoryReceipt()
         {
+            ResetY();
             // The last entry supplies the card number and the balance shown, so the history is
             // expected to be in time order, newest last. An empty collection makes Last() throw.
             var last = History.Last();

@@ -59,6 +59,7 @@ namespace PeripheralService.ReceiptPrinting
         #region Helpers
         private void CreateCardOrderReceipt()
         {
+            ResetY();
             //Header
             if (ReceiptFormat.ShowHeader)
             {

@@ -44,6 +44,7 @@ namespace PeripheralService.ReceiptPrinting
         /// </summary>
         private void CreateCloseoutReceipt()
         {
+            ResetY();
             if (ReceiptFormat.ShowHeader == true)
             {
                 if (ReceiptFormat.ShowTimeOfActions == true)

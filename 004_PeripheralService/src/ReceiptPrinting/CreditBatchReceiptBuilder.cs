@@ -55,6 +55,7 @@ namespace PeripheralService.ReceiptPrinting
 
 		private void CreateCreditSummaryReceipt()
 		{
+			ResetY();
 			// Card types are grouped case-insensitively by upper-casing, so "Visa" and "VISA"
 			// count as one type. The type headings print in upper case.
 			var cardTypes = Transactions.Select(x => x.CardType.ToUpper()).Distinct().ToList();

@@ -58,6 +58,7 @@ namespace PeripheralService.ReceiptPrinting
 
         private void CreateOrderReceipt()
         {
+            ResetY();
             if (ReceiptFormat.ShowHeader)
             {
                 CreateReceiptHeader();

@@ -61,6 +61,7 @@ namespace PeripheralService.ReceiptPrinting
         /// </summary>
         private void CreatePayoutReceipt()
         {
+            ResetY();
             // Without a branch for the printer's BranchID the header is skipped and the receipt
             // starts at the rule.
             if (Branch != null)
