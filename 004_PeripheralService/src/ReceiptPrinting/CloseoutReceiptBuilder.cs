@@ -1110,9 +1110,15 @@ namespace PeripheralService.ReceiptPrinting
             // The bitmap is saved as PNG and returned as base64 text, so the caller receives a
             // string rather than an image object.
             Bitmap printBitmap = FinalizeBitmap();
-            var ms = new MemoryStream();
-            printBitmap.Save(ms, ImageFormat.Png);
-            return Convert.ToBase64String(ms.ToArray());
+            Graphics.Dispose();
+            CloseoutImage.Dispose();
+
+            using (printBitmap)
+            using (var ms = new MemoryStream())
+            {
+                printBitmap.Save(ms, ImageFormat.Png);
+                return Convert.ToBase64String(ms.ToArray());
+            }
         }
 
         private Bitmap FinalizeBitmap()
