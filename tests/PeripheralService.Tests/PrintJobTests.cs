@@ -87,6 +87,31 @@ namespace PeripheralService.Tests
         }
 
         [Fact]
+        public void Closeout_WithOnlyAccountPayments_PrintsThePaymentSummary()
+        {
+            var closeout = Support.Data("closeout.json")
+                .Replace("\"CashIn\": 80.00, \"Tips\": 5.00, \"Tax\": 6.00, \"Payout\": 12.34, \"GiftCardCash\": 50.00", "\"CashIn\": 0")
+                .Replace("\"Details\": [{\"Name\": \"Visa\", \"Count\": 2, \"Amount\": 63.00, \"Tax\": 4.00, \"Tips\": 10.00}]", "\"Details\": []")
+                .Replace("\"CustomPaymentSummary\": {\"Name\": \"\", \"Details\": []}", "\"CustomPaymentSummary\": {\"Name\": \"\", \"Details\": [{\"Name\": \"House Account\", \"Count\": 1, \"Subtotal\": 20.00}]}");
+
+            var text = Assert.Single(Support.Printed(() => Assert.Equal(0, controller.Print(Support.Json<CloseOut>(closeout)).Code), 1));
+
+            Assert.Contains("Payment Summary", text);
+            Assert.Contains("House Account (1)", text);
+        }
+
+        [Fact]
+        public void Kitchen_WithOnlyDishesMissingFromTheMenu_PrintsTheTicket()
+        {
+            Support.LoadStore(data => data.KitchenReceipt[0].CutOneByOne = false);
+            var request = Support.Json<KitchenOrderDetailPrintRequest>($"{{\"PrinterID\":\"P-KITCHEN\",\"MainContent\":[{{\"ID\":\"D9\",\"MenuItemID\":99,\"Qty\":1,\"OrderTypeID\":3}}],\"Order\":{Support.TogoOrder}}}");
+
+            var text = Assert.Single(Support.Printed(() => Assert.Equal(0, controller.Print(request).Code), 1));
+
+            Assert.Contains("#A042", text);
+        }
+
+        [Fact]
         public void OrderImage_IsAJpegOfTheReceiptWidth()
         {
             var response = controller.PrintImage(Support.Json<OrderPrintRequest>(Request("P-SALE", "Order", Support.Order)));
