@@ -112,6 +112,9 @@ namespace ValdeTia.Tests
             Assert.Equal(2m, Amount("invoice", "TipsAmt", invoiceId));
             Assert.Equal(32.8m, Amount("invoice", "TotalAmt", invoiceId));
             Assert.Equal(2m, Amount("order", "TipsAmt", id));
+            // A paid amount changed without the tip moves the order's paid amount as well.
+            Assert.Equal(0, (int)_service.Patch($"api/invoices/update-payment/{invoiceId}", Payment($"{invoiceId}-2", invoiceId, 3, 10.9m, 15m, 2m))["code"]);
+            Assert.Equal(15m, Amount("order", "PaidAmt", id));
             _service.Patch($"api/invoices/update-payment/{invoiceId}", Payment($"{invoiceId}-p", invoiceId, 1, 20.9m, 0m));
             Assert.Equal(new[] { $"{invoiceId}-2" }, _service.Get($"api/invoices?order_id={id}")["data"].Single()["paymentList"].Select(x => (string)x["id"]));
 
