@@ -64,6 +64,9 @@ namespace ValdeTia.Tests
                 Assert.Equal(0, (int)_service.Post("api/staffs/shift/in", (staff + 2).ToString())["code"]);
                 Assert.True(Convert.ToBoolean(Attendance("IsLate", staff + 2)));
                 Assert.Equal(2, Convert.ToInt32(Attendance("StaffTypeID", staff + 2)));
+                // Clocking out before the shift's end is marked as leaving early.
+                Assert.Equal(0, (int)_service.Post("api/staffs/shift/out", new { StaffID = staff + 2, Flag = 0 })["code"]);
+                Assert.True(Convert.ToBoolean(Attendance("IsLeaveEarly", staff + 2)));
                 Assert.Equal("No shift scheduled", (string)_service.Post("api/staffs/shift/in", (staff + 3).ToString())["message"]);
                 Assert.Equal("No shift scheduled", (string)_service.Post("api/staffs/shift/in", (staff + 4).ToString())["message"]);
                 Assert.Null(Attendance("ID", staff + 4));
