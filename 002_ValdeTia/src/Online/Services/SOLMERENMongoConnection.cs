@@ -142,7 +142,7 @@ namespace ValdeTia.Online.Services
                     }
                     else if (obj is System.Collections.IEnumerable)
                     {
-                        Table.InsertMany((obj as System.Collections.Generic.IEnumerable<object>).Select(x => x.ToBsonDocument()));
+                        Table.InsertMany((obj as System.Collections.Generic.IEnumerable<object>).Select(x => x.ToBsonDocument()), new InsertManyOptions { IsOrdered = false });
                     }
                     else
                     {
@@ -168,6 +168,16 @@ namespace ValdeTia.Online.Services
                 }
 
                 SYNCLOG.Error("MongoSyncInsert", mwx);
+            }
+            catch (MongoBulkWriteException mbx)
+            {
+                if (mbx.WriteConcernError == null && mbx.WriteErrors.All(e => e.Code == 11000))
+                {
+                    SYNCLOG.Error(string.Format("Insert: Duplicate record ({0}) found. Ignoring", dataID));
+                    return true;
+                }
+
+                SYNCLOG.Error("MongoSyncInsert", mbx);
             }
             catch (System.TimeoutException tox)
             {
