@@ -183,6 +183,26 @@ namespace ValdeTia.Tests
         }
 
         [Fact]
+        public void OnlineOrderNumbers_GoOnAfterARestartOnTheSameDay()
+        {
+            // Once the day's count has started, a service started again that day goes on from the
+            // stored count.
+            var started = _db.Scalar("SELECT LastUpdate FROM daily_seq");
+            _db.Execute("UPDATE daily_seq SET LastUpdate = @p0", DateTime.Now);
+            try
+            {
+                var first = Accept(NewId());
+                Assert.True(_service.Stop(TimeSpan.FromSeconds(10)));
+                _service.Start(_db);
+                Assert.Equal((int.Parse(first) + 1).ToString("D3"), Accept(NewId()));
+            }
+            finally
+            {
+                _db.Execute("UPDATE daily_seq SET LastUpdate = @p0", started);
+            }
+        }
+
+        [Fact]
         public void QROrder_IsSeatedAndSent_AndItsUpdateIsPublished()
         {
             var id = NewId();
@@ -245,6 +265,19 @@ namespace ValdeTia.Tests
         private static string NewId() => Guid.NewGuid().ToString("N");
 
         private long Count(string sql, params object[] args) => Convert.ToInt64(_db.Scalar(sql, args));
+
+        /// <summary>Sends an online order, accepts it and returns the number it got.</summary>
+        private string Accept(string id)
+        {
+            using (var updates = new QueueReader(OnlineOut))
+            {
+                Send(OnlineIn, OnlineOrder(id, DateTime.Now, new { ID = 2, Name = "Fries", Quantity = 1 }));
+                updates.Next(m => (string)m["OrderId"] == id);
+            }
+            var accepted = _service.Post($"api/orders/online-status/{id}", new { Status = "InProgress", Duration = 5 });
+            Assert.True((int)accepted["code"] == 0, accepted.ToString());
+            return (string)accepted["data"];
+        }
 
         private static object OnlineOrder(string id, DateTime created, params object[] items) => new
         {
