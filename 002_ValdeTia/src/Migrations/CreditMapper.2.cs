@@ -1,9 +1,0 @@
-using Microsoft.EntityFrameworkCore.Migrations;
-
-namespace ValdeTia.Migrations
-{
-    public partial class CreditMapper : Migration
-    {
-
-    }
-}

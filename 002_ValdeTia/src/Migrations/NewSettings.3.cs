@@ -1,9 +1,0 @@
-using Microsoft.EntityFrameworkCore.Migrations;
-using Microsoft.EntityFrameworkCore.Metadata;
-
-namespace ValdeTia.Migrations
-{
-    public partial class NewSettings : Migration
-    {
-    }
-}
