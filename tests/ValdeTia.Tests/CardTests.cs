@@ -8,7 +8,7 @@ using static ValdeTia.Tests.TestOrders;
 namespace ValdeTia.Tests
 {
     /// <summary>
-    /// Job 5: gift-card orders (api/card-orders) and invoices (api/card-invoices: get, list by
+    /// Gift-card orders (api/card-orders) and invoices (api/card-invoices: get, list by
     /// day, create, void).
     /// </summary>
     [Collection("service")]

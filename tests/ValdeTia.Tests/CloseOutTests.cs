@@ -6,7 +6,7 @@ using Xunit;
 namespace ValdeTia.Tests
 {
     /// <summary>
-    /// Job 7: api/close-out (run, summary, last time) and api/pos-daily-summary, on sales of one
+    /// api/close-out (run, summary, last time) and api/pos-daily-summary, on sales of one
     /// day of their own: a cash order (staff 1, terminal 1), a card order (staff 2, terminal 2),
     /// a voided order, a cash payout and a card refund.
     /// </summary>

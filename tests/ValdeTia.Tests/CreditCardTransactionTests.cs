@@ -6,7 +6,7 @@ using Xunit;
 namespace ValdeTia.Tests
 {
     /// <summary>
-    /// Job 6: api/credit-card-transactions, on card payments stored through api/invoices.
+    /// api/credit-card-transactions, on card payments stored through api/invoices.
     /// </summary>
     [Collection("service")]
     public class CreditCardTransactionTests

@@ -7,7 +7,7 @@ using Xunit;
 namespace ValdeTia.Tests
 {
     /// <summary>
-    /// Job 2: store data through api/datas — init (posted by ServiceFixture from
+    /// Store data through api/datas — init (posted by ServiceFixture from
     /// Data/init-data.json), get and self-order data.
     /// </summary>
     [Collection("service")]

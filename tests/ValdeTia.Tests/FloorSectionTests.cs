@@ -9,7 +9,7 @@ using Xunit;
 namespace ValdeTia.Tests
 {
     /// <summary>
-    /// Job 9: api/floor-section floors and tables, seat, reseat, check and clear, each change
+    /// api/floor-section floors and tables, seat, reseat, check and clear, each change
     /// announced by the UDP broadcast FLOOR_PLAN_UPDATE.
     /// </summary>
     [Collection("service")]

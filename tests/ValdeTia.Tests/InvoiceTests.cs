@@ -7,7 +7,7 @@ using static ValdeTia.Tests.TestOrders;
 namespace ValdeTia.Tests
 {
     /// <summary>
-    /// Job 4: invoices and payments through api/invoices (create, list, update, close deposit,
+    /// Invoices and payments through api/invoices (create, list, update, close deposit,
     /// void, print count, add and update payment) and api/payment.
     /// </summary>
     [Collection("service")]

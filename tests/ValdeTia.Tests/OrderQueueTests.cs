@@ -16,7 +16,7 @@ using Xunit;
 namespace ValdeTia.Tests
 {
     /// <summary>
-    /// Jobs 12 and 13: online and QR orders over the local ActiveMQ (STOMP). The subscriptions start
+    /// Online and QR orders over the local ActiveMQ (STOMP). The subscriptions start
     /// in Startup only when a branch is stored, so the orders are taken by the service started again
     /// after the init data was loaded (<see cref="QueueService"/>), on the same database.
     /// </summary>

@@ -7,7 +7,7 @@ using static ValdeTia.Tests.TestOrders;
 namespace ValdeTia.Tests
 {
     /// <summary>
-    /// Job 3: orders through api/orders — create, get, list, update, bulk update, void, reopen,
+    /// Orders through api/orders — create, get, list, update, bulk update, void, reopen,
     /// print count, tips, online status, schedule send, combine.
     /// </summary>
     [Collection("service")]

@@ -6,7 +6,7 @@ using Xunit;
 namespace ValdeTia.Tests
 {
     /// <summary>
-    /// Job 8: api/payout create, read, update and (soft) delete.
+    /// api/payout create, read, update and (soft) delete.
     /// </summary>
     [Collection("service")]
     public class PayoutTests

@@ -9,7 +9,7 @@ using Xunit;
 namespace ValdeTia.Tests
 {
     /// <summary>
-    /// Job 11: version, the log endpoints, notifications, sync-data and coordinate (terminals,
+    /// Version, the log endpoints, notifications, sync-data and coordinate (terminals,
     /// order ownership, images).
     /// </summary>
     [Collection("service")]

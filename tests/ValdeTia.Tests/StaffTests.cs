@@ -6,7 +6,7 @@ using Xunit;
 namespace ValdeTia.Tests
 {
     /// <summary>
-    /// Job 10: api/staffs by PIN, shift, clock in and out; the clock-in rules of the attendance
+    /// api/staffs by PIN, shift, clock in and out; the clock-in rules of the attendance
     /// settings and shifts; and the auto clock-out that the sync timer runs.
     /// </summary>
     [Collection("service")]

@@ -3,7 +3,7 @@ using Xunit;
 namespace ValdeTia.Tests
 {
     /// <summary>
-    /// Job 1: ValdeTia.exe runs as a service under mono-service (Program.Main → ApiService.OnStart:
+    /// ValdeTia.exe runs as a service under mono-service (Program.Main → ApiService.OnStart:
     /// settings from ValdeTia.exe.config, migration on the MariaDB they name, Web API on the
     /// configured port) and answers api/version. The service is the one ServiceFixture starts.
     /// </summary>

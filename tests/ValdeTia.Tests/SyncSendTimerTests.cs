@@ -13,7 +13,7 @@ using Xunit;
 namespace ValdeTia.Tests
 {
     /// <summary>
-    /// Jobs 14 and 15: the service's own sync timer (pending sync_records rows → the document store
+    /// The service's own sync timer (pending sync_records rows → the document store
     /// under "&lt;BRANCH&gt;_&lt;TYPE&gt;" collections of the company's database, expiry by mysql_ttl) and
     /// send timer (due scheduled orders → 004's api/print/send). The running service's timers do
     /// the passes; the tests wait for their outcome.
