@@ -23,7 +23,7 @@ namespace ValdeTia.Online
 
         }
 
-        public bool SendMessage(string payload, string dataTyoe = null)
+        public bool SendMessage(string payload, string dataType = null)
         {
             // Empty payloads and a repeat of the last sent payload count as success without
             // sending anything.
@@ -57,9 +57,9 @@ namespace ValdeTia.Online
 
                             // The optional dataType goes in a message property, so receivers can
                             // route without parsing the body.
-                            if (!string.IsNullOrEmpty(dataTyoe))
+                            if (!string.IsNullOrEmpty(dataType))
                             {
-                                textMessage.Properties["dataType"] = dataTyoe;
+                                textMessage.Properties["dataType"] = dataType;
                             }
 
                             producer.Send(textMessage);
