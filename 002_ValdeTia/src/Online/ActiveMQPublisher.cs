@@ -2,7 +2,7 @@ using Apache.NMS;
 using Apache.NMS.ActiveMQ;
 using Apache.NMS.Util;
 using System;
-using DataType = Apache.NMS.MsgDeliveryMode;
+using DeliveryMode = Apache.NMS.MsgDeliveryMode;
 using AckMode = Apache.NMS.AcknowledgementMode;
 
 namespace ValdeTia.Online
@@ -49,7 +49,7 @@ namespace ValdeTia.Online
                         using (var producer = session.CreateProducer(dest))
                         {
                             // Persistent so the broker keeps the update across its own restarts.
-                            producer.DeliveryMode = DataType.Persistent;
+                            producer.DeliveryMode = DeliveryMode.Persistent;
                             producer.RequestTimeout = TimeSpan.FromSeconds(10);
 
                             // Send
