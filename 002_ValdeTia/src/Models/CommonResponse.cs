@@ -5,8 +5,6 @@ namespace ValdeTia.Models
     /// </summary>
     public class CommonResponse : SyvaTra.Models.CommonResponse
     {
-        public static readonly string UNKONWN_ERROR = UNKNOWN_ERROR;
-
         public bool IsSuccessful()
         {
             return Code == SUCCESS;

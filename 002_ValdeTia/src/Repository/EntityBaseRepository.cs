@@ -66,7 +66,7 @@ namespace ValdeTia.Repository
             return new CommonResponse()
             {
                 Code = CommonResponse.ERROR,
-                Message = ex == null ? CommonResponse.UNKONWN_ERROR : ex.Message,
+                Message = ex == null ? CommonResponse.UNKNOWN_ERROR : ex.Message,
                 Data = ex
             };
         }
