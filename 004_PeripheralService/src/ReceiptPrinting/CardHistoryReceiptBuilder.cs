@@ -75,7 +75,7 @@ namespace PeripheralService.ReceiptPrinting
             PrintVerticalSpacing(0);
 
             PrintText("Balance:", 14, FontStyle.Bold, 0.6);
-            PrintText(ConvertMesos(last.Balance, showCurrencySymbol: true), 14, Alignment.Right, FontStyle.Bold, 0.4, 0.6);
+            PrintText(FormatPrice(last.Balance, showCurrencySymbol: true), 14, Alignment.Right, FontStyle.Bold, 0.4, 0.6);
             PrintVerticalSpacing(0);
 
             PrintText("Date", 9, 0.25);
@@ -90,14 +90,14 @@ namespace PeripheralService.ReceiptPrinting
                 PrintText(tran.BranchName, 9, 0.5, 0.25);
                 // Expense rows get a leading minus, so an expense of 500 prints as "-" followed by
                 // the formatted 500; all other types print unsigned.
-                PrintText(((tran.TranType == GiftCardTransType.Expense) ? "-" : "") + ConvertMesos(tran.Amt, showCurrencySymbol: true), 9, Alignment.Right, 0.25, 0.75);
+                PrintText(((tran.TranType == GiftCardTransType.Expense) ? "-" : "") + FormatPrice(tran.Amt, showCurrencySymbol: true), 9, Alignment.Right, 0.25, 0.75);
                 PrintVerticalSpacing(0);
             }
 
             PrintSolidLine();
 
             PrintText("Balance:", 11, FontStyle.Bold, 0.6);
-            PrintText(ConvertMesos(last.Balance, showCurrencySymbol: true), 11, Alignment.Right, FontStyle.Bold, 0.4, 0.6);
+            PrintText(FormatPrice(last.Balance, showCurrencySymbol: true), 11, Alignment.Right, FontStyle.Bold, 0.4, 0.6);
             PrintVerticalSpacing(0);
         }
         #endregion

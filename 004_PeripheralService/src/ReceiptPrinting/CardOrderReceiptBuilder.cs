@@ -108,11 +108,11 @@ namespace PeripheralService.ReceiptPrinting
             if (ReceiptFormat.ShowPaymentInfo)
             {
                 PrintText("Subtotal", ReceiptFormat.SubtotalSize, Alignment.Right, 0.65);
-                PrintText(ConvertMesos(Order.SubtotalAmt, showCurrencySymbol: true), ReceiptFormat.SubtotalSize, Alignment.Right, 0.35, 0.65);
+                PrintText(FormatPrice(Order.SubtotalAmt, showCurrencySymbol: true), ReceiptFormat.SubtotalSize, Alignment.Right, 0.35, 0.65);
                 PrintVerticalSpacing(0);
 
                 PrintText("Total", ReceiptFormat.TotalAmtSize, Alignment.Right, FontStyle.Bold, 0.65);
-                PrintText(ConvertMesos(Order.TotalAmt, showCurrencySymbol: true), ReceiptFormat.TotalAmtSize, Alignment.Right, FontStyle.Bold, 0.35, 0.65);
+                PrintText(FormatPrice(Order.TotalAmt, showCurrencySymbol: true), ReceiptFormat.TotalAmtSize, Alignment.Right, FontStyle.Bold, 0.35, 0.65);
 
                 PrintSolidLine();
 
@@ -132,7 +132,7 @@ namespace PeripheralService.ReceiptPrinting
                         foreach (MapperCardInvoice_PaymentType payment in Order.PaymentList)
                         {
                             PrintText(payment.GetPaymentTypeName(), ReceiptFormat.PaymentStatusSize, Alignment.Right, 0.65);
-                            PrintText(ConvertMesos(payment.Amt, showCurrencySymbol: true), ReceiptFormat.PaymentStatusSize, Alignment.Right, 0.35, 0.65);
+                            PrintText(FormatPrice(payment.Amt, showCurrencySymbol: true), ReceiptFormat.PaymentStatusSize, Alignment.Right, 0.35, 0.65);
                             PrintVerticalSpacing(0);
                         }
 
@@ -141,12 +141,12 @@ namespace PeripheralService.ReceiptPrinting
                         if (Order.PaymentList.Count > 1)
                         {
                             PrintText("Total Paid", ReceiptFormat.PaymentStatusSize, Alignment.Right, FontStyle.Bold, 0.65);
-                            PrintText(ConvertMesos(Order.PaidAmt, showCurrencySymbol: true), ReceiptFormat.PaymentStatusSize, Alignment.Right, FontStyle.Bold, 0.35, 0.65);
+                            PrintText(FormatPrice(Order.PaidAmt, showCurrencySymbol: true), ReceiptFormat.PaymentStatusSize, Alignment.Right, FontStyle.Bold, 0.35, 0.65);
                             PrintVerticalSpacing(0);
                         }
 
                         PrintText("Change", ReceiptFormat.PaymentStatusSize, Alignment.Right, FontStyle.Bold, 0.65);
-                        PrintText(ConvertMesos(Order.ChangeAmt, showCurrencySymbol: true), ReceiptFormat.PaymentStatusSize, Alignment.Right, FontStyle.Bold, 0.35, 0.65);
+                        PrintText(FormatPrice(Order.ChangeAmt, showCurrencySymbol: true), ReceiptFormat.PaymentStatusSize, Alignment.Right, FontStyle.Bold, 0.35, 0.65);
                         PrintVerticalSpacing(0);
                     }
 
@@ -187,7 +187,7 @@ namespace PeripheralService.ReceiptPrinting
                                 // balance of 20 reloaded by 50 shows 70. This is skipped on
                                 // reprints, where adding the amount again would overstate the
                                 // balance.
-                                PrintText(ConvertMesos(detail.CardBalance + detail.Amt, showCurrencySymbol: true), ReceiptFormat.TotalAmtSize, Alignment.Right, 0.35, 0.65);
+                                PrintText(FormatPrice(detail.CardBalance + detail.Amt, showCurrencySymbol: true), ReceiptFormat.TotalAmtSize, Alignment.Right, 0.35, 0.65);
                                 PrintVerticalSpacing(0);
                             }
                         }
@@ -284,7 +284,7 @@ namespace PeripheralService.ReceiptPrinting
 
             PrintText(cardName.ToString(), ReceiptFormat.OrderItemSize, FontStyle.Bold, 0.6, 0.1);
 
-            PrintText(ConvertMesos(tempDetails.Amt, showCurrencySymbol: true), ReceiptFormat.OrderItemSize, Alignment.Right, 0.3, 0.7);
+            PrintText(FormatPrice(tempDetails.Amt, showCurrencySymbol: true), ReceiptFormat.OrderItemSize, Alignment.Right, 0.3, 0.7);
 
             PrintVerticalSpacing(0);
         }

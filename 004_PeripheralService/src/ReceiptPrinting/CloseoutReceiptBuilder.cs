@@ -86,19 +86,19 @@ namespace PeripheralService.ReceiptPrinting
                     if (Closeout.CloseOutSummary.GrossSales != Closeout.CloseOutSummary.NetSales)
                     {
                         PrintText($"Gross Sales", 10, FontStyle.Bold, .65);
-                        PrintText(ConvertMesos(Closeout.CloseOutSummary.GrossSales), 10, Alignment.Right, FontStyle.Bold, .35, .65);
+                        PrintText(FormatPrice(Closeout.CloseOutSummary.GrossSales), 10, Alignment.Right, FontStyle.Bold, .35, .65);
                         PrintVerticalSpacing();
                         if (Closeout.CloseOutSummary.Discount > 0)
                         {
                             PrintText($"Discount", 8, .65);
-                            PrintText($"({ConvertMesos(Closeout.CloseOutSummary.Discount)})", 8, Alignment.Right, .35, .65);
+                            PrintText($"({FormatPrice(Closeout.CloseOutSummary.Discount)})", 8, Alignment.Right, .35, .65);
                             PrintVerticalSpacing();
                         }
 
                         if (Closeout.CloseOutSummary.Return > 0)
                         {
                             PrintText($"Returns", 8, .65);
-                            PrintText($"({ConvertMesos(Closeout.CloseOutSummary.Return)})", 8, Alignment.Right, .35, .65);
+                            PrintText($"({FormatPrice(Closeout.CloseOutSummary.Return)})", 8, Alignment.Right, .35, .65);
                         }
 
                         PrintDashedLine(2, 2);
@@ -107,7 +107,7 @@ namespace PeripheralService.ReceiptPrinting
                     if (Closeout.CloseOutSummary.NetSales > 0)
                     {
                         PrintText($"Net Sales", 10, FontStyle.Bold, .65);
-                        PrintText($"{ConvertMesos(Closeout.CloseOutSummary.NetSales)}", 10, Alignment.Right, FontStyle.Bold, .35, .65);
+                        PrintText($"{FormatPrice(Closeout.CloseOutSummary.NetSales)}", 10, Alignment.Right, FontStyle.Bold, .35, .65);
                         PrintVerticalSpacing();
                     }
 
@@ -116,21 +116,21 @@ namespace PeripheralService.ReceiptPrinting
                     if (Closeout.CloseOutSummary.NetSales > 0)
                     {
                         PrintText($"Tax", 8, .65);
-                        PrintText($"{ConvertMesos(Closeout.CloseOutSummary.Tax)}", 8, Alignment.Right, .35, .65);
+                        PrintText($"{FormatPrice(Closeout.CloseOutSummary.Tax)}", 8, Alignment.Right, .35, .65);
                         PrintVerticalSpacing();
                     }
 
                     if (Closeout.CloseOutSummary.NetSales > 0)
                     {
                         PrintText($"Tips", 8, .65);
-                        PrintText($"{ConvertMesos(Closeout.CloseOutSummary.Tips)}", 8, Alignment.Right, .35, .65);
+                        PrintText($"{FormatPrice(Closeout.CloseOutSummary.Tips)}", 8, Alignment.Right, .35, .65);
                         PrintVerticalSpacing();
                     }
 
                     if (Closeout.CloseOutSummary.DeliveryFee > 0)
                     {
                         PrintText($"Delivery Fee", 8, .65);
-                        PrintText($"{ConvertMesos(Closeout.CloseOutSummary.DeliveryFee)}", 8, Alignment.Right, .35, .65);
+                        PrintText($"{FormatPrice(Closeout.CloseOutSummary.DeliveryFee)}", 8, Alignment.Right, .35, .65);
                         PrintVerticalSpacing();
                     }
 
@@ -138,41 +138,41 @@ namespace PeripheralService.ReceiptPrinting
                     {
                         PrintDashedLine(2, 2);
                         PrintText($"Total", 10, FontStyle.Bold, .65);
-                        PrintText(ConvertMesos(Closeout.CloseOutSummary.TotalSales), 10, Alignment.Right, FontStyle.Bold, .35, .65);
+                        PrintText(FormatPrice(Closeout.CloseOutSummary.TotalSales), 10, Alignment.Right, FontStyle.Bold, .35, .65);
                         PrintVerticalSpacing();
                     }
 
                     if (Closeout.CloseOutSummary.GiftCardSales > 0)
                     {
                         PrintText($"Gift card sale", 8, .65);
-                        PrintText($"{ConvertMesos(Closeout.CloseOutSummary.GiftCardSales)}", 8, Alignment.Right, .35, .65);
+                        PrintText($"{FormatPrice(Closeout.CloseOutSummary.GiftCardSales)}", 8, Alignment.Right, .35, .65);
                         PrintVerticalSpacing();
                     }
 
                     if (Closeout.CloseOutSummary.CertificateSales > 0)
                     {
                         PrintText($"Certificate sale", 8, .65);
-                        PrintText($"{ConvertMesos(Closeout.CloseOutSummary.CertificateSales)}", 8, Alignment.Right, .35, .65);
+                        PrintText($"{FormatPrice(Closeout.CloseOutSummary.CertificateSales)}", 8, Alignment.Right, .35, .65);
                         PrintVerticalSpacing();
                     }
 
                     if (Closeout.CloseOutSummary.MembershipSales > 0)
                     {
                         PrintText($"Membership reload", 8, .65);
-                        PrintText($"{ConvertMesos(Closeout.CloseOutSummary.MembershipSales)}", 8, Alignment.Right, .35, .65);
+                        PrintText($"{FormatPrice(Closeout.CloseOutSummary.MembershipSales)}", 8, Alignment.Right, .35, .65);
                         PrintVerticalSpacing();
                     }
                     if (Closeout.CloseOutSummary.Refund > 0)
                     {
                         PrintText($"Refund", 8, .65);
-                        PrintText($"({ConvertMesos(Closeout.CloseOutSummary.Refund)})", 8, Alignment.Right, .35, .65);
+                        PrintText($"({FormatPrice(Closeout.CloseOutSummary.Refund)})", 8, Alignment.Right, .35, .65);
                         PrintVerticalSpacing();
                     }
 
                     if (Closeout.CloseOutSummary.Payout > 0)
                     {
                         PrintText($"Payout", 8, .65);
-                        PrintText($"({ConvertMesos(Closeout.CloseOutSummary.Payout)})", 8, Alignment.Right, .35, .65);
+                        PrintText($"({FormatPrice(Closeout.CloseOutSummary.Payout)})", 8, Alignment.Right, .35, .65);
                     }
 
                     // Grand Total appears only when it differs from Total, which happens when the
@@ -181,7 +181,7 @@ namespace PeripheralService.ReceiptPrinting
                     {
                         PrintDashedLine(2, 2);
                         PrintText($"Grand Total", 10, FontStyle.Bold, .65);
-                        PrintText(ConvertMesos(Closeout.CloseOutSummary.Total), 10, Alignment.Right, FontStyle.Bold, .35, .65);
+                        PrintText(FormatPrice(Closeout.CloseOutSummary.Total), 10, Alignment.Right, FontStyle.Bold, .35, .65);
                     }
 
                     // The column headers use width fractions of .2 at offsets 0, .2 and .4, with
@@ -190,7 +190,7 @@ namespace PeripheralService.ReceiptPrinting
                     if (ReceiptFormat.SalesBreakdown == true && Closeout.CloseOutSummary.OrderTypeSales.Count > 0)
                     {
                         PrintVerticalSpacing(32);
-                        PrintTextLine($"Total {ConvertMesos(Closeout.CloseOutSummary.TotalSales)}", 14, Alignment.Center, FontStyle.Bold);
+                        PrintTextLine($"Total {FormatPrice(Closeout.CloseOutSummary.TotalSales)}", 14, Alignment.Center, FontStyle.Bold);
 
                         PrintText($"Sub", 8, Alignment.Right, .2);
                         PrintText($"Tax", 8, Alignment.Right, .2, .2);
@@ -201,24 +201,24 @@ namespace PeripheralService.ReceiptPrinting
                         foreach (var detail in Closeout.CloseOutSummary.OrderTypeSales.Details.OrderBy(x => x.Name))
                         {
                             PrintTextLine($"{detail.Name} ({detail.Count})", 8, FontStyle.Bold, 1);
-                            PrintText($"{ConvertMesos(detail.Subtotal, false)}", 8, Alignment.Right, .2);
-                            PrintText($"{ConvertMesos(detail.Tax, false)}", 8, Alignment.Right, .2, .2);
-                            PrintText($"{ConvertMesos(detail.Tips, false)}", 8, Alignment.Right, .2, .4);
+                            PrintText($"{FormatPrice(detail.Subtotal, false)}", 8, Alignment.Right, .2);
+                            PrintText($"{FormatPrice(detail.Tax, false)}", 8, Alignment.Right, .2, .2);
+                            PrintText($"{FormatPrice(detail.Tips, false)}", 8, Alignment.Right, .2, .4);
                             PrintText($"{detail.Total.ToMoney()}", 8, Alignment.Right, 1);
                             PrintVerticalSpacing();
                         }
 
                         PrintSolidLine(1, 2);
-                        PrintText($"{ConvertMesos(Closeout.CloseOutSummary.OrderTypeSales.Subtotal, false)}", 8, Alignment.Right, .2);
-                        PrintText($"{ConvertMesos(Closeout.CloseOutSummary.OrderTypeSales.Tax, false)}", 8, Alignment.Right, .2, .2);
-                        PrintText($"{ConvertMesos(Closeout.CloseOutSummary.OrderTypeSales.Tips, false)}", 8, Alignment.Right, .2, .4);
+                        PrintText($"{FormatPrice(Closeout.CloseOutSummary.OrderTypeSales.Subtotal, false)}", 8, Alignment.Right, .2);
+                        PrintText($"{FormatPrice(Closeout.CloseOutSummary.OrderTypeSales.Tax, false)}", 8, Alignment.Right, .2, .2);
+                        PrintText($"{FormatPrice(Closeout.CloseOutSummary.OrderTypeSales.Tips, false)}", 8, Alignment.Right, .2, .4);
                         PrintVerticalSpacing();
                         if (Closeout.CloseOutSummary.DeliveryFee > 0)
                         {
                             PrintText($"Delivery Fee", 8, 1);
                             // The check is on the summary DeliveryFee, but the value printed is
                             // OrderTypeSales.DeliveryFee, so the two can show different amounts.
-                            PrintText($"{ConvertMesos(Closeout.CloseOutSummary.OrderTypeSales.DeliveryFee)}", 8, Alignment.Right, 1);
+                            PrintText($"{FormatPrice(Closeout.CloseOutSummary.OrderTypeSales.DeliveryFee)}", 8, Alignment.Right, 1);
                             PrintVerticalSpacing();
                         }
 
@@ -226,12 +226,12 @@ namespace PeripheralService.ReceiptPrinting
                         if(Closeout.CloseOutSummary.OrderTypeSales.Count > 0)
                         {
                             PrintText($"Total ({Closeout.CloseOutSummary.OrderTypeSales.Count})", 10, FontStyle.Bold, 1);
-                            PrintText($"{ConvertMesos(Closeout.CloseOutSummary.OrderTypeSales.Total)}", 10, Alignment.Right, FontStyle.Bold, 1);
+                            PrintText($"{FormatPrice(Closeout.CloseOutSummary.OrderTypeSales.Total)}", 10, Alignment.Right, FontStyle.Bold, 1);
 
                             if(ReceiptFormat.Sales == true)
                             {
                                 PrintDashedLine(2, 2);
-                                // SalesAtBottom is printed as it stands, without ConvertMesos
+                                // SalesAtBottom is printed as it stands, without FormatPrice
                                 // formatting, and the label gives its derivation as Total minus
                                 // Tip minus Delivery Fee.
                                 PrintTextLine($"Sale: {Closeout.CloseOutSummary.SalesAtBottom} (Total - Tip - Delivery Fee)", 10, FontStyle.Bold, 1);
@@ -257,60 +257,60 @@ namespace PeripheralService.ReceiptPrinting
                             PrintTextLine($"Cash ({Closeout.CashPaymentSummary.Count})", 14, Alignment.Center, FontStyle.Bold);
 
                             PrintText($"Total Cash In", 8, .65);
-                            PrintText(ConvertMesos(Closeout.CashPaymentSummary.CashIn), 8, Alignment.Right, .35, .65);
+                            PrintText(FormatPrice(Closeout.CashPaymentSummary.CashIn), 8, Alignment.Right, .35, .65);
                             PrintVerticalSpacing();
                             PrintText($"Cash Tip", 8, 1);
                             // Amounts in parentheses are deductions from the figure above them,
                             // for example CashIn 500 with Tip 40 and Delivery 10 leaves a sale of
                             // 450, as the values are supplied.
-                            PrintText($"({ConvertMesos(Closeout.CashPaymentSummary.Tips)})", 8, Alignment.Right, 1);
+                            PrintText($"({FormatPrice(Closeout.CashPaymentSummary.Tips)})", 8, Alignment.Right, 1);
                             PrintVerticalSpacing();
 
                             if(Closeout.CashPaymentSummary.DeliveryFee > 0)
                             {
                                 PrintText($"Delivery Fee", 8, 1);
-                                PrintText($"({ConvertMesos(Closeout.CashPaymentSummary.DeliveryFee)})", 8, Alignment.Right, 1);
+                                PrintText($"({FormatPrice(Closeout.CashPaymentSummary.DeliveryFee)})", 8, Alignment.Right, 1);
                             }
 
                             PrintSolidLine(1, 2);
 
                             PrintText($"Cash Sale", 10, FontStyle.Bold, 1);
-                            PrintText(ConvertMesos(Closeout.CashPaymentSummary.Sale), 10, Alignment.Right, FontStyle.Bold, 1);
+                            PrintText(FormatPrice(Closeout.CashPaymentSummary.Sale), 10, Alignment.Right, FontStyle.Bold, 1);
                             PrintVerticalSpacing();
                             PrintText($"Cash Pay Out", 8, 1);
-                            PrintText($"({ConvertMesos(Closeout.CashPaymentSummary.Payout)})", 8, Alignment.Right, 1);
+                            PrintText($"({FormatPrice(Closeout.CashPaymentSummary.Payout)})", 8, Alignment.Right, 1);
                             PrintVerticalSpacing();
 
                             if (Closeout.CashPaymentSummary.GiftCardCash > 0)
                             {
                                 PrintText($"Gift Card Cash", 8, 1);
-                                PrintText(ConvertMesos(Closeout.CashPaymentSummary.GiftCardCash), 8, Alignment.Right, 1);
+                                PrintText(FormatPrice(Closeout.CashPaymentSummary.GiftCardCash), 8, Alignment.Right, 1);
                                 PrintVerticalSpacing();
                             }
 
                             if (Closeout.CashPaymentSummary.CertificateCash > 0)
                             {
                                 PrintText($"Certificate Cash", 8, 1);
-                                PrintText(ConvertMesos(Closeout.CashPaymentSummary.CertificateCash), 8, Alignment.Right, 1);
+                                PrintText(FormatPrice(Closeout.CashPaymentSummary.CertificateCash), 8, Alignment.Right, 1);
                                 PrintVerticalSpacing();
                             }
 
                             if (Closeout.CashPaymentSummary.MemberCash > 0)
                             {
                                 PrintText($"Membership Cash", 8, 1);
-                                PrintText(ConvertMesos(Closeout.CashPaymentSummary.MemberCash), 8, Alignment.Right, 1);
+                                PrintText(FormatPrice(Closeout.CashPaymentSummary.MemberCash), 8, Alignment.Right, 1);
                                
                             }
                             PrintSolidLine(1, 2);
 
                             PrintText($"Cash Remain", 10, FontStyle.Bold, 1);
-                            PrintText(ConvertMesos(Closeout.CashPaymentSummary.CashRemain), 10, Alignment.Right, FontStyle.Bold, 1);
+                            PrintText(FormatPrice(Closeout.CashPaymentSummary.CashRemain), 10, Alignment.Right, FontStyle.Bold, 1);
                             PrintVerticalSpacing();
                             PrintText($"Cash Tax", 8, 1);
-                            PrintText(ConvertMesos(Closeout.CashPaymentSummary.Tax), 8, Alignment.Right, 1);
+                            PrintText(FormatPrice(Closeout.CashPaymentSummary.Tax), 8, Alignment.Right, 1);
                             PrintVerticalSpacing();
                             PrintText($"Cash Service Charge", 8, 1);
-                            PrintText(ConvertMesos(Closeout.CashPaymentSummary.ServiceCharge), 8, Alignment.Right, 1);
+                            PrintText(FormatPrice(Closeout.CashPaymentSummary.ServiceCharge), 8, Alignment.Right, 1);
                             PrintVerticalSpacing();
                         }
                     }
@@ -337,10 +337,10 @@ namespace PeripheralService.ReceiptPrinting
                             foreach (var detail in Closeout.CreditCardPaymentSummary.Details.OrderBy(x => x.Name))
                             {
                                 PrintTextLine($"{detail.Name} ({detail.Count})", 8, FontStyle.Bold, 1);
-                                PrintText($"{ConvertMesos(detail.Amount, false)}", 8, Alignment.Right, .2);
-                                PrintText($"{ConvertMesos(detail.Tax, false)}", 8, Alignment.Right, .2, .2);
-                                PrintText($"{ConvertMesos(detail.Tips, false)}", 8, Alignment.Right, .2, .4);
-                                PrintText($"{ConvertMesos(detail.DeliveryFee, false)}", 8, Alignment.Right, .2, .6);
+                                PrintText($"{FormatPrice(detail.Amount, false)}", 8, Alignment.Right, .2);
+                                PrintText($"{FormatPrice(detail.Tax, false)}", 8, Alignment.Right, .2, .2);
+                                PrintText($"{FormatPrice(detail.Tips, false)}", 8, Alignment.Right, .2, .4);
+                                PrintText($"{FormatPrice(detail.DeliveryFee, false)}", 8, Alignment.Right, .2, .6);
                                 PrintText($"{detail.Total.ToMoney()}", 8, Alignment.Right, .2, .8);
                                 PrintVerticalSpacing();
                             }
@@ -348,40 +348,40 @@ namespace PeripheralService.ReceiptPrinting
                                 PrintSolidLine(1, 2);
 
                             PrintTextLine($"Total ({Closeout.CreditCardPaymentSummary.Count})", 8, FontStyle.Bold, 1);
-                            PrintText($"{ConvertMesos(Closeout.CreditCardPaymentSummary.Amount)}", 8, Alignment.Right, .2);
-                            PrintText($"{ConvertMesos(Closeout.CreditCardPaymentSummary.Tax)}", 8, Alignment.Right, .2, .2);
-                            PrintText($"{ConvertMesos(Closeout.CreditCardPaymentSummary.Tips)}", 8, Alignment.Right, .2, .4);
-                            PrintText($"{ConvertMesos(Closeout.CreditCardPaymentSummary.DeliveryFee)}", 8, Alignment.Right, .2,.6);
-                            PrintText($"{ConvertMesos(Closeout.CreditCardPaymentSummary.TotalAmt)}", 8, Alignment.Right, .2, .8);
+                            PrintText($"{FormatPrice(Closeout.CreditCardPaymentSummary.Amount)}", 8, Alignment.Right, .2);
+                            PrintText($"{FormatPrice(Closeout.CreditCardPaymentSummary.Tax)}", 8, Alignment.Right, .2, .2);
+                            PrintText($"{FormatPrice(Closeout.CreditCardPaymentSummary.Tips)}", 8, Alignment.Right, .2, .4);
+                            PrintText($"{FormatPrice(Closeout.CreditCardPaymentSummary.DeliveryFee)}", 8, Alignment.Right, .2,.6);
+                            PrintText($"{FormatPrice(Closeout.CreditCardPaymentSummary.TotalAmt)}", 8, Alignment.Right, .2, .8);
                             PrintSolidLine(1, 2);
 
                             if (ReceiptFormat.CreditCardSale == true)
                             {
-                                PrintText($"Sale: {ConvertMesos(Closeout.CreditCardPaymentSummary.CreditCardSale)} (Total - Tip - Delivery Fee)", 8, FontStyle.Bold, 1);
+                                PrintText($"Sale: {FormatPrice(Closeout.CreditCardPaymentSummary.CreditCardSale)} (Total - Tip - Delivery Fee)", 8, FontStyle.Bold, 1);
                                 PrintDashedLine(2, 2);
                             }
 
                             PrintText($"Total", 8, 1);
-                            PrintText($"{ConvertMesos(Closeout.CreditCardPaymentSummary.TotalAmt)}", 8, Alignment.Right, 1);
+                            PrintText($"{FormatPrice(Closeout.CreditCardPaymentSummary.TotalAmt)}", 8, Alignment.Right, 1);
                             PrintVerticalSpacing();
                             PrintText($"Gift CC", 8, 1);
-                            PrintText($"{ConvertMesos(Closeout.CreditCardPaymentSummary.GiftCardCC)}", 8, Alignment.Right, 1);
+                            PrintText($"{FormatPrice(Closeout.CreditCardPaymentSummary.GiftCardCC)}", 8, Alignment.Right, 1);
                             PrintVerticalSpacing();
                             PrintText($"CC Return", 8, 1);
-                            PrintText($"({ConvertMesos(Closeout.CreditCardPaymentSummary.TotalRefund)})", 8, Alignment.Right, 1);
+                            PrintText($"({FormatPrice(Closeout.CreditCardPaymentSummary.TotalRefund)})", 8, Alignment.Right, 1);
                             PrintVerticalSpacing();
                                 
 
                             if (ReceiptFormat.CreditCardBank == true)
                             {
                                 PrintText($"CC in the Bank", 8, FontStyle.Bold, 1);
-                                PrintText($"{ConvertMesos(Closeout.CreditCardPaymentSummary.TotalCC)}", 8, Alignment.Right, FontStyle.Bold, 1);
+                                PrintText($"{FormatPrice(Closeout.CreditCardPaymentSummary.TotalCC)}", 8, Alignment.Right, FontStyle.Bold, 1);
                                 PrintVerticalSpacing();
                             }
 
                             // Online card rows print after the card totals and are not part of
                             // them; here amounts go through ToMoney and tax and fees through
-                            // ConvertMesos with its default argument.
+                            // FormatPrice with its default argument.
                             if (Closeout.CreditCardPaymentSummary.OnlineDetails.Count() > 0)
                             {
                                 PrintDashedLine(2, 2);
@@ -389,9 +389,9 @@ namespace PeripheralService.ReceiptPrinting
                                 {
                                     PrintTextLine($"{detail.Name} ({detail.Count})", 8, FontStyle.Bold, 1);
                                     PrintText($"{detail.Amount.ToMoney()}", 8, Alignment.Right, .2);
-                                    PrintText($"{ConvertMesos(detail.Tax)}", 8, Alignment.Right, .2, .2);
+                                    PrintText($"{FormatPrice(detail.Tax)}", 8, Alignment.Right, .2, .2);
                                     PrintText($"{detail.Tips.ToMoney()}", 8, Alignment.Right, .2, .4);
-                                    PrintText($"{ConvertMesos(detail.DeliveryFee)}", 8, Alignment.Right, .2, .6);
+                                    PrintText($"{FormatPrice(detail.DeliveryFee)}", 8, Alignment.Right, .2, .6);
                                     PrintText($"{detail.Total.ToMoney()}", 8, Alignment.Right, .2, .8);
                                     PrintVerticalSpacing();
                                 }
@@ -418,10 +418,10 @@ namespace PeripheralService.ReceiptPrinting
                             foreach (var detail in Closeout.CustomPaymentSummary.Details.OrderBy(x => x.Name))
                             {
                                 PrintTextLine($"{detail.Name} ({detail.Count})", 8, FontStyle.Bold, 1);
-                                PrintText($"{ConvertMesos(detail.Subtotal, false)}", 8, Alignment.Right, .2);
-                                PrintText($"{ConvertMesos(detail.Tax, false)}", 8, Alignment.Right, .2, .2);
-                                PrintText($"{ConvertMesos(detail.Tips, false)}", 8, Alignment.Right, .2, .4);
-                                PrintText($"{ConvertMesos(detail.DeliveryFee, false)}", 8, Alignment.Right, .2, .6);
+                                PrintText($"{FormatPrice(detail.Subtotal, false)}", 8, Alignment.Right, .2);
+                                PrintText($"{FormatPrice(detail.Tax, false)}", 8, Alignment.Right, .2, .2);
+                                PrintText($"{FormatPrice(detail.Tips, false)}", 8, Alignment.Right, .2, .4);
+                                PrintText($"{FormatPrice(detail.DeliveryFee, false)}", 8, Alignment.Right, .2, .6);
                                 PrintText($"{detail.Total.ToMoney()}", 8, Alignment.Right, .2, .8);
                                 PrintVerticalSpacing();
                             }
@@ -429,11 +429,11 @@ namespace PeripheralService.ReceiptPrinting
                                 PrintSolidLine(1, 2);
 
                             PrintTextLine($"Total ({Closeout.CustomPaymentSummary.Count})", 8, FontStyle.Bold, 1);
-                            PrintText($"{ConvertMesos(Closeout.CustomPaymentSummary.Subtotal, false)}", 8, Alignment.Right, .2);
-                            PrintText($"{ConvertMesos(Closeout.CustomPaymentSummary.Tax, false)}", 8, Alignment.Right, .2, .2);
-                            PrintText($"{ConvertMesos(Closeout.CustomPaymentSummary.Tips, false)}", 8, Alignment.Right, .2, .4);
-                            PrintText($"{ConvertMesos(Closeout.CustomPaymentSummary.DeliveryFee, false)}", 8, Alignment.Right, .2, .6);
-                            PrintText($"{ConvertMesos(Closeout.CustomPaymentSummary.Total)}", 8, Alignment.Right, .2, .8);
+                            PrintText($"{FormatPrice(Closeout.CustomPaymentSummary.Subtotal, false)}", 8, Alignment.Right, .2);
+                            PrintText($"{FormatPrice(Closeout.CustomPaymentSummary.Tax, false)}", 8, Alignment.Right, .2, .2);
+                            PrintText($"{FormatPrice(Closeout.CustomPaymentSummary.Tips, false)}", 8, Alignment.Right, .2, .4);
+                            PrintText($"{FormatPrice(Closeout.CustomPaymentSummary.DeliveryFee, false)}", 8, Alignment.Right, .2, .6);
+                            PrintText($"{FormatPrice(Closeout.CustomPaymentSummary.Total)}", 8, Alignment.Right, .2, .8);
                         }
                     }
 
@@ -454,10 +454,10 @@ namespace PeripheralService.ReceiptPrinting
                             foreach (var detail in Closeout.OtherPaymentSummary.Details.OrderBy(x => x.Name))
                             {
                                 PrintTextLine($"{detail.Name} ({detail.Count})", 8, FontStyle.Bold, 1);
-                                PrintText($"{ConvertMesos(detail.Subtotal, false)}", 8, Alignment.Right, .2);
-                                PrintText($"{ConvertMesos(detail.Tax, false)}", 8, Alignment.Right, .2, .2);
-                                PrintText($"{ConvertMesos(detail.Tips, false)}", 8, Alignment.Right, .2, .4);
-                                PrintText($"{ConvertMesos(detail.DeliveryFee, false)}", 8, Alignment.Right, .2, .6);
+                                PrintText($"{FormatPrice(detail.Subtotal, false)}", 8, Alignment.Right, .2);
+                                PrintText($"{FormatPrice(detail.Tax, false)}", 8, Alignment.Right, .2, .2);
+                                PrintText($"{FormatPrice(detail.Tips, false)}", 8, Alignment.Right, .2, .4);
+                                PrintText($"{FormatPrice(detail.DeliveryFee, false)}", 8, Alignment.Right, .2, .6);
                                 PrintText($"{detail.Total.ToMoney()}", 8, Alignment.Right, .2, .8);
                                 PrintVerticalSpacing();
                             }
@@ -465,11 +465,11 @@ namespace PeripheralService.ReceiptPrinting
                                 PrintSolidLine(1, 2);
 
                             PrintTextLine($"Total ({Closeout.OtherPaymentSummary.Count})", 8, FontStyle.Bold, 1);
-                            PrintText($"{ConvertMesos(Closeout.OtherPaymentSummary.Subtotal, false)}", 8, Alignment.Right, .2);
-                            PrintText($"{ConvertMesos(Closeout.OtherPaymentSummary.Tax, false)}", 8, Alignment.Right, .2, .2);
-                            PrintText($"{ConvertMesos(Closeout.OtherPaymentSummary.Tips, false)}", 8, Alignment.Right, .2, .4);
-                            PrintText($"{ConvertMesos(Closeout.OtherPaymentSummary.DeliveryFee, false)}", 8, Alignment.Right, .2, .6);
-                            PrintText($"{ConvertMesos(Closeout.OtherPaymentSummary.Total)}", 8, Alignment.Right, .2, .8);
+                            PrintText($"{FormatPrice(Closeout.OtherPaymentSummary.Subtotal, false)}", 8, Alignment.Right, .2);
+                            PrintText($"{FormatPrice(Closeout.OtherPaymentSummary.Tax, false)}", 8, Alignment.Right, .2, .2);
+                            PrintText($"{FormatPrice(Closeout.OtherPaymentSummary.Tips, false)}", 8, Alignment.Right, .2, .4);
+                            PrintText($"{FormatPrice(Closeout.OtherPaymentSummary.DeliveryFee, false)}", 8, Alignment.Right, .2, .6);
+                            PrintText($"{FormatPrice(Closeout.OtherPaymentSummary.Total)}", 8, Alignment.Right, .2, .8);
                         }
                     }
                 }
@@ -497,7 +497,7 @@ namespace PeripheralService.ReceiptPrinting
                            
                             PrintSolidLine(1, 2);
                             PrintText($"Total ({Closeout.GiftCardPurchaseSummary.Count})", 8, 1);
-                            PrintText($"{ConvertMesos(Closeout.GiftCardPurchaseSummary.Total)}", 8, Alignment.Right, 1);
+                            PrintText($"{FormatPrice(Closeout.GiftCardPurchaseSummary.Total)}", 8, Alignment.Right, 1);
                             PrintVerticalSpacing();
                         }
                     }
@@ -517,7 +517,7 @@ namespace PeripheralService.ReceiptPrinting
                             }
                             PrintSolidLine(1, 2);
                             PrintText($"Total ({Closeout.CertificatePurchaseSummary.Count})", 8, 1);
-                            PrintText($"{ConvertMesos(Closeout.CertificatePurchaseSummary.Total)}", 8, Alignment.Right, 1);
+                            PrintText($"{FormatPrice(Closeout.CertificatePurchaseSummary.Total)}", 8, Alignment.Right, 1);
                             PrintVerticalSpacing();
                         }
                     }
@@ -537,7 +537,7 @@ namespace PeripheralService.ReceiptPrinting
                             }
                             PrintSolidLine(1, 2);
                             PrintText($"Total ({Closeout.MembershipPurchaseSummary.Count})", 8, 1);
-                            PrintText($"{ConvertMesos(Closeout.MembershipPurchaseSummary.Total)}", 8, Alignment.Right, 1);
+                            PrintText($"{FormatPrice(Closeout.MembershipPurchaseSummary.Total)}", 8, Alignment.Right, 1);
                             PrintVerticalSpacing();
                         }
                     }
@@ -567,8 +567,8 @@ namespace PeripheralService.ReceiptPrinting
                             foreach (var detail in Closeout.FoodSales.Details.OrderBy(x => x.Name))
                             {
                                 PrintText($"{detail.Name} ({detail.Count})", 8, .25);
-                                PrintText($"{ConvertMesos(detail.Subtotal, false)}", 8, Alignment.Right, .25, .25);
-                                PrintText($"{ConvertMesos(detail.Tax, false)}", 8, Alignment.Right, .25, .50);
+                                PrintText($"{FormatPrice(detail.Subtotal, false)}", 8, Alignment.Right, .25, .25);
+                                PrintText($"{FormatPrice(detail.Tax, false)}", 8, Alignment.Right, .25, .50);
                                 PrintText($"{detail.Total.ToMoney()}", 8, Alignment.Right, 1);
                                 PrintVerticalSpacing();
                             }
@@ -576,9 +576,9 @@ namespace PeripheralService.ReceiptPrinting
                             // The first column of the totals row holds only the count, with no
                             // label.
                             PrintText($"{Closeout.FoodSales.Count}", 8, 1);
-                            PrintText($"{ConvertMesos(Closeout.FoodSales.Subtotal, false)}", 8, Alignment.Right, .25, .25);
-                            PrintText($"{ConvertMesos(Closeout.FoodSales.Tax, false)}", 8, Alignment.Right, .25, .50);
-                            PrintText($"{ConvertMesos(Closeout.FoodSales.Total)}", 8, Alignment.Right, 1);
+                            PrintText($"{FormatPrice(Closeout.FoodSales.Subtotal, false)}", 8, Alignment.Right, .25, .25);
+                            PrintText($"{FormatPrice(Closeout.FoodSales.Tax, false)}", 8, Alignment.Right, .25, .50);
+                            PrintText($"{FormatPrice(Closeout.FoodSales.Total)}", 8, Alignment.Right, 1);
                             PrintVerticalSpacing();
                         }
                     }
@@ -599,16 +599,16 @@ namespace PeripheralService.ReceiptPrinting
                             foreach (var detail in Closeout.SalesCategory.Details.OrderBy(x => x.Name))
                             {
                                 PrintText($"{detail.Name} ({detail.Count})", 8, .25);
-                                PrintText($"{ConvertMesos(detail.Subtotal, false)}", 8, Alignment.Right, .25, .25);
-                                PrintText($"{ConvertMesos(detail.Tax, false)}", 8, Alignment.Right, .25, .50);
+                                PrintText($"{FormatPrice(detail.Subtotal, false)}", 8, Alignment.Right, .25, .25);
+                                PrintText($"{FormatPrice(detail.Tax, false)}", 8, Alignment.Right, .25, .50);
                                 PrintText($"{detail.Total.ToMoney()}", 8, Alignment.Right, 1);
                                 PrintVerticalSpacing();
                             }
                             PrintSolidLine(1, 2);
                             PrintText($"{Closeout.SalesCategory.Count}", 8, 1);
-                            PrintText($"{ConvertMesos(Closeout.SalesCategory.Subtotal, false)}", 8, Alignment.Right, .25, .25);
-                            PrintText($"{ConvertMesos(Closeout.SalesCategory.Tax, false)}", 8, Alignment.Right, .25, .50);
-                            PrintText($"{ConvertMesos(Closeout.SalesCategory.Total)}", 8, Alignment.Right, 1);
+                            PrintText($"{FormatPrice(Closeout.SalesCategory.Subtotal, false)}", 8, Alignment.Right, .25, .25);
+                            PrintText($"{FormatPrice(Closeout.SalesCategory.Tax, false)}", 8, Alignment.Right, .25, .50);
+                            PrintText($"{FormatPrice(Closeout.SalesCategory.Total)}", 8, Alignment.Right, 1);
                             PrintVerticalSpacing();
                         }
                     }
@@ -633,7 +633,7 @@ namespace PeripheralService.ReceiptPrinting
                             PrintSolidLine(1, 2);
 
                             PrintText($"Total {Closeout.SurchargeSummary.Count}", 8, 1);
-                            PrintText($"{ConvertMesos(Closeout.SurchargeSummary.Total)}", 8, Alignment.Right, 1);
+                            PrintText($"{FormatPrice(Closeout.SurchargeSummary.Total)}", 8, Alignment.Right, 1);
                             PrintVerticalSpacing();
                         }
                     }
@@ -682,20 +682,20 @@ namespace PeripheralService.ReceiptPrinting
                                 foreach (var detail in summary.Details.OrderBy(x => x.Name))
                                 {
                                     PrintTextLine($"{detail.Name} ({detail.Count})", 8, FontStyle.Bold, 1);
-                                    PrintText($"{ConvertMesos(detail.Subtotal, false)}", 8, Alignment.Right, .25);
-                                    PrintText($"{ConvertMesos(detail.Tax, false)}", 8, Alignment.Right, .25, .25);
-                                    PrintText($"{ConvertMesos(detail.Tips, false)}", 8, Alignment.Right, .25, .50);
-                                    PrintText($"{ConvertMesos(detail.Total)}", 8, Alignment.Right, 1);
+                                    PrintText($"{FormatPrice(detail.Subtotal, false)}", 8, Alignment.Right, .25);
+                                    PrintText($"{FormatPrice(detail.Tax, false)}", 8, Alignment.Right, .25, .25);
+                                    PrintText($"{FormatPrice(detail.Tips, false)}", 8, Alignment.Right, .25, .50);
+                                    PrintText($"{FormatPrice(detail.Total)}", 8, Alignment.Right, 1);
                                     PrintVerticalSpacing();
                                 }
                                 PrintSolidLine(1, 2);
                             }
 
                             PrintTextLine($"Total ({summary.Count})", 8, FontStyle.Bold, 1);
-                            PrintText($"{ConvertMesos(summary.Subtotal, false)}", 8, Alignment.Right, .25);
-                            PrintText($"{ConvertMesos(summary.Tax, false)}", 8, Alignment.Right, .25, .25);
-                            PrintText($"{ConvertMesos(summary.Tips, false)}", 8, Alignment.Right, .25, .50);
-                            PrintText($"{ConvertMesos(summary.Total)}", 8, Alignment.Right, 1);
+                            PrintText($"{FormatPrice(summary.Subtotal, false)}", 8, Alignment.Right, .25);
+                            PrintText($"{FormatPrice(summary.Tax, false)}", 8, Alignment.Right, .25, .25);
+                            PrintText($"{FormatPrice(summary.Tips, false)}", 8, Alignment.Right, .25, .50);
+                            PrintText($"{FormatPrice(summary.Total)}", 8, Alignment.Right, 1);
                             PrintVerticalSpacing();
 
                             // This test is case-sensitive, unlike the lowercase matching above, so
@@ -704,7 +704,7 @@ namespace PeripheralService.ReceiptPrinting
                             if (summary.Name.Contains("Delivery"))
                             {
                                 PrintText($"Delivery Fee", 8, 1);
-                                PrintText($"{ConvertMesos(summary.DeliveryFee)}", 8, Alignment.Right, 1);
+                                PrintText($"{FormatPrice(summary.DeliveryFee)}", 8, Alignment.Right, 1);
                                 PrintVerticalSpacing();
                             }
                         }
@@ -786,8 +786,8 @@ namespace PeripheralService.ReceiptPrinting
                             PrintVerticalSpacing();
                         }
                         PrintSolidLine(1, 2);
-                        PrintText($"{ConvertMesos(Closeout.UnpaidOrder.Total)}", 8, Alignment.Right, .25, .50);
-                        PrintText($"{ConvertMesos(Closeout.UnpaidOrder.Unpaid)}", 8, Alignment.Right, 1);
+                        PrintText($"{FormatPrice(Closeout.UnpaidOrder.Total)}", 8, Alignment.Right, .25, .50);
+                        PrintText($"{FormatPrice(Closeout.UnpaidOrder.Unpaid)}", 8, Alignment.Right, 1);
                     }
                 }
 
@@ -908,18 +908,18 @@ namespace PeripheralService.ReceiptPrinting
                             {
                                 PrintText($"{detail.Name}", 8, 1);
                                 PrintText($"{detail.Total.ToMoney()}", 8, Alignment.Right, .2, .2);
-                                PrintText($"{ConvertMesos(detail.Tips, false)}", 8, Alignment.Right, .2, .4);
-                                PrintText($"{ConvertMesos(detail.ServiceCharge, false)}", 8, Alignment.Right, .2, .6);
-                                PrintText($"{ConvertMesos(detail.DeliveryFee, false)}", 8, Alignment.Right, 1);
+                                PrintText($"{FormatPrice(detail.Tips, false)}", 8, Alignment.Right, .2, .4);
+                                PrintText($"{FormatPrice(detail.ServiceCharge, false)}", 8, Alignment.Right, .2, .6);
+                                PrintText($"{FormatPrice(detail.DeliveryFee, false)}", 8, Alignment.Right, 1);
                                 PrintVerticalSpacing();
                             }
                         }
                         PrintSolidLine(1, 2);
                         PrintText($"Total", 8, 1);
-                        PrintText($"{ConvertMesos(Closeout.TipsSummary.Total)}", 8, Alignment.Right, .2, .2);
-                        PrintText($"{ConvertMesos(Closeout.TipsSummary.Tips, false)}", 8, Alignment.Right, .2, .4);
-                        PrintText($"{ConvertMesos(Closeout.TipsSummary.ServiceCharge, false)}", 8, Alignment.Right, .2, .6);
-                        PrintText($"{ConvertMesos(Closeout.TipsSummary.DeliveryFee, false)}", 8, Alignment.Right, 1);
+                        PrintText($"{FormatPrice(Closeout.TipsSummary.Total)}", 8, Alignment.Right, .2, .2);
+                        PrintText($"{FormatPrice(Closeout.TipsSummary.Tips, false)}", 8, Alignment.Right, .2, .4);
+                        PrintText($"{FormatPrice(Closeout.TipsSummary.ServiceCharge, false)}", 8, Alignment.Right, .2, .6);
+                        PrintText($"{FormatPrice(Closeout.TipsSummary.DeliveryFee, false)}", 8, Alignment.Right, 1);
                         PrintVerticalSpacing();
                     }
                 }
@@ -944,7 +944,7 @@ namespace PeripheralService.ReceiptPrinting
                         PrintSolidLine(1, 2);
 
                         PrintText($"Total ({Closeout.CreditCardTips.Count})", 8, 1);
-                        PrintText($"{ConvertMesos(Closeout.CreditCardTips.Total)}", 8, Alignment.Right, 1);
+                        PrintText($"{FormatPrice(Closeout.CreditCardTips.Total)}", 8, Alignment.Right, 1);
                         PrintVerticalSpacing();
 
                         // The fee and net rows appear only when a percentage is set; Tips here is
@@ -953,10 +953,10 @@ namespace PeripheralService.ReceiptPrinting
                         if(Closeout.CreditCardTips.ProcessingFeePercentage > 0)
                         {
                             PrintText($"CC Processing Fee ({Closeout.CreditCardTips.ProcessingFeePercentage}%)", 8, 1);
-                            PrintText($"{ConvertMesos(Closeout.CreditCardTips.ProcessingFee)}", 8, Alignment.Right, 1);
+                            PrintText($"{FormatPrice(Closeout.CreditCardTips.ProcessingFee)}", 8, Alignment.Right, 1);
                             PrintSolidLine(1, 2);
                             PrintText($"Net Tips", 8, 1);
-                            PrintText($"{ConvertMesos(Closeout.CreditCardTips.Tips)}", 8, Alignment.Right, 1);
+                            PrintText($"{FormatPrice(Closeout.CreditCardTips.Tips)}", 8, Alignment.Right, 1);
                             PrintVerticalSpacing();
                         }
                     }
@@ -984,7 +984,7 @@ namespace PeripheralService.ReceiptPrinting
                             // The Deposit column is drawn at offset .8 with width .2, while its
                             // header at 906 uses the full width, right-aligned; both end at the
                             // right edge.
-                            PrintText($"{ConvertMesos(detail.Deposit)}", 8, Alignment.Right, .2, .8);
+                            PrintText($"{FormatPrice(detail.Deposit)}", 8, Alignment.Right, .2, .8);
                             PrintVerticalSpacing();
                         }
                     }
@@ -1005,7 +1005,7 @@ namespace PeripheralService.ReceiptPrinting
                             PrintText($"{detail.OrderNum}", 8, 1);
                             PrintText($"{detail.Item}", 8, .4, .2);
                             PrintText($"{detail.Amount.ToMoney()}", 8, Alignment.Right, .2, .6);
-                            PrintText($"{ConvertMesos(detail.Deposit)}", 8, Alignment.Right, .2, .8);
+                            PrintText($"{FormatPrice(detail.Deposit)}", 8, Alignment.Right, .2, .8);
                             PrintVerticalSpacing();
                         }
                     }
@@ -1026,7 +1026,7 @@ namespace PeripheralService.ReceiptPrinting
                         }
                         PrintSolidLine(1, 2);
                         PrintText($"Total ({Closeout.TaxSummary.Count})", 8, 1);
-                        PrintText($"{ConvertMesos(Closeout.TaxSummary.Total)}", 8, Alignment.Right, 1);
+                        PrintText($"{FormatPrice(Closeout.TaxSummary.Total)}", 8, Alignment.Right, 1);
                     }
                 }
 
@@ -1039,10 +1039,10 @@ namespace PeripheralService.ReceiptPrinting
                         PrintTextLine("Tax Info", 14, Alignment.Center, FontStyle.Bold);
 
                         PrintText($"Taxable Items ({Closeout.TaxInfo.TaxableCount})", 8, 1);
-                        PrintText($"{ConvertMesos(Closeout.TaxInfo.TaxableAmount)}", 8, Alignment.Right, 1);
+                        PrintText($"{FormatPrice(Closeout.TaxInfo.TaxableAmount)}", 8, Alignment.Right, 1);
                         PrintVerticalSpacing();
                         PrintText($"Non-taxable Items ({Closeout.TaxInfo.NonTaxableCount})", 8, 1);
-                        PrintText($"{ConvertMesos(Closeout.TaxInfo.NonTaxableAmount)}", 8, Alignment.Right, 1);
+                        PrintText($"{FormatPrice(Closeout.TaxInfo.NonTaxableAmount)}", 8, Alignment.Right, 1);
                         PrintVerticalSpacing();
                     }
                 }
@@ -1057,10 +1057,10 @@ namespace PeripheralService.ReceiptPrinting
                         PrintTextLine("Average Sales", 14, Alignment.Center, FontStyle.Bold);
 
                         PrintText($"Per Order ({Closeout.AverageSales.OrderCount})", 8, 1);
-                        PrintText($"{ConvertMesos(Closeout.AverageSales.PerOrder)}", 8, Alignment.Right, 1);
+                        PrintText($"{FormatPrice(Closeout.AverageSales.PerOrder)}", 8, Alignment.Right, 1);
                         PrintVerticalSpacing();
                         PrintText($"Per Dine-in Guest ({Closeout.AverageSales.DineinCount})", 8, 1);
-                        PrintText($"{ConvertMesos(Closeout.AverageSales.PerDinein)}", 8, Alignment.Right, 1);
+                        PrintText($"{FormatPrice(Closeout.AverageSales.PerDinein)}", 8, Alignment.Right, 1);
                         PrintVerticalSpacing();
                     }
                 }

@@ -83,19 +83,19 @@ namespace PeripheralService.ReceiptPrinting
 			PrintVerticalSpacing(0);
 
 			PrintText("Total Sales", 12, FontStyle.Bold);
-			PrintText(ConvertMesos(totalSale), 12, Alignment.Right, FontStyle.Bold, 0.3, 0.7);
+			PrintText(FormatPrice(totalSale), 12, Alignment.Right, FontStyle.Bold, 0.3, 0.7);
 			PrintVerticalSpacing(0);
 
 			PrintText("Total Tips", 12, FontStyle.Bold);
-			PrintText(ConvertMesos(totalTips), 12, Alignment.Right, FontStyle.Bold, 0.3, 0.7);
+			PrintText(FormatPrice(totalTips), 12, Alignment.Right, FontStyle.Bold, 0.3, 0.7);
 			PrintVerticalSpacing(0);
 
 			PrintText("Total Refunds", 12, FontStyle.Bold);
-			PrintText(ConvertMesos(totalRefunds), 12, Alignment.Right, FontStyle.Bold, 0.3, 0.7);
+			PrintText(FormatPrice(totalRefunds), 12, Alignment.Right, FontStyle.Bold, 0.3, 0.7);
 			PrintVerticalSpacing(0);
 
 			PrintText("Total", 14, FontStyle.Bold);
-			PrintText(ConvertMesos(totalSale + totalTips + totalRefunds), 14, Alignment.Right, FontStyle.Bold, 0.3, 0.7);
+			PrintText(FormatPrice(totalSale + totalTips + totalRefunds), 14, Alignment.Right, FontStyle.Bold, 0.3, 0.7);
 			PrintVerticalSpacing(50);
 
 			PrintText("Card Type", 8, 0.4);
@@ -113,9 +113,9 @@ namespace PeripheralService.ReceiptPrinting
 				decimal totalTip = Transactions.Where(x => x.CardType.ToUpper().Equals(type) && (x.StatusID == CreditStatus.Auth || x.StatusID == CreditStatus.TipAdj || x.StatusID == CreditStatus.Sale)).Sum(item => item.TipAmount);
 
 				PrintText(type, 8, 0.4);
-				PrintText(ConvertMesos(totalSales + totalRefund), 8, Alignment.Right, 0.2, .4);
-				PrintText(ConvertMesos(totalTip), 8, Alignment.Right, 0.2, .6);
-				PrintText(ConvertMesos(totalSales + totalTip + totalRefund), 8, Alignment.Right, 0.2, .8);
+				PrintText(FormatPrice(totalSales + totalRefund), 8, Alignment.Right, 0.2, .4);
+				PrintText(FormatPrice(totalTip), 8, Alignment.Right, 0.2, .6);
+				PrintText(FormatPrice(totalSales + totalTip + totalRefund), 8, Alignment.Right, 0.2, .8);
 
 				PrintVerticalSpacing(0);
 			}
@@ -155,18 +155,18 @@ namespace PeripheralService.ReceiptPrinting
 					item.TotalAmount *= (item.StatusID == CreditStatus.Return ? -1 : 1);
 
 					PrintText(item.CardNum, 8, 0.4);
-					PrintText(ConvertMesos(saleAmount), 8, Alignment.Right, 0.2, .4);
-					PrintText(ConvertMesos(item.TipAmount), 8, Alignment.Right, 0.2, .6);
-					PrintText(ConvertMesos(item.TotalAmount), 8, Alignment.Right, 0.2, .8);
+					PrintText(FormatPrice(saleAmount), 8, Alignment.Right, 0.2, .4);
+					PrintText(FormatPrice(item.TipAmount), 8, Alignment.Right, 0.2, .6);
+					PrintText(FormatPrice(item.TotalAmount), 8, Alignment.Right, 0.2, .8);
 					PrintVerticalSpacing(0);
 				}
 
 				PrintSolidLine(1, 2);
 
 				PrintText("Total", 10, FontStyle.Bold, 0.4);
-				PrintText(ConvertMesos(totalSaleAmount), 10, Alignment.Right, FontStyle.Bold, 0.2, .4);
-				PrintText(ConvertMesos(totalTipAmount), 10, Alignment.Right, FontStyle.Bold, 0.2, .6);
-				PrintText(ConvertMesos(totalSaleAmount + totalTipAmount), 10, Alignment.Right, FontStyle.Bold, 0.2, .8);
+				PrintText(FormatPrice(totalSaleAmount), 10, Alignment.Right, FontStyle.Bold, 0.2, .4);
+				PrintText(FormatPrice(totalTipAmount), 10, Alignment.Right, FontStyle.Bold, 0.2, .6);
+				PrintText(FormatPrice(totalSaleAmount + totalTipAmount), 10, Alignment.Right, FontStyle.Bold, 0.2, .8);
 
 				PrintDashedLine(2, 10);
 			}

@@ -99,7 +99,7 @@ namespace PeripheralService.ReceiptPrinting
 			PrintSolidLine(2, 2);
 
 			PrintText("Amount", 9, Alignment.Right, FontStyle.Bold, 0.5);
-			PrintText(ConvertMesos(Transaction.SaleAmount), 9, Alignment.Right, FontStyle.Bold, 0.5, .5);
+			PrintText(FormatPrice(Transaction.SaleAmount), 9, Alignment.Right, FontStyle.Bold, 0.5, .5);
 
 			// Returns show only the amount, with no tip or total lines.
 			if (Transaction.StatusID != CreditStatus.Return)
@@ -109,11 +109,11 @@ namespace PeripheralService.ReceiptPrinting
 				// the tip is zero.
 				PrintVerticalSpacing((Transaction.TipAmount > 0 || Transaction.StatusID == CreditStatus.Void) ? 10 : 36);
 				PrintText("Tip", 9, Alignment.Right, FontStyle.Bold, 0.5);
-				PrintText((Transaction.TipAmount > 0 || Transaction.StatusID == CreditStatus.Void) ? ConvertMesos(Transaction.TipAmount) : "________________", 9, Alignment.Right, FontStyle.Bold, 0.5, .5);
+				PrintText((Transaction.TipAmount > 0 || Transaction.StatusID == CreditStatus.Void) ? FormatPrice(Transaction.TipAmount) : "________________", 9, Alignment.Right, FontStyle.Bold, 0.5, .5);
 
 				PrintVerticalSpacing((Transaction.TipAmount > 0 || Transaction.StatusID == CreditStatus.Void) ? 10 : 36);
 				PrintText("Total", 9, Alignment.Right, FontStyle.Bold, 0.5);
-				PrintText((Transaction.TipAmount > 0 || Transaction.StatusID == CreditStatus.Void) ? ConvertMesos(Transaction.TotalAmount) : "________________", 9, Alignment.Right, FontStyle.Bold, 0.5, .5);
+				PrintText((Transaction.TipAmount > 0 || Transaction.StatusID == CreditStatus.Void) ? FormatPrice(Transaction.TotalAmount) : "________________", 9, Alignment.Right, FontStyle.Bold, 0.5, .5);
 			}
 
 			PrintVerticalSpacing(8);
@@ -233,22 +233,22 @@ namespace PeripheralService.ReceiptPrinting
 				{
 					if (tipsSetting.Tip1PercInt > 0)
 					{
-						PrintTextLine(tipsSetting.Tip1PercInt + "%    " + ConvertMesos(tips * tipsSetting.Tip1PercInt / 100), ReceiptFormat.TipsSize, Alignment.Center, FontStyle.Regular);
+						PrintTextLine(tipsSetting.Tip1PercInt + "%    " + FormatPrice(tips * tipsSetting.Tip1PercInt / 100), ReceiptFormat.TipsSize, Alignment.Center, FontStyle.Regular);
 					}
 
 					if (tipsSetting.Tip2PercInt > 0)
 					{
-						PrintTextLine(tipsSetting.Tip2PercInt + "%    " + ConvertMesos(tips * tipsSetting.Tip2PercInt / 100), ReceiptFormat.TipsSize, Alignment.Center, FontStyle.Regular);
+						PrintTextLine(tipsSetting.Tip2PercInt + "%    " + FormatPrice(tips * tipsSetting.Tip2PercInt / 100), ReceiptFormat.TipsSize, Alignment.Center, FontStyle.Regular);
 					}
 
 					if (tipsSetting.Tip3PercInt > 0)
 					{
-						PrintTextLine(tipsSetting.Tip3PercInt + "%    " + ConvertMesos(tips * tipsSetting.Tip3PercInt / 100), ReceiptFormat.TipsSize, Alignment.Center, FontStyle.Regular);
+						PrintTextLine(tipsSetting.Tip3PercInt + "%    " + FormatPrice(tips * tipsSetting.Tip3PercInt / 100), ReceiptFormat.TipsSize, Alignment.Center, FontStyle.Regular);
 					}
 
 					if (tipsSetting.Tip4PercInt > 0)
 					{
-						PrintTextLine(tipsSetting.Tip4PercInt + "%    " + ConvertMesos(tips * tipsSetting.Tip4PercInt / 100), ReceiptFormat.TipsSize, Alignment.Center, FontStyle.Regular);
+						PrintTextLine(tipsSetting.Tip4PercInt + "%    " + FormatPrice(tips * tipsSetting.Tip4PercInt / 100), ReceiptFormat.TipsSize, Alignment.Center, FontStyle.Regular);
 					}
 				}
 				else

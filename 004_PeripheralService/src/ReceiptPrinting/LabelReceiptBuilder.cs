@@ -179,7 +179,7 @@ namespace PeripheralService.ReceiptPrinting
                 {
                     PrintText(sbItem.ToString(), 9f, 0.7, 0, Language.None);
                     // Unit price: a subtotal of 30 over Qty 3 shows 10 per label.
-                    PrintText(ConvertMesos(OrderDetail.SubtotalAmt / OrderDetail.Qty, true), 10f, Alignment.Right, FontStyle.Bold, 0.3, 0.7, Language.None);
+                    PrintText(FormatPrice(OrderDetail.SubtotalAmt / OrderDetail.Qty, true), 10f, Alignment.Right, FontStyle.Bold, 0.3, 0.7, Language.None);
                     PrintVerticalSpacing(0f);
                 }
                 else

@@ -179,13 +179,13 @@ namespace PeripheralService.ReceiptPrinting
                 // Labels fill the left 65 percent, right-aligned; amounts fill the remaining 35
                 // percent.
                 PrintText($"Subtotal", ReceiptFormat.SubtotalSize, Alignment.Right, .65);
-                PrintText(ConvertMesos(Order.SubtotalAmt), ReceiptFormat.SubtotalSize, Alignment.Right, .35, .65);
+                PrintText(FormatPrice(Order.SubtotalAmt), ReceiptFormat.SubtotalSize, Alignment.Right, .35, .65);
                 PrintVerticalSpacing(0);
 
                 if (Order.DeliveryFee > 0)
                 {
                     PrintText("Delivery Fee", ReceiptFormat.SubtotalSize, Alignment.Right, .65);
-                    PrintText(ConvertMesos(Order.DeliveryFee), ReceiptFormat.SubtotalSize, Alignment.Right, .35, .65);
+                    PrintText(FormatPrice(Order.DeliveryFee), ReceiptFormat.SubtotalSize, Alignment.Right, .35, .65);
                     PrintVerticalSpacing(0);
                 }
 
@@ -193,40 +193,40 @@ namespace PeripheralService.ReceiptPrinting
                 {
                     PrintText(orderDiscount.Name, ReceiptFormat.SubtotalSize, Alignment.Right, .65);
                     // Order discounts are negated before formatting so they print as deductions.
-                    PrintText(ConvertMesos(-1 * orderDiscount.Amt), ReceiptFormat.SubtotalSize, Alignment.Right, .35, .65);
+                    PrintText(FormatPrice(-1 * orderDiscount.Amt), ReceiptFormat.SubtotalSize, Alignment.Right, .35, .65);
                     PrintVerticalSpacing(0);
                 }
 
                 foreach (OrderSurcharge orderSurcharge in Order.SurchargeList)
                 {
                     PrintText(orderSurcharge.Name, ReceiptFormat.SubtotalSize, Alignment.Right, .65);
-                    PrintText(ConvertMesos(orderSurcharge.Amt), ReceiptFormat.SubtotalSize, Alignment.Right, .35, .65);
+                    PrintText(FormatPrice(orderSurcharge.Amt), ReceiptFormat.SubtotalSize, Alignment.Right, .35, .65);
                     PrintVerticalSpacing(0);
                 }
 
                 if (Order.ServiceChargeAmt > 0)
                 {
                     PrintText("Service Charge", ReceiptFormat.SubtotalSize, Alignment.Right, .65);
-                    PrintText(ConvertMesos(Order.ServiceChargeAmt), ReceiptFormat.SubtotalSize, Alignment.Right, .35, .65);
+                    PrintText(FormatPrice(Order.ServiceChargeAmt), ReceiptFormat.SubtotalSize, Alignment.Right, .35, .65);
                     PrintVerticalSpacing(0);
                 }
 
                 foreach (TaxItem tax in Order.TaxList)
                 {
                     PrintText(tax.ToString(), ReceiptFormat.SubtotalSize, Alignment.Right, .65);
-                    PrintText(ConvertMesos(tax.Amt), ReceiptFormat.SubtotalSize, Alignment.Right, .35, .65);
+                    PrintText(FormatPrice(tax.Amt), ReceiptFormat.SubtotalSize, Alignment.Right, .35, .65);
                     PrintVerticalSpacing(0);
                 }
 
                 if (Order.TipsAmt > 0)
                 {
                     PrintText("Tip", ReceiptFormat.SubtotalSize, Alignment.Right, FontStyle.Bold, .65);
-                    PrintText(ConvertMesos(Order.TipsAmt), ReceiptFormat.SubtotalSize, Alignment.Right, FontStyle.Bold, .35, .65);
+                    PrintText(FormatPrice(Order.TipsAmt), ReceiptFormat.SubtotalSize, Alignment.Right, FontStyle.Bold, .35, .65);
                     PrintVerticalSpacing(0);
                 }
 
                 PrintText("Total", ReceiptFormat.TotalAmtSize, Alignment.Right, FontStyle.Bold, .65);
-                PrintText(ConvertMesos(Order.TotalAmt), ReceiptFormat.TotalAmtSize, Alignment.Right, FontStyle.Bold, .35, .65);
+                PrintText(FormatPrice(Order.TotalAmt), ReceiptFormat.TotalAmtSize, Alignment.Right, FontStyle.Bold, .35, .65);
                 PrintSolidLine(2, 2);
 
                 if (ReceiptFormat.ShowPaymentType)
@@ -251,17 +251,17 @@ namespace PeripheralService.ReceiptPrinting
                     if (Order.DepositAmt > 0)
                     {
                         PrintText("Deposit", ReceiptFormat.PaymentStatusSize, Alignment.Right, FontStyle.Bold, .65);
-                        PrintText(ConvertMesos(Order.DepositAmt), ReceiptFormat.PaymentStatusSize, Alignment.Right, FontStyle.Bold, .35, .65);
+                        PrintText(FormatPrice(Order.DepositAmt), ReceiptFormat.PaymentStatusSize, Alignment.Right, FontStyle.Bold, .35, .65);
                         PrintVerticalSpacing(0);
                     }
 
 
                     PrintText("Total Paid", ReceiptFormat.PaymentStatusSize, Alignment.Right, .65);
-                    PrintText(ConvertMesos(Order.PaidAmt), ReceiptFormat.PaymentStatusSize, Alignment.Right, .35, .65);
+                    PrintText(FormatPrice(Order.PaidAmt), ReceiptFormat.PaymentStatusSize, Alignment.Right, .35, .65);
                     PrintVerticalSpacing(0);
 
                     PrintText("Change", ReceiptFormat.PaymentStatusSize, Alignment.Right, FontStyle.Bold, .65);
-                    PrintText(ConvertMesos(Order.ChangeAmt), ReceiptFormat.PaymentStatusSize, Alignment.Right, FontStyle.Bold, .35, .65);
+                    PrintText(FormatPrice(Order.ChangeAmt), ReceiptFormat.PaymentStatusSize, Alignment.Right, FontStyle.Bold, .35, .65);
                     PrintVerticalSpacing(0);
                 }
             }
@@ -407,7 +407,7 @@ namespace PeripheralService.ReceiptPrinting
             PrintText(tempDetails.Qty == 1 && !ReceiptFormat.ShowOneQty ? string.Empty : tempDetails.Qty.ToString(), ReceiptFormat.OrderItemSize, .1);
             // The item subtotal takes the right 30 percent of the width, starting at 70 percent;
             // the item name below fills the space between.
-            PrintText(ConvertMesos(tempDetails.SubtotalAmt), ReceiptFormat.OrderItemSize, Alignment.Right, .3, .7);
+            PrintText(FormatPrice(tempDetails.SubtotalAmt), ReceiptFormat.OrderItemSize, Alignment.Right, .3, .7);
 
             sb = new StringBuilder();
 
@@ -457,7 +457,7 @@ namespace PeripheralService.ReceiptPrinting
                         sb.Append(" x" + modDetail.Qty.ToString() + " ");
                     // A modifier with a cost of zero or less shows no price.
                     if (modDetail.TotalAmt > 0)
-                        sb.Append(ConvertMesos(modDetail.TotalAmt));
+                        sb.Append(FormatPrice(modDetail.TotalAmt));
 
                     PrintTextLine(sb.ToString(), ReceiptFormat.ModificationSize, 0.7, 0.1, language: PRINTER.HasChinese() ? Language.ChtEng : Language.English);
 
@@ -475,7 +475,7 @@ namespace PeripheralService.ReceiptPrinting
                         if (subMod.TotalAmt > 0)
                         {
                             sb.Append(" ");
-                            sb.Append(ConvertMesos(subMod.TotalAmt));
+                            sb.Append(FormatPrice(subMod.TotalAmt));
                         }
 
                         PrintTextLine(sb.ToString(), ReceiptFormat.ModificationSize, 0.7, 0.1, language: PRINTER.HasChinese() ? Language.ChtEng : Language.English);
@@ -504,7 +504,7 @@ namespace PeripheralService.ReceiptPrinting
 
                     if (modDetail.TotalAmt > 0)
                     {
-                        sb.Append(ConvertMesos(modDetail.TotalAmt));
+                        sb.Append(FormatPrice(modDetail.TotalAmt));
                         sb.Append(" ");
                     }
 
@@ -520,7 +520,7 @@ namespace PeripheralService.ReceiptPrinting
 
                         if (subMod.TotalAmt > 0)
                         {
-                            sb.Append(ConvertMesos(subMod.TotalAmt));
+                            sb.Append(FormatPrice(subMod.TotalAmt));
                             sb.Append(" ");
                         }
                     }
@@ -542,7 +542,7 @@ namespace PeripheralService.ReceiptPrinting
                 if (specialReq.TotalAmt > 0)
                 {
                     sb.Append(" ");
-                    sb.Append(ConvertMesos(specialReq.TotalAmt));
+                    sb.Append(FormatPrice(specialReq.TotalAmt));
                 }
 
                 PrintTextLine(sb.ToString(), ReceiptFormat.ModificationSize, 0.7, 0.1, language: PRINTER.HasChinese() ? Language.ChtEng : Language.English);
@@ -553,14 +553,14 @@ namespace PeripheralService.ReceiptPrinting
                 PrintText(promotion.GetName(), ReceiptFormat.ModificationSize, .6, .1);
                 // The promotion and discount amounts are printed as positive values after a minus
                 // sign.
-                PrintText("-" + ConvertMesos(promotion.Amt), ReceiptFormat.ModificationSize, Alignment.Right, .3, .7);
+                PrintText("-" + FormatPrice(promotion.Amt), ReceiptFormat.ModificationSize, Alignment.Right, .3, .7);
                 PrintVerticalSpacing(0);
             }
 
             foreach (DetailsDiscount discount in tempDetails.DiscountList)
             {
                 PrintText(discount.Name, ReceiptFormat.ModificationSize, .6, .1);
-                PrintText("-" + ConvertMesos(discount.Amt), ReceiptFormat.ModificationSize, Alignment.Right, .3, .7);
+                PrintText("-" + FormatPrice(discount.Amt), ReceiptFormat.ModificationSize, Alignment.Right, .3, .7);
                 PrintVerticalSpacing(0);
             }
 
@@ -598,19 +598,19 @@ namespace PeripheralService.ReceiptPrinting
                 {
                     if (tipsSetting.Tip1PercInt > 0)
                     {
-                        PrintTextLine(tipsSetting.Tip1PercInt + "%    " + ConvertMesos(tips * tipsSetting.Tip1PercInt / 100), ReceiptFormat.TipsSize, Alignment.Center);
+                        PrintTextLine(tipsSetting.Tip1PercInt + "%    " + FormatPrice(tips * tipsSetting.Tip1PercInt / 100), ReceiptFormat.TipsSize, Alignment.Center);
                     }
                     if (tipsSetting.Tip2PercInt > 0)
                     {
-                        PrintTextLine(tipsSetting.Tip2PercInt + "%    " + ConvertMesos(tips * tipsSetting.Tip2PercInt / 100), ReceiptFormat.TipsSize, Alignment.Center);
+                        PrintTextLine(tipsSetting.Tip2PercInt + "%    " + FormatPrice(tips * tipsSetting.Tip2PercInt / 100), ReceiptFormat.TipsSize, Alignment.Center);
                     }
                     if (tipsSetting.Tip3PercInt > 0)
                     {
-                        PrintTextLine(tipsSetting.Tip3PercInt + "%    " + ConvertMesos(tips * tipsSetting.Tip3PercInt / 100), ReceiptFormat.TipsSize, Alignment.Center);
+                        PrintTextLine(tipsSetting.Tip3PercInt + "%    " + FormatPrice(tips * tipsSetting.Tip3PercInt / 100), ReceiptFormat.TipsSize, Alignment.Center);
                     }
                     if (tipsSetting.Tip4PercInt > 0)
                     {
-                        PrintTextLine(tipsSetting.Tip4PercInt + "%    " + ConvertMesos(tips * tipsSetting.Tip4PercInt / 100), ReceiptFormat.TipsSize, Alignment.Center);
+                        PrintTextLine(tipsSetting.Tip4PercInt + "%    " + FormatPrice(tips * tipsSetting.Tip4PercInt / 100), ReceiptFormat.TipsSize, Alignment.Center);
                     }
                 }
                 else

@@ -88,7 +88,7 @@ namespace PeripheralService.ReceiptPrinting
             PrintTextLine($"Description: {Payout.Description}", 12);
             PrintTextLine($"Category: {StoreData.GetPayoutCategoryName(Payout.PayoutCategoryID)}", 12);
             PrintTextLine($"Payment: {Payout.PaymentTypeID}", 12);
-            PrintTextLine($"Amount: {ConvertMesos(Payout.Amount)}", 12);
+            PrintTextLine($"Amount: {FormatPrice(Payout.Amount)}", 12);
 
             PrintTextLine($"To: {Payout.PayoutTo}", 12);
             PrintTextLine($"By: {Payout.PayoutByName}", 12);

@@ -907,7 +907,7 @@ namespace PeripheralService.ReceiptPrinting
         /// <summary>
         /// Gets the price formatted with currency.
         /// </summary>
-        protected string ConvertMesos(decimal amt, bool showCurrencySymbol = true)
+        protected string FormatPrice(decimal amt, bool showCurrencySymbol = true)
         {
             // The "C" format follows the current culture's currency, so the symbol and separators
             // depend on the machine's locale.

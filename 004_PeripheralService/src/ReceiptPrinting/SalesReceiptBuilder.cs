@@ -326,13 +326,13 @@ namespace PeripheralService.ReceiptPrinting
                 // Totals rows use two columns: the label takes 65% of the width, and the amount
                 // takes 35% starting at the 65% mark.
                 PrintText("Subtotal", ReceiptFormat.SubtotalSize, Alignment.Right, 0.65);
-                PrintText(ConvertMesos(Order.SubtotalAmt), ReceiptFormat.SubtotalSize, Alignment.Right, 0.35, 0.65);
+                PrintText(FormatPrice(Order.SubtotalAmt), ReceiptFormat.SubtotalSize, Alignment.Right, 0.35, 0.65);
                 PrintVerticalSpacing();
 
                 if (Order.DeliveryFee > 0)
                 {
                     PrintText("Delivery Fee", ReceiptFormat.SubtotalSize, Alignment.Right, 0.65);
-                    PrintText(ConvertMesos(Order.DeliveryFee), ReceiptFormat.SubtotalSize, Alignment.Right, 0.35, 0.65);
+                    PrintText(FormatPrice(Order.DeliveryFee), ReceiptFormat.SubtotalSize, Alignment.Right, 0.35, 0.65);
                     PrintVerticalSpacing();
                 }
 
@@ -340,41 +340,41 @@ namespace PeripheralService.ReceiptPrinting
                 {
                     PrintText(tempDiscount.Name, ReceiptFormat.SubtotalSize, Alignment.Right, 0.65);
                     // Discounts are stored as positive amounts and shown negated.
-                    PrintText(ConvertMesos(-1 * tempDiscount.Amt), ReceiptFormat.SubtotalSize, Alignment.Right, 0.35, 0.65);
+                    PrintText(FormatPrice(-1 * tempDiscount.Amt), ReceiptFormat.SubtotalSize, Alignment.Right, 0.35, 0.65);
                     PrintVerticalSpacing();
                 }
 
                 foreach (OrderSurcharge tempSurcharge in Order.SurchargeList)
                 {
                     PrintText(tempSurcharge.Name, ReceiptFormat.SubtotalSize, Alignment.Right, 0.65);
-                    PrintText(ConvertMesos(tempSurcharge.Amt), ReceiptFormat.SubtotalSize, Alignment.Right, 0.35, 0.65);
+                    PrintText(FormatPrice(tempSurcharge.Amt), ReceiptFormat.SubtotalSize, Alignment.Right, 0.35, 0.65);
                     PrintVerticalSpacing();
                 }
 
                 if (Order.ServiceChargeAmt > 0)
                 {
                     PrintText("Service Charge", ReceiptFormat.SubtotalSize, Alignment.Right, 0.65);
-                    PrintText(ConvertMesos(Order.ServiceChargeAmt), ReceiptFormat.SubtotalSize, Alignment.Right, 0.35, 0.65);
+                    PrintText(FormatPrice(Order.ServiceChargeAmt), ReceiptFormat.SubtotalSize, Alignment.Right, 0.35, 0.65);
                     PrintVerticalSpacing();
                 }
 
                 foreach (TaxItem tax in Order.TaxList)
                 {
                     PrintText(tax.ToString(), ReceiptFormat.SubtotalSize, Alignment.Right, 0.65);
-                    PrintText(ConvertMesos(tax.Amt), ReceiptFormat.SubtotalSize, Alignment.Right, 0.35, 0.65);
+                    PrintText(FormatPrice(tax.Amt), ReceiptFormat.SubtotalSize, Alignment.Right, 0.35, 0.65);
                     PrintVerticalSpacing();
                 }
 
                 if (Order.TipsAmt > 0)
                 {
                     PrintText("Tip", ReceiptFormat.SubtotalSize, Alignment.Right, FontStyle.Bold, 0.65);
-                    PrintText(ConvertMesos(Order.TipsAmt), ReceiptFormat.SubtotalSize, Alignment.Right, FontStyle.Bold, 0.35, 0.65);
+                    PrintText(FormatPrice(Order.TipsAmt), ReceiptFormat.SubtotalSize, Alignment.Right, FontStyle.Bold, 0.35, 0.65);
 
                     PrintSolidLine();
                 }
 
                 PrintText("Total", ReceiptFormat.TotalAmtSize, Alignment.Right, FontStyle.Bold, 0.65);
-                PrintText(ConvertMesos(Order.TotalAmt), ReceiptFormat.TotalAmtSize, Alignment.Right, FontStyle.Bold, 0.35, 0.65);
+                PrintText(FormatPrice(Order.TotalAmt), ReceiptFormat.TotalAmtSize, Alignment.Right, FontStyle.Bold, 0.35, 0.65);
                 PrintSolidLine();
 
                 if (ReceiptFormat.ShowPaymentType)
@@ -403,16 +403,16 @@ namespace PeripheralService.ReceiptPrinting
                     if (Order.DepositAmt > 0)
                     {
                         PrintText("Deposit", ReceiptFormat.PaymentStatusSize, Alignment.Right, FontStyle.Bold, 0.65);
-                        PrintText(ConvertMesos(Order.DepositAmt), ReceiptFormat.PaymentStatusSize, Alignment.Right, FontStyle.Bold, 0.35, 0.65);
+                        PrintText(FormatPrice(Order.DepositAmt), ReceiptFormat.PaymentStatusSize, Alignment.Right, FontStyle.Bold, 0.35, 0.65);
                         PrintVerticalSpacing();
                     }
 
                     PrintText("Total Paid", ReceiptFormat.PaymentStatusSize, Alignment.Right, 0.65);
-                    PrintText(ConvertMesos(Order.PaidAmt), ReceiptFormat.PaymentStatusSize, Alignment.Right, 0.35, 0.65);
+                    PrintText(FormatPrice(Order.PaidAmt), ReceiptFormat.PaymentStatusSize, Alignment.Right, 0.35, 0.65);
                     PrintVerticalSpacing();
 
                     PrintText("Change", ReceiptFormat.PaymentStatusSize, Alignment.Right, FontStyle.Bold, 0.65);
-                    PrintText(ConvertMesos(Order.ChangeAmt), ReceiptFormat.PaymentStatusSize, Alignment.Right, FontStyle.Bold, 0.35, 0.65);
+                    PrintText(FormatPrice(Order.ChangeAmt), ReceiptFormat.PaymentStatusSize, Alignment.Right, FontStyle.Bold, 0.35, 0.65);
                     PrintVerticalSpacing();
                 }
             }
@@ -537,53 +537,53 @@ namespace PeripheralService.ReceiptPrinting
                 PrintText(string.Format("Items: {0}", Invoice.DetailsList.Sum(x => x.Qty)), ReceiptFormat.SubtotalSize);
 
                 PrintText("Subtotal", ReceiptFormat.SubtotalSize, Alignment.Right, 0.65);
-                PrintText(ConvertMesos(Invoice.SubTotalAmt), ReceiptFormat.SubtotalSize, Alignment.Right, 0.35, 0.65);
+                PrintText(FormatPrice(Invoice.SubTotalAmt), ReceiptFormat.SubtotalSize, Alignment.Right, 0.35, 0.65);
                 PrintVerticalSpacing();
 
                 if (Invoice.DeliveryFee > 0)
                 {
                     PrintText("Delivery Fee", ReceiptFormat.SubtotalSize, Alignment.Right, 0.65);
-                    PrintText(ConvertMesos(Invoice.DeliveryFee), ReceiptFormat.SubtotalSize, Alignment.Right, 0.35, 0.65);
+                    PrintText(FormatPrice(Invoice.DeliveryFee), ReceiptFormat.SubtotalSize, Alignment.Right, 0.35, 0.65);
                     PrintVerticalSpacing();
                 }
 
                 foreach (OrderDiscount tempDiscount in Invoice.DiscountList)
                 {
                     PrintText(tempDiscount.Name, ReceiptFormat.SubtotalSize, Alignment.Right, 0.65);
-                    PrintText(ConvertMesos(-1 * tempDiscount.Amt), ReceiptFormat.SubtotalSize, Alignment.Right, 0.35, 0.65);
+                    PrintText(FormatPrice(-1 * tempDiscount.Amt), ReceiptFormat.SubtotalSize, Alignment.Right, 0.35, 0.65);
                     PrintVerticalSpacing();
                 }
 
                 foreach (OrderSurcharge tempSurcharge in Invoice.SurchargeList)
                 {
                     PrintText(tempSurcharge.Name, ReceiptFormat.SubtotalSize, Alignment.Right, 0.65);
-                    PrintText(ConvertMesos(tempSurcharge.Amt), ReceiptFormat.SubtotalSize, Alignment.Right, 0.35, 0.65);
+                    PrintText(FormatPrice(tempSurcharge.Amt), ReceiptFormat.SubtotalSize, Alignment.Right, 0.35, 0.65);
                     PrintVerticalSpacing();
                 }
 
                 if (Invoice.ServiceChargeAmt > 0)
                 {
                     PrintText("Service Charge", ReceiptFormat.SubtotalSize, Alignment.Right, 0.65);
-                    PrintText(ConvertMesos(Invoice.ServiceChargeAmt), ReceiptFormat.SubtotalSize, Alignment.Right, 0.35, 0.65);
+                    PrintText(FormatPrice(Invoice.ServiceChargeAmt), ReceiptFormat.SubtotalSize, Alignment.Right, 0.35, 0.65);
                     PrintVerticalSpacing();
                 }
 
                 foreach (TaxItem tax in Invoice.TaxList)
                 {
                     PrintText(tax.ToString(), ReceiptFormat.SubtotalSize, Alignment.Right, 0.65);
-                    PrintText(ConvertMesos(tax.Amt), ReceiptFormat.SubtotalSize, Alignment.Right, 0.35, 0.65);
+                    PrintText(FormatPrice(tax.Amt), ReceiptFormat.SubtotalSize, Alignment.Right, 0.35, 0.65);
                     PrintVerticalSpacing();
                 }
 
                 if (Invoice.TipsAmt > 0)
                 {
                     PrintText("Tip", ReceiptFormat.SubtotalSize, Alignment.Right, 0.65);
-                    PrintText(ConvertMesos(Invoice.TipsAmt), ReceiptFormat.SubtotalSize, Alignment.Right, 0.35, 0.65);
+                    PrintText(FormatPrice(Invoice.TipsAmt), ReceiptFormat.SubtotalSize, Alignment.Right, 0.35, 0.65);
                     PrintVerticalSpacing();
                 }
 
                 PrintText("Total", ReceiptFormat.TotalAmtSize, Alignment.Right, FontStyle.Bold, 0.65);
-                PrintText(ConvertMesos(Invoice.TotalAmt), ReceiptFormat.TotalAmtSize, Alignment.Right, FontStyle.Bold, 0.35, 0.65);
+                PrintText(FormatPrice(Invoice.TotalAmt), ReceiptFormat.TotalAmtSize, Alignment.Right, FontStyle.Bold, 0.35, 0.65);
                 PrintSolidLine();
 
                 // Each non-voided payment is listed. "Total Paid" appears when the list has more
@@ -593,7 +593,7 @@ namespace PeripheralService.ReceiptPrinting
                     if (Invoice.Status == InvoiceStatus.Deposit)
                     {
                         PrintText("Deposit", ReceiptFormat.PaymentStatusSize, Alignment.Right, FontStyle.Bold, 0.65);
-                        PrintText(ConvertMesos(Invoice.DepositAmt), ReceiptFormat.PaymentStatusSize, Alignment.Right, FontStyle.Bold, 0.35, 0.65);
+                        PrintText(FormatPrice(Invoice.DepositAmt), ReceiptFormat.PaymentStatusSize, Alignment.Right, FontStyle.Bold, 0.35, 0.65);
                         PrintVerticalSpacing();
                     }
 
@@ -606,7 +606,7 @@ namespace PeripheralService.ReceiptPrinting
                                 tempPayment.GetPaymentTypeName(),
                                 ReceiptFormat.PaymentStatusSize, Alignment.Right, 0.65);
 
-                            PrintText(ConvertMesos(tempPayment.PaidAmt), ReceiptFormat.PaymentStatusSize, Alignment.Right, 0.35, 0.65);
+                            PrintText(FormatPrice(tempPayment.PaidAmt), ReceiptFormat.PaymentStatusSize, Alignment.Right, 0.35, 0.65);
                             PrintVerticalSpacing();
                         }
                     }
@@ -614,19 +614,19 @@ namespace PeripheralService.ReceiptPrinting
                     if (Invoice.PaymentList.Count > 1)
                     {
                         PrintText("Total Paid", ReceiptFormat.PaymentStatusSize, Alignment.Right, 0.65);
-                        PrintText(ConvertMesos(Invoice.PaidAmt), ReceiptFormat.PaymentStatusSize, Alignment.Right, 0.35, 0.65);
+                        PrintText(FormatPrice(Invoice.PaidAmt), ReceiptFormat.PaymentStatusSize, Alignment.Right, 0.35, 0.65);
                         PrintVerticalSpacing();
                     }
 
                     PrintText("Change", ReceiptFormat.PaymentStatusSize, Alignment.Right, FontStyle.Bold, 0.65);
-                    PrintText(ConvertMesos(Invoice.ChangeAmt), ReceiptFormat.PaymentStatusSize, Alignment.Right, FontStyle.Bold, 0.35, 0.65);
+                    PrintText(FormatPrice(Invoice.ChangeAmt), ReceiptFormat.PaymentStatusSize, Alignment.Right, FontStyle.Bold, 0.35, 0.65);
                     PrintVerticalSpacing();
 
                     // Balance is shown only while something is still owed.
                     if (Invoice.BalanceAmt > 0)
                     {
                         PrintText("Balance", ReceiptFormat.PaymentStatusSize, Alignment.Right, FontStyle.Bold, 0.65);
-                        PrintText(ConvertMesos(Invoice.BalanceAmt), ReceiptFormat.PaymentStatusSize, Alignment.Right, FontStyle.Bold, 0.35, 0.65);
+                        PrintText(FormatPrice(Invoice.BalanceAmt), ReceiptFormat.PaymentStatusSize, Alignment.Right, FontStyle.Bold, 0.35, 0.65);
                         PrintVerticalSpacing();
                     }
 
@@ -670,7 +670,7 @@ namespace PeripheralService.ReceiptPrinting
                             PrintVerticalSpacing();
 
                             PrintText("Balance", ReceiptFormat.PaymentStatusSize, Alignment.Right, 0.65);
-                            PrintText(ConvertMesos(tempPayment.GiftCardPOS.Balance - tempPayment.PaidAmt), ReceiptFormat.PaymentStatusSize, Alignment.Right, 0.35, 0.65);
+                            PrintText(FormatPrice(tempPayment.GiftCardPOS.Balance - tempPayment.PaidAmt), ReceiptFormat.PaymentStatusSize, Alignment.Right, 0.35, 0.65);
                             PrintVerticalSpacing();
                         }
                     }
@@ -731,7 +731,7 @@ namespace PeripheralService.ReceiptPrinting
                 PrintSolidLine();
 
                 PrintText("Amount", 9, Alignment.Right, FontStyle.Bold, 0.5);
-                PrintText(ConvertMesos(creditCardTransaction.SaleAmount), 9, Alignment.Right, FontStyle.Bold, 0.5, 0.5);
+                PrintText(FormatPrice(creditCardTransaction.SaleAmount), 9, Alignment.Right, FontStyle.Bold, 0.5, 0.5);
                 // With no tip yet and a transaction that is not void, the Tip and Total amounts
                 // print as blanks with 40 units of room to write by hand. Otherwise the amounts
                 // are printed without the extra space.
@@ -739,11 +739,11 @@ namespace PeripheralService.ReceiptPrinting
                 PrintVerticalSpacing();
 
                 PrintText("Tip", 9, Alignment.Right, FontStyle.Bold, 0.5);
-                PrintText(creditCardTransaction.TipAmount > 0 || creditCardTransaction.StatusID == CreditStatus.Void ? ConvertMesos(creditCardTransaction.TipAmount) : "________________", 9, Alignment.Right, FontStyle.Bold, 0.5, 0.5);
+                PrintText(creditCardTransaction.TipAmount > 0 || creditCardTransaction.StatusID == CreditStatus.Void ? FormatPrice(creditCardTransaction.TipAmount) : "________________", 9, Alignment.Right, FontStyle.Bold, 0.5, 0.5);
                 PrintVerticalSpacing((creditCardTransaction.TipAmount > 0 || creditCardTransaction.StatusID == CreditStatus.Void) ? 0 : 40);
 
                 PrintText("Total", 9, Alignment.Right, FontStyle.Bold, 0.5);
-                PrintText(creditCardTransaction.TipAmount > 0 || creditCardTransaction.StatusID == CreditStatus.Void ? ConvertMesos(creditCardTransaction.TotalAmount) : "________________", 9, Alignment.Right, FontStyle.Bold, 0.5, 0.5);
+                PrintText(creditCardTransaction.TipAmount > 0 || creditCardTransaction.StatusID == CreditStatus.Void ? FormatPrice(creditCardTransaction.TotalAmount) : "________________", 9, Alignment.Right, FontStyle.Bold, 0.5, 0.5);
                 PrintVerticalSpacing(8);
 
                 // The customer copy gets only a label. The merchant copy gets the agreement text,
@@ -827,7 +827,7 @@ namespace PeripheralService.ReceiptPrinting
                         tempPayment.Last4()), ReceiptFormat.TotalAmtSize, Alignment.Right, 0.65);
 
                     PrintText(
-                        ConvertMesos(tempPayment.CardBalance - tempPayment.PaidAmt),
+                        FormatPrice(tempPayment.CardBalance - tempPayment.PaidAmt),
                         ReceiptFormat.TotalAmtSize, Alignment.Right, 0.35, 0.65);
 
                     PrintVerticalSpacing();
@@ -1035,7 +1035,7 @@ namespace PeripheralService.ReceiptPrinting
 
             // A quantity of 1 is left blank unless ShowOneQty is set.
             PrintText(tempDetails.Qty == 1 && !ReceiptFormat.ShowOneQty ? "" : tempDetails.Qty.ToString(), ReceiptFormat.OrderItemSize, IsVoid ? FontStyle.Strikeout : FontStyle.Regular, 0.1);
-            PrintText(ConvertMesos(tempDetails.SubtotalAmt), ReceiptFormat.OrderItemSize, Alignment.Right, IsVoid ? FontStyle.Strikeout : FontStyle.Regular, 0.3, 0.7);
+            PrintText(FormatPrice(tempDetails.SubtotalAmt), ReceiptFormat.OrderItemSize, Alignment.Right, IsVoid ? FontStyle.Strikeout : FontStyle.Regular, 0.3, 0.7);
 
             // Each printer language gets its own name line, with the variants in brackets.
             foreach (var language in PRINTER.GetPrinterLanguages())
@@ -1084,7 +1084,7 @@ namespace PeripheralService.ReceiptPrinting
                     if (tempMod.TotalAmt > 0)
                     {
                         //Append Upcharge Amount to modifier name
-                        orderDetail.Append(ConvertMesos(tempMod.TotalAmt));
+                        orderDetail.Append(FormatPrice(tempMod.TotalAmt));
                     }
 
                     PrintTextLine(orderDetail.ToString(), ReceiptFormat.ModificationSize, IsVoid ? FontStyle.Strikeout : FontStyle.Regular, 0.7, 0.1, PRINTER.HasChinese() ? Language.Chinese : Language.Primary);
@@ -1103,7 +1103,7 @@ namespace PeripheralService.ReceiptPrinting
                         if (tempSR.TotalAmt > 0)
                         {
                             //Append Upcharge Amount to modifier name
-                            orderDetail.Append(ConvertMesos(tempSR.TotalAmt));
+                            orderDetail.Append(FormatPrice(tempSR.TotalAmt));
                         }
 
                         PrintTextLine(orderDetail.ToString(), ReceiptFormat.ModificationSize, IsVoid ? FontStyle.Strikeout : FontStyle.Regular, 0.7, 0.1, PRINTER.HasChinese() ? Language.Chinese : Language.Primary);
@@ -1136,7 +1136,7 @@ namespace PeripheralService.ReceiptPrinting
                     if (tempMod.TotalAmt > 0)
                     {
                         //Append Upcharge Amount to modifier name
-                        orderDetail.Append(ConvertMesos(tempMod.TotalAmt));
+                        orderDetail.Append(FormatPrice(tempMod.TotalAmt));
                         orderDetail.Append(" ");
                     }
 
@@ -1152,7 +1152,7 @@ namespace PeripheralService.ReceiptPrinting
                         if (tempSR.TotalAmt > 0)
                         {
                             //Append Upcharge Amount to modifier name
-                            orderDetail.Append(ConvertMesos(tempSR.TotalAmt));
+                            orderDetail.Append(FormatPrice(tempSR.TotalAmt));
                             orderDetail.Append(" ");
                         }
                     }
@@ -1178,7 +1178,7 @@ namespace PeripheralService.ReceiptPrinting
                 if (tempSR.TotalAmt > 0)
                 {
                     //Append Upcharge Amount to modifier name
-                    orderDetail.Append(ConvertMesos(tempSR.TotalAmt));
+                    orderDetail.Append(FormatPrice(tempSR.TotalAmt));
                 }
 
                 PrintTextLine(orderDetail.ToString(), ReceiptFormat.ModificationSize, IsVoid ? FontStyle.Strikeout : FontStyle.Regular, 0.7, 0.1, PRINTER.HasChinese() ? Language.Chinese : Language.Primary);
@@ -1188,7 +1188,7 @@ namespace PeripheralService.ReceiptPrinting
             foreach (var tempPromo in tempDetails.PromotionList)
             {
                 PrintText(tempPromo.GetName(), ReceiptFormat.ModificationSize, IsVoid ? FontStyle.Strikeout : FontStyle.Regular, 0.6, 0.1);
-                PrintText("-" + ConvertMesos(tempPromo.Amt), ReceiptFormat.ModificationSize, Alignment.Right, IsVoid ? FontStyle.Strikeout : FontStyle.Regular, 0.3, 0.7);
+                PrintText("-" + FormatPrice(tempPromo.Amt), ReceiptFormat.ModificationSize, Alignment.Right, IsVoid ? FontStyle.Strikeout : FontStyle.Regular, 0.3, 0.7);
 
                 PrintVerticalSpacing();
             }
@@ -1198,7 +1198,7 @@ namespace PeripheralService.ReceiptPrinting
             {
                 // The discount name is never struck through on void orders; only its amount is.
                 PrintText(tempDiscount.Name, ReceiptFormat.ModificationSize, 0.6, 0.1);
-                PrintText("-" + ConvertMesos(tempDiscount.Amt), ReceiptFormat.ModificationSize, Alignment.Right, IsVoid ? FontStyle.Strikeout : FontStyle.Regular, 0.3, 0.7);
+                PrintText("-" + FormatPrice(tempDiscount.Amt), ReceiptFormat.ModificationSize, Alignment.Right, IsVoid ? FontStyle.Strikeout : FontStyle.Regular, 0.3, 0.7);
 
                 PrintVerticalSpacing();
             }
