@@ -867,7 +867,7 @@ namespace ValdeTia.Repository
         {
             var bOrder = _dbContext.TableOrder.AsNoTracking().Where(o => o.CheckInTime >= start && o.CheckInTime <= end).ToList();
             var bPayoutTransactions = _dbContext.TablePayout.Where(o =>  o.PayoutTime >= start && o.PayoutTime <= end).AsNoTracking().IgnoreQueryFilters().ToList();
-            var bCartInvoices = _dbContext.TableCardInvoice
+            var bCardInvoices = _dbContext.TableCardInvoice
                 .AsNoTracking()
                 .Include(o=>o.PaymentList)
                 .Include(o=>o.DetailsList)
@@ -879,7 +879,7 @@ namespace ValdeTia.Repository
                 .Where(o => o.TransactionTime >= start && o.TransactionTime <= end && o.StatusID == 4)
                 .ToList();
 
-            return bOrder.Count > 0 || bPayoutTransactions.Count > 0 || bCartInvoices.Count > 0 || bCreditCardTransactions.Count > 0;
+            return bOrder.Count > 0 || bPayoutTransactions.Count > 0 || bCardInvoices.Count > 0 || bCreditCardTransactions.Count > 0;
         }
     }
 }
