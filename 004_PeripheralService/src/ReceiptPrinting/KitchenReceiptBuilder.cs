@@ -412,16 +412,16 @@ namespace PeripheralService.ReceiptPrinting
                 PrintSolidLine(2, 2);
             }
 
-            foreach (Details rOderDetail in OrderDetails)
+            foreach (Details rOrderDetail in OrderDetails)
             {
                 // In this layout the loop runs at most Qty times and breaks after the first block
                 // unless SplitSameItems is on and CutOneByOne is off. In cut mode the caller
                 // already repeats the ticket per unit.
-                for (int i = 0; i < rOderDetail.Qty; i++)
+                for (int i = 0; i < rOrderDetail.Qty; i++)
                 {
                     // With SplitSameItems every block stands for one unit, so "1" is printed.
                     // Otherwise the full quantity is printed once.
-                    var itemQty = ReceiptFormat.SplitSameItems ? "1" : rOderDetail.Qty.ToString();
+                    var itemQty = ReceiptFormat.SplitSameItems ? "1" : rOrderDetail.Qty.ToString();
                     // A quantity of one is left blank unless ShowOneQty is set.
                     if (!ReceiptFormat.ShowOneQty && itemQty.Equals("1"))
                     {
@@ -435,15 +435,15 @@ namespace PeripheralService.ReceiptPrinting
                     foreach (var language in PRINTER.GetPrinterLanguages())
                     {
                         StringBuilder sbBuilder = new StringBuilder();
-                        sbBuilder.Append(ReceiptBuilder.StoreData.GetMenuItemName(rOderDetail.MenuItemID, language, ReceiptFormat.ShowAbbreviate));
-                        foreach (var variant in rOderDetail.VariantList)
+                        sbBuilder.Append(ReceiptBuilder.StoreData.GetMenuItemName(rOrderDetail.MenuItemID, language, ReceiptFormat.ShowAbbreviate));
+                        foreach (var variant in rOrderDetail.VariantList)
                         {
                             sbBuilder.Append(" (" + variant.GetName(language, ReceiptFormat.ShowAbbreviate) + ')');
                         }
 
-                        if (rOderDetail.Weight > 0)
+                        if (rOrderDetail.Weight > 0)
                         {
-                            sbBuilder.Append(" (" + rOderDetail.Weight + ReceiptBuilder.StoreData.GetMenuItemUnitType(rOderDetail.MenuItemID) + ')');
+                            sbBuilder.Append(" (" + rOrderDetail.Weight + ReceiptBuilder.StoreData.GetMenuItemUnitType(rOrderDetail.MenuItemID) + ')');
                         }
 
                         PrintText(sbBuilder.ToString(), ReceiptFormat.OrderItemSize, FontStyle.Strikeout | FontStyle.Bold, 0.9, 0.1, language);
@@ -451,7 +451,7 @@ namespace PeripheralService.ReceiptPrinting
                     }
                     if (ReceiptFormat.SeparateModification)
                     {
-                        foreach (ModifierDetails mod in rOderDetail.ModifierList)
+                        foreach (ModifierDetails mod in rOrderDetail.ModifierList)
                         {
                             orderType.Clear();
                             foreach (var language in PRINTER.GetPrinterLanguages())
@@ -484,7 +484,7 @@ namespace PeripheralService.ReceiptPrinting
                     else
                     {
                         orderType.Clear();
-                        foreach (ModifierDetails mod in rOderDetail.ModifierList)
+                        foreach (ModifierDetails mod in rOrderDetail.ModifierList)
                         {
                             foreach (var language in PRINTER.GetPrinterLanguages())
                             {
@@ -523,7 +523,7 @@ namespace PeripheralService.ReceiptPrinting
 
                     }
 
-                    foreach (SpecialRequestDetails special in rOderDetail.SpecialRequestList)
+                    foreach (SpecialRequestDetails special in rOrderDetail.SpecialRequestList)
                     {
                         orderType.Clear();
                         foreach (var language in PRINTER.GetPrinterLanguages())
@@ -535,14 +535,14 @@ namespace PeripheralService.ReceiptPrinting
                         PrintVerticalSpacing();
                     }
 
-                    if (rOderDetail.IsNotOriginalOrderType)
+                    if (rOrderDetail.IsNotOriginalOrderType)
                     {
-                        PrintTextLine($"※ {rOderDetail.GetOrderTypeByName(PRINTER.GetPrinterLanguages())}", ReceiptFormat.OrderItemSize, FontStyle.Strikeout, 0.9, 0.1);
+                        PrintTextLine($"※ {rOrderDetail.GetOrderTypeByName(PRINTER.GetPrinterLanguages())}", ReceiptFormat.OrderItemSize, FontStyle.Strikeout, 0.9, 0.1);
                     }
 
-                    if (!string.IsNullOrWhiteSpace(rOderDetail.Comment))
+                    if (!string.IsNullOrWhiteSpace(rOrderDetail.Comment))
                     {
-                        PrintTextLine("ꜝꜝ " + rOderDetail.Comment, ReceiptFormat.OrderItemSize, FontStyle.Strikeout, 0.9, 0.1);
+                        PrintTextLine("ꜝꜝ " + rOrderDetail.Comment, ReceiptFormat.OrderItemSize, FontStyle.Strikeout, 0.9, 0.1);
                     }
 
                     // Without splitting, one block shows the whole quantity. In cut mode each
@@ -1056,17 +1056,17 @@ namespace PeripheralService.ReceiptPrinting
                 PrintSolidLine(2, 2);
             }
 
-            foreach (Details rOderDetail in OrderDetails)
+            foreach (Details rOrderDetail in OrderDetails)
             {
-                for (int i = 0; i < rOderDetail.Qty; i++)
+                for (int i = 0; i < rOrderDetail.Qty; i++)
                 {
                     // A BreakLine detail gets a divider above its first block only on combined
                     // tickets. Cut tickets already separate items.
-                    if(rOderDetail.BreakLine && i == 0 && !ReceiptFormat.CutOneByOne)
+                    if(rOrderDetail.BreakLine && i == 0 && !ReceiptFormat.CutOneByOne)
                     {
                         PrintSolidLine(1, 2);
                     }
-                    var itemQty = ReceiptFormat.SplitSameItems ? "1" : rOderDetail.Qty.ToString();
+                    var itemQty = ReceiptFormat.SplitSameItems ? "1" : rOrderDetail.Qty.ToString();
                     if (!ReceiptFormat.ShowOneQty && itemQty.Equals("1"))
                     {
                         itemQty = "";
@@ -1075,20 +1075,20 @@ namespace PeripheralService.ReceiptPrinting
                     PrintText(itemQty, ReceiptFormat.OrderItemSize, 0.1);
                     if (ReceiptFormat.ShowPrice)
                     {
-                        PrintText(rOderDetail.SubtotalAmt.ToMoney(), ReceiptFormat.OrderItemSize, Alignment.Right, FontStyle.Bold, 0.3, 0.7);
+                        PrintText(rOrderDetail.SubtotalAmt.ToMoney(), ReceiptFormat.OrderItemSize, Alignment.Right, FontStyle.Bold, 0.3, 0.7);
                     }
 
                     foreach (var language in PRINTER.GetPrinterLanguages())
                     {
                         StringBuilder sbBuilder = new StringBuilder();
-                        sbBuilder.Append(ReceiptBuilder.StoreData.GetMenuItemName(rOderDetail.MenuItemID, language, ReceiptFormat.ShowAbbreviate));
-                        foreach (var variant in rOderDetail.VariantList)
+                        sbBuilder.Append(ReceiptBuilder.StoreData.GetMenuItemName(rOrderDetail.MenuItemID, language, ReceiptFormat.ShowAbbreviate));
+                        foreach (var variant in rOrderDetail.VariantList)
                         {
                             sbBuilder.Append(" (" + variant.GetName(language, ReceiptFormat.ShowAbbreviate) + ')');
                         }
-                        if (rOderDetail.Weight > 0)
+                        if (rOrderDetail.Weight > 0)
                         {
-                            sbBuilder.Append(" (" + rOderDetail.Weight +  ReceiptBuilder.StoreData.GetMenuItemUnitType(rOderDetail.MenuItemID) + ')');
+                            sbBuilder.Append(" (" + rOrderDetail.Weight +  ReceiptBuilder.StoreData.GetMenuItemUnitType(rOrderDetail.MenuItemID) + ')');
                         }
 
                         PrintText(sbBuilder.ToString(), ReceiptFormat.OrderItemSize, FontStyle.Bold, ((ReceiptFormat.ShowPrice) ? 0.6 : 0.9), 0.1, language);
@@ -1097,7 +1097,7 @@ namespace PeripheralService.ReceiptPrinting
 
                     if (ReceiptFormat.SeparateModification)
                     {
-                        foreach (ModifierDetails mod in rOderDetail.ModifierList)
+                        foreach (ModifierDetails mod in rOrderDetail.ModifierList)
                         {
                             orderType.Clear();
                             foreach (var language in PRINTER.GetPrinterLanguages())
@@ -1138,7 +1138,7 @@ namespace PeripheralService.ReceiptPrinting
                     else
                     {
                         orderType.Clear();
-                        foreach (ModifierDetails mod in rOderDetail.ModifierList)
+                        foreach (ModifierDetails mod in rOrderDetail.ModifierList)
                         {
                             foreach (var language in PRINTER.GetPrinterLanguages())
                             {
@@ -1178,7 +1178,7 @@ namespace PeripheralService.ReceiptPrinting
                         PrintVerticalSpacing();
                     }
 
-                    foreach (SpecialRequestDetails special in rOderDetail.SpecialRequestList)
+                    foreach (SpecialRequestDetails special in rOrderDetail.SpecialRequestList)
                     {
                         orderType.Clear();
                         foreach (var language in PRINTER.GetPrinterLanguages())
@@ -1194,14 +1194,14 @@ namespace PeripheralService.ReceiptPrinting
                         PrintVerticalSpacing();
                     }
 
-                    if (rOderDetail.IsNotOriginalOrderType)
+                    if (rOrderDetail.IsNotOriginalOrderType)
                     {
-                        PrintTextLine($"※ {rOderDetail.GetOrderTypeByName(PRINTER.GetPrinterLanguages())}", ReceiptFormat.ModificationSize, 0.9, 0.1);
+                        PrintTextLine($"※ {rOrderDetail.GetOrderTypeByName(PRINTER.GetPrinterLanguages())}", ReceiptFormat.ModificationSize, 0.9, 0.1);
                     }
 
-                    if (!string.IsNullOrWhiteSpace(rOderDetail.Comment))
+                    if (!string.IsNullOrWhiteSpace(rOrderDetail.Comment))
                     {
-                        PrintTextLine("ꜝꜝ " + rOderDetail.Comment, ReceiptFormat.ModificationSize, 0.9, 0.1);
+                        PrintTextLine("ꜝꜝ " + rOrderDetail.Comment, ReceiptFormat.ModificationSize, 0.9, 0.1);
                     }
                     // Repeats per unit only when splitting or dividing, and never in cut mode.
                     // With DividedLine but no split, one block is printed, a line follows, and the
