@@ -121,9 +121,9 @@ namespace ValdeTia.Repository
                     // rotation and name only.
                     foreach (var table in newFloorPlan.TableList)
                     {
-                        var origianlTable =
+                        var originalTable =
                             originalTables.SingleOrDefault(_ => _.Id == table.Id);
-                        if (origianlTable == null) //if it is a new table
+                        if (originalTable == null) //if it is a new table
                         {
                             var newTable = new FloorSectionTable();
                             // Copies matching scalar values from the incoming table onto a fresh
@@ -135,11 +135,11 @@ namespace ValdeTia.Repository
                         }
                         else
                         {
-                            origianlTable.X = table.X;
-                            origianlTable.Y = table.Y;
-                            origianlTable.TableTypeId = table.TableTypeId;
-                            origianlTable.Rotation = table.Rotation;
-                            origianlTable.Name = table.Name;
+                            originalTable.X = table.X;
+                            originalTable.Y = table.Y;
+                            originalTable.TableTypeId = table.TableTypeId;
+                            originalTable.Rotation = table.Rotation;
+                            originalTable.Name = table.Name;
                         }
                     }
 
