@@ -143,10 +143,10 @@ namespace SyvaTra.Repository
                 OrderRefund(request.ECRRefNum, request.TransactionNum);
                 // OrderRefund has already waited for completion, so the listener holds this
                 // refund's outcome or null after a timeout.
-                var refundReponse = Listener.CurrentRefundResponse;
-                if (refundReponse != null)
+                var refundResponse = Listener.CurrentRefundResponse;
+                if (refundResponse != null)
                 {
-                    return refundReponse.Success ? new CommonResponse(CommonResponse.SUCCESS, "", null) : new CommonResponse(CommonResponse.ALERT, refundReponse.Message);
+                    return refundResponse.Success ? new CommonResponse(CommonResponse.SUCCESS, "", null) : new CommonResponse(CommonResponse.ALERT, refundResponse.Message);
                 }
             }
             else if (request.Amount > 0)
@@ -154,13 +154,13 @@ namespace SyvaTra.Repository
                 ManualRefund(request.Amount);
                 // Filled by the listener during ManualRefund's wait. Null means no answer within
                 // the timeout.
-                var refundReponse = Listener.CurrentManualRefundResponse;
-                if (refundReponse != null)
+                var refundResponse = Listener.CurrentManualRefundResponse;
+                if (refundResponse != null)
                 {
-                    if (refundReponse.Success)
+                    if (refundResponse.Success)
                     {
-                        var credit = refundReponse.Credit;
-                        var response = new TransactionResponse(refundReponse.Message, "", "");
+                        var credit = refundResponse.Credit;
+                        var response = new TransactionResponse(refundResponse.Message, "", "");
                         try
                         {
                             response.TransactionTime = DateTimeOffset.FromUnixTimeMilliseconds(credit.createdTime).LocalDateTime;
@@ -185,7 +185,7 @@ namespace SyvaTra.Repository
                         return new CommonResponse(CommonResponse.SUCCESS, "", response);
                     }
 
-                    return new CommonResponse(CommonResponse.ALERT, refundReponse.Message);
+                    return new CommonResponse(CommonResponse.ALERT, refundResponse.Message);
                 }
             }
             else
@@ -245,12 +245,12 @@ namespace SyvaTra.Repository
             {
                 VoidTransaction(request.ECRRefNum, request.TransactionNum);
 
-                var voidRespose = Listener.CurrentVoidResponse;
-                if (voidRespose != null)
+                var voidResponse = Listener.CurrentVoidResponse;
+                if (voidResponse != null)
                 {
                     // Success needs both the success flag and a payment in the response. Otherwise
                     // the device message is returned as an alert.
-                    return (voidRespose.Payment != null && voidRespose.Success) ? new CommonResponse(CommonResponse.SUCCESS, "", voidRespose) : new CommonResponse(CommonResponse.ALERT, voidRespose.Message);
+                    return (voidResponse.Payment != null && voidResponse.Success) ? new CommonResponse(CommonResponse.SUCCESS, "", voidResponse) : new CommonResponse(CommonResponse.ALERT, voidResponse.Message);
                 }
             }
             else
