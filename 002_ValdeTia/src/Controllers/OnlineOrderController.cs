@@ -85,14 +85,14 @@ namespace ValdeTia.Controllers
         }
         private List<Variant> GetVariants()
         {
-            var varinatList = new List<Variant>();
+            var variantList = new List<Variant>();
             var result = _VariantGroupRepository.GetGroupsWithItem(null);
             if (result.IsSuccessful())
             {
                 return (result.Data as List<VariantGroup>).SelectMany(o => o.VariantList).ToList();
             }
 
-            return varinatList;
+            return variantList;
         }
         private List<Tax> GetTaxes()
         {
