@@ -322,7 +322,7 @@ namespace ValdeTia.Repository
                     CloseOutReportSetting = GetCloseOutReportSetting(),
                     FloorSections = GetFloorSections(),
                     FloorSectionTables = GetFloorSectionTableTypes(),
-                    Certificates = GetCertficates(companyId),
+                    Certificates = GetCertificates(companyId),
                     SalesCategories = GetSalesCategories(companyId),
                     SelfOrderSetting = GetSelfOrderSetting(),
                     SurchargeSetting = GetSurchargeSetting(),
@@ -851,7 +851,7 @@ namespace ValdeTia.Repository
 			return res.Data;
 		}
 
-		private object GetCertficates(string companyId)
+		private object GetCertificates(string companyId)
 		{
 			var res = _certificateRepository.GetCertificates(companyId);
 			if (res.Code == CommonResponse.ERROR)
