@@ -153,7 +153,7 @@ namespace ValdeTia.Repository
                     var query = _dbContext.TableCardInvoice;
                     // Picks up to 20 invoices whose LastModified is still the default DateTime
                     // value and queues each for sync as a CREATE.
-                    foreach (var oldRecord in query.Where(x => x.LastModified <= new System.DateTime()).Take(20).ToList())
+                    foreach (var oldRecord in query.Where(x => x.LastModified <= new System.DateTime()).Take(SqlSchedulerJob.BATCH_SIZE).ToList())
                     {
                         _dbContext.Update(oldRecord);
                         CreateSyncRecord(oldRecord.ID, "CARDINVOICE", "CREATE");
@@ -180,7 +180,7 @@ namespace ValdeTia.Repository
                     // Removes at most 20 invoices per call, older than oldestDate minus
                     // Globals.MySQLTimeToLive days, never those with a default LastModified; with
                     // a TTL of 30 and oldestDate of 31 March, the cutoff is 1 March.
-                    var deleteList = _dbContext.TableCardInvoice.Where(x => x.LastModified != new System.DateTime() && x.LastModified < oldestDate.AddDays(-1 * Globals.MySQLTimeToLive)).Take(20).ToList();
+                    var deleteList = _dbContext.TableCardInvoice.Where(x => x.LastModified != new System.DateTime() && x.LastModified < oldestDate.AddDays(-1 * Globals.MySQLTimeToLive)).Take(SqlSchedulerJob.BATCH_SIZE).ToList();
                     _dbContext.RemoveRange(deleteList);
                     _dbContext.SaveChanges();
                     transaction.Commit();

@@ -390,7 +390,7 @@ namespace ValdeTia.Repository
                 {
                     var refundCollection = _dbContext.TableCreditCardTransaction;
                     foreach (var item in refundCollection.Where(x => x.StatusID == 4 && x.LastModified == new DateTime())
-                        .Take(20).ToList())
+                        .Take(SqlSchedulerJob.BATCH_SIZE).ToList())
                     {
                         _dbContext.Update(item);
                         CreateSyncRecord(item.Id, "CREDITREFUND", "CREATE");
@@ -420,7 +420,7 @@ namespace ValdeTia.Repository
                     // oldestDate minus MySQLTimeToLive days; at most 20 rows go per call, so
                     // repeated calls are needed for larger backlogs.
                     var refundData = refundList.Where(x => x.LastModified != new DateTime() && x.LastModified < oldestDate.AddDays(-1 * Globals.MySQLTimeToLive))
-                        .Take(20).ToList();
+                        .Take(SqlSchedulerJob.BATCH_SIZE).ToList();
                     _dbContext.RemoveRange(refundData);
                     _dbContext.SaveChanges();
                     dbTransaction.Commit();

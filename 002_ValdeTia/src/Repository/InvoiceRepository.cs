@@ -857,7 +857,7 @@ namespace ValdeTia.Repository
                 {
                     // new DateTime() is DateTime.MinValue, so only rows whose LastModified was
                     // never set are picked, at most 20 per call. Each is queued for CREATE sync.
-                    var invs = _dbContext.TableInvoice.Where(x => x.LastModified <= new DateTime()).Take(20).ToList();
+                    var invs = _dbContext.TableInvoice.Where(x => x.LastModified <= new DateTime()).Take(SqlSchedulerJob.BATCH_SIZE).ToList();
                     foreach (var inv in invs)
                     {
                         _dbContext.Update(inv);
@@ -884,7 +884,7 @@ namespace ValdeTia.Repository
                     // older than oldestDate minus Globals.MySQLTimeToLive days, at most 20 per
                     // call, so repeated calls are needed to clear a backlog.
                     var invs = _dbContext.TableInvoice.Where(x => x.LastModified != new DateTime()
-                        && x.LastModified < oldestDate.AddDays(-1*Globals.MySQLTimeToLive)).Take(20).ToList();
+                        && x.LastModified < oldestDate.AddDays(-1*Globals.MySQLTimeToLive)).Take(SqlSchedulerJob.BATCH_SIZE).ToList();
                     _dbContext.RemoveRange(invs);
                     _dbContext.SaveChanges();
                     dbTran.Commit();

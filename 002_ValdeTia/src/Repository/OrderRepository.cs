@@ -1636,7 +1636,7 @@ namespace ValdeTia.Repository
                 try
                 {
                     var invoices = _dbContext.TableOrder;
-                    foreach (var order in invoices.Where(x => x.LastModified <= new DateTime()).Take(20).ToList())
+                    foreach (var order in invoices.Where(x => x.LastModified <= new DateTime()).Take(SqlSchedulerJob.BATCH_SIZE).ToList())
                     {
                         _dbContext.Update(order);
                         CreateSyncRecord(order.ID, "ORDER", "CREATE");
@@ -1665,7 +1665,7 @@ namespace ValdeTia.Repository
                 {
                     var invoices = _dbContext.TableOrder;
                     List<Order> olders;
-                    olders = invoices.Where(x => x.LastModified != new DateTime() && x.LastModified < oldestDate.AddDays(-1 * Globals.MySQLTimeToLive)).Take(20).ToList();
+                    olders = invoices.Where(x => x.LastModified != new DateTime() && x.LastModified < oldestDate.AddDays(-1 * Globals.MySQLTimeToLive)).Take(SqlSchedulerJob.BATCH_SIZE).ToList();
                     _dbContext.RemoveRange(olders);
                     _dbContext.SaveChanges();
                     transaction.Commit();
