@@ -315,29 +315,29 @@ namespace ValdeTia.Repository
                 // (1, 2, 3) are passed in separately.
                 var cashPaymentSummary = new CashPaymentSummary(
                     invoicelist
-                        .Where(o => o.PaymentList.Any(p => p.PaymentTypeID == 1))
+                        .Where(o => o.PaymentList.Any(p => p.PaymentTypeID == PaymentType.CASH))
                         .SelectMany(o => o.PaymentList)
-                        .Where(p => (p.PaymentTypeID == 1) && !p.IsVoided)
+                        .Where(p => (p.PaymentTypeID == PaymentType.CASH) && !p.IsVoided)
                         .ToList(),
                     payoutlist
-                        .Where(o => o.PaymentTypeID == 1)
+                        .Where(o => o.PaymentTypeID == PaymentType.CASH)
                         .Sum(o => o.Amount),
                     cardInvoicesList
                         .Where(o => !o.IsVoid &&
                                     o.DetailsList.Any(d => d.CardType == 1)
                                     )
                         .SelectMany(o => o.PaymentList)
-                        .Where(o => o.PaymentTypeID == 1)
+                        .Where(o => o.PaymentTypeID == PaymentType.CASH)
                         .Sum(o=>o.Amt),
                     cardInvoicesList
                         .Where(o => !o.IsVoid && o.DetailsList.Any(d => d.CardType == 2))
                         .SelectMany(o => o.PaymentList)
-                        .Where(o => o.PaymentTypeID == 1)
+                        .Where(o => o.PaymentTypeID == PaymentType.CASH)
                         .Sum(o => o.Amt),
                     cardInvoicesList
                         .Where(o => !o.IsVoid && o.DetailsList.Any(d => d.CardType == 3))
                         .SelectMany(o => o.PaymentList)
-                        .Where(o => o.PaymentTypeID == 1)
+                        .Where(o => o.PaymentTypeID == PaymentType.CASH)
                         .Sum(o => o.Amt)
                 );
 
@@ -350,18 +350,18 @@ namespace ValdeTia.Repository
                 // type.
                 var onlineOrderList = invoicelist.Where(x=>x.IsOnlineOrder)
                     .SelectMany(o => o.PaymentList)
-                    .Where(p => p.PaymentTypeID == 3 && !p.IsVoided && p.CreditCardTransactions.Count < 1)
+                    .Where(p => p.PaymentTypeID == PaymentType.CREDIT_CARD && !p.IsVoided && p.CreditCardTransactions.Count < 1)
                     .ToList();
                 var qrOrderList = invoicelist.Where(x => x.IsQROrder)
                     .SelectMany(o => o.PaymentList)
-                    .Where(p => p.PaymentTypeID == 3 && !p.IsVoided && p.CreditCardTransactions.Count < 1)
+                    .Where(p => p.PaymentTypeID == PaymentType.CREDIT_CARD && !p.IsVoided && p.CreditCardTransactions.Count < 1)
                     .ToList();
                 // Card payments that do have transactions are grouped by the card type of their
                 // last transaction. For example, a payment whose transactions read Visa then Amex
                 // is counted under Amex.
                 var creditCardGroups = invoicelist
                     .SelectMany(o => o.PaymentList)
-                    .Where(p => p.PaymentTypeID == 3 && !p.IsVoided && p.CreditCardTransactions.Count > 0)
+                    .Where(p => p.PaymentTypeID == PaymentType.CREDIT_CARD && !p.IsVoided && p.CreditCardTransactions.Count > 0)
                     .GroupBy(p=> p.CreditCardTransactions.Last().CardType)
                     .ToList();
 
@@ -388,7 +388,7 @@ namespace ValdeTia.Repository
                 ccPaymentSummary.GiftCardCC = cardInvoicesList
                     .Where(o => !o.IsVoid && o.DetailsList.Any(d => d.CardType == 1))
                     .SelectMany(o=>o.PaymentList)
-                    .Where(o=>o.PaymentTypeID==3)
+                    .Where(o=>o.PaymentTypeID==PaymentType.CREDIT_CARD)
                     .Sum(o=>o.Amt);
 
                 ApiService._log.Debug($"Credit report complete - {DateTime.Now.Subtract(lastLogTime).TotalMilliseconds}ms");
@@ -398,7 +398,7 @@ namespace ValdeTia.Repository
                 // Payment type 8 is listed by its custom name, so each named account gets its own
                 // line.
                 var customPaymentGroups = invoicelist.SelectMany(o => o.PaymentList)
-                    .Where(o => o.PaymentTypeID == 8)
+                    .Where(o => o.PaymentTypeID == PaymentType.CUSTOM)
                     .GroupBy(x => x.CustomName);
                 var customPaymentSummary = new OrderSummary(string.Empty);
                 foreach (var group in customPaymentGroups)
@@ -413,9 +413,9 @@ namespace ValdeTia.Repository
                 // Everything that is not cash (1), card (3) or custom (8) is grouped by payment
                 // name.
                 var otherPaymentGroups = invoicelist.SelectMany(o => o.PaymentList)
-                    .Where(o => o.PaymentTypeID != 8
-                        && o.PaymentTypeID != 1
-                        && o.PaymentTypeID != 3)
+                    .Where(o => o.PaymentTypeID != PaymentType.CUSTOM
+                        && o.PaymentTypeID != PaymentType.CASH
+                        && o.PaymentTypeID != PaymentType.CREDIT_CARD)
                     .GroupBy(x => x.PaymentName);
                 var otherPaymentSummary = new OrderSummary(string.Empty);
                 foreach (var group in otherPaymentGroups)
@@ -720,7 +720,7 @@ namespace ValdeTia.Repository
                 // its first payment.
                 var ccTipGroups = invoicelist
                     .SelectMany(x => x.PaymentList)
-                    .Where(x => x.PaymentTypeID == 3)
+                    .Where(x => x.PaymentTypeID == PaymentType.CREDIT_CARD)
                     .GroupBy(x => x.CreditCardTypeId);
                 foreach (var group in ccTipGroups)
                 {
