@@ -228,7 +228,7 @@ namespace ValdeTia.Repository
                         .ThenInclude(mapper => mapper.CreditCardTransactions)
                     .Include(o => o.TaxList)
                     .IgnoreQueryFilters()
-                    .Where(o => o.BranchID == branchID && o.InvoiceTime >= start && o.InvoiceTime <= end && o.Status != 2)
+                    .Where(o => o.BranchID == branchID && o.InvoiceTime >= start && o.InvoiceTime <= end && o.Status != Invoice.VOIDED)
                     .AsQueryable();
                 // Cake orders count when either their close time or their invoice time falls in
                 // the window. This way a cake invoiced earlier still shows up on the day it is
@@ -734,7 +734,7 @@ namespace ValdeTia.Repository
                 // Cake orders with status 6 and those with status 1 below are reported in separate
                 // sections. A cake is named from the menu item of its first line, and it is
                 // skipped when it has no lines or the item is not found.
-                cakelist.Where(x => x.Status == 6).ToList().ForEach(invoice =>
+                cakelist.Where(x => x.Status == Invoice.DEPOSIT).ToList().ForEach(invoice =>
                 {
                     var order = invoice.DetailsList.FirstOrDefault();
                     if (order != null)
@@ -753,7 +753,7 @@ namespace ValdeTia.Repository
 
 
                 var pickupCakeOrderSummary = new CakeSummary();
-                cakelist.Where(x => x.Status == 1).ToList().ForEach(invoice =>
+                cakelist.Where(x => x.Status == Invoice.PAID).ToList().ForEach(invoice =>
                 {
                     var order = invoice.DetailsList.FirstOrDefault();
                     if (order != null)
