@@ -482,7 +482,7 @@ namespace ValdeTia.Repository
                 // Only orders with status 2 count toward category sales. Within them, lines with
                 // zero or negative quantity are dropped.
                 var foodSales = new FoodSales();
-                orderlist.Where(x => x.OrderStatus == 2)
+                orderlist.Where(x => x.OrderStatus == Order.PAID)
                     .SelectMany(o => o.DetailsList)
                     .GroupBy(d => d.MenuCategoryId)
                     .ToList()
@@ -501,7 +501,7 @@ namespace ValdeTia.Repository
                 var salesCat = new FoodSales();
                 // Same rules as the food sales above, grouped by sales category instead. A missing
                 // category is shown as "Default".
-                orderlist.Where(x => x.OrderStatus == 2)
+                orderlist.Where(x => x.OrderStatus == Order.PAID)
                     .SelectMany(o => o.DetailsList)
                     .GroupBy(d => d.SalesCategoryId)
                     .ToList()
@@ -632,7 +632,7 @@ namespace ValdeTia.Repository
                 // The outstanding amount is total minus paid; for example, 50.00 total with 20.00
                 // paid leaves 30.00.
                 var unpaidOrders = orderlist.Where(o =>
-                    (o.OrderStatus == 1 || o.OrderStatus == 4) && o.SeqNum > 0).ToList();
+                    (o.OrderStatus == Order.OPEN || o.OrderStatus == Order.PARTIAL_VOID) && o.SeqNum > 0).ToList();
                 var unpaidOrderSummary = new UnpaidSummary();
                 unpaidOrders.ForEach(order =>
                 {
@@ -648,7 +648,7 @@ namespace ValdeTia.Repository
 
                 // Void orders (status 3) and combined orders (status 5) below both look up the
                 // voiding and authorizing staff. A missing staff member gives an empty name.
-                var voidOrders = orderlist.Where(o => o.OrderStatus == 3).ToList();
+                var voidOrders = orderlist.Where(o => o.OrderStatus == Order.VOIDED).ToList();
                 var voidOrderSummaries = new List<RetiredSummary>();
                 voidOrders.ForEach(order =>
                 {
@@ -674,7 +674,7 @@ namespace ValdeTia.Repository
                 ApiService._log.Debug($"Void card invoice report complete - {DateTime.Now.Subtract(lastLogTime).TotalMilliseconds}ms");
                 lastLogTime = DateTime.Now;
 
-                var combinedOrders = orderlist.Where(o => o.OrderStatus == 5).ToList();
+                var combinedOrders = orderlist.Where(o => o.OrderStatus == Order.COMBINED).ToList();
                 var combinedOrderSummaries = new List<RetiredSummary>();
                 combinedOrders.ForEach(order =>
                 {
