@@ -1022,7 +1022,7 @@ namespace ValdeTia.Repository
             {
                 // Payments of PaymentTypeID 5 queue a gift-card void for the paid amount before
                 // the payments are cleared.
-                foreach (var payment in invoice.PaymentList.Where(x => x.PaymentTypeID == 5))
+                foreach (var payment in invoice.PaymentList.Where(x => x.PaymentTypeID == PaymentType.GIFT_CARD))
                 {
                     CreateSyncData(GIFT_CARD_VOID, GiftCardTransaction.TryCreateTransaction(payment.CompanyID, payment.CardNumber, invoice.OrderID, payment.PaidAmt, 5));
                 }
