@@ -31,12 +31,12 @@ namespace ValdeTia.Repository {
                         // Filter out some payment types if they are disabled...
                         if (!posDisplaySetting.PayByGiftCard) {
                             // Turning off gift cards drops type 5 only.
-                            list.RemoveAll(o => o.PaymentTypeID == 5);
+                            list.RemoveAll(o => o.PaymentTypeID == PaymentType.GIFT_CARD);
                         }
                         if (!posDisplaySetting.PayByVoucher) {
                             // Turning off vouchers drops both types 2 and 4.
-                            list.RemoveAll(o => o.PaymentTypeID == 2);
-                            list.RemoveAll(o => o.PaymentTypeID == 4);
+                            list.RemoveAll(o => o.PaymentTypeID == PaymentType.VOUCHER);
+                            list.RemoveAll(o => o.PaymentTypeID == PaymentType.CERTIFICATE);
                         }
                     }
                 }
