@@ -269,7 +269,7 @@ namespace ValdeTia.Models
                     InvoiceTime = DateTime.Now,
 
                     //Pay By Card
-                    PaymentTypeID = 3,
+                    PaymentTypeID = PaymentType.CREDIT_CARD,
                     OrderAmt = TotalAmt,
                     PaidAmt = TotalAmt,
                     TipsAmt = TipsAmt,
