@@ -137,7 +137,7 @@ namespace ValdeTia.Repository
 
                     //update table status
                     if (!string.IsNullOrEmpty(oi.Order.TableID) && oi.Order.OrderTypeID == 5 &&
-                        oi.Order.OrderStatus == 2)
+                        oi.Order.OrderStatus == Order.PAID)
                     {
                         var ma = _dbContext.TableFloorSectionTable
                             .Include(o => o.OrderList)
@@ -166,7 +166,7 @@ namespace ValdeTia.Repository
                     }
 
                     //create sync data
-                    if (oi.Order.OrderStatus == 2)
+                    if (oi.Order.OrderStatus == Order.PAID)
                     {
                         CreateSyncData(CREATE_REWARD_RECORD,
                             RewardOrderTransaction.TryCreateTransaction(oi.Order, false));
@@ -236,7 +236,7 @@ namespace ValdeTia.Repository
             // An active online order that reaches status 2 is marked Completed, and after the save
             // this triggers the ONLINE_ORDER_UPDATE broadcast.
             if (order.IsOnlineOrder && order.IsActiveOO() && 
-                order.OrderStatus == 2)
+                order.OrderStatus == Order.PAID)
                 order.OnlineOrderStatus = "Completed";
 
             // Only lines with a positive Qty are dropped and then re-added from the incoming
@@ -502,7 +502,7 @@ namespace ValdeTia.Repository
                         order.ChangeAmt = invoice.ChangeAmt;
                         // Closing a deposit invoice copies paid and change amounts onto the order
                         // and sets it to status 2.
-                        order.OrderStatus = 2;
+                        order.OrderStatus = Order.PAID;
                     }
 
                     CreateSyncRecord(invoice.ID, "INVOICE", "UPDATE");
