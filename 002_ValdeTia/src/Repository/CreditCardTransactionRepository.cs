@@ -198,7 +198,7 @@ namespace ValdeTia.Repository
                             paymentType.IsVoided = true;
                             _dbContext.Update(paymentType);
 
-                            invoice.Status = 3;
+                            invoice.Status = Invoice.OPEN;
                             // On void, invoice totals drop by the payment's tip while paid drops
                             // by the payment's full paid amount.
                             invoice.TotalAmt -= paymentType.TipsAmt;
@@ -213,7 +213,7 @@ namespace ValdeTia.Repository
                                 return Alert("Order not found!");
                             }
 
-                            order.OrderStatus = 1;
+                            order.OrderStatus = Order.OPEN;
                             order.TotalAmt -= paymentType.TipsAmt;
                             order.TipsAmt -= paymentType.TipsAmt;
                             // The order's paid amount is reduced by the payment's full paid
