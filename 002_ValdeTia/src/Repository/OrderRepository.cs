@@ -118,7 +118,7 @@ namespace ValdeTia.Repository
                             }
                             else if (table.OrderList.Count > 1)
                             {
-                                table.TableStatus = 5;
+                                table.TableStatus = (int)TableStatus.Multiple;
                             }
                             ApiService._log.Debug($"Table {table.Name}({table.Id}) updated to status {table.TableStatus}");
 
@@ -1588,7 +1588,7 @@ namespace ValdeTia.Repository
                         // the status of the kept mapper.
                         if (table.OrderList.Count() > 1)
                         {
-                            table.TableStatus = 5;
+                            table.TableStatus = (int)TableStatus.Multiple;
                             ApiService._log.Debug($"Table {table.Name}({table.Id}) updated to status {parentTable.TableStatus}");
                         }
                         else
