@@ -1125,7 +1125,7 @@ namespace ValdeTia.Repository
                     {
                         // Status 3 is set only on the object published to QR after the commit.
                         // This method does not save it.
-                        order.OrderStatus = 3;
+                        order.OrderStatus = (int)OrderStatus.Void;
                         QROrderService.PublishOrder(order);
                     }
 
