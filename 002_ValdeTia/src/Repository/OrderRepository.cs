@@ -114,7 +114,7 @@ namespace ValdeTia.Repository
                             // orders the status is left as it was.
                             if (table.OrderList.Count == 1)
                             {
-                                table.TableStatus = hasUnsentItems ? 2 : 3;
+                                table.TableStatus = hasUnsentItems ? (int)TableStatus.Seated : (int)TableStatus.Check;
                             }
                             else if (table.OrderList.Count > 1)
                             {
@@ -705,7 +705,7 @@ namespace ValdeTia.Repository
                                 // The mapper status changes only while the order is open.
                                 if (order.OrderStatus == (int)OrderStatus.Opened)
                                 {
-                                    mapper.TableStatus = hasUnsentItems ? 2 : 3;
+                                    mapper.TableStatus = hasUnsentItems ? (int)TableStatus.Seated : (int)TableStatus.Check;
                                 }
                                 // Table-level status is set only when the table holds a single
                                 // order, and a closed order leaves it unchanged. Tables shared by
@@ -714,7 +714,7 @@ namespace ValdeTia.Repository
                                 {
                                     if (order.OrderStatus != (int)OrderStatus.Closed)
                                     {
-                                        table.TableStatus = hasUnsentItems ? 2 : 3;
+                                        table.TableStatus = hasUnsentItems ? (int)TableStatus.Seated : (int)TableStatus.Check;
                                     }
                                     ApiService._log.Debug($"Table {table.Name}({table.Id}) updated to status {table.TableStatus}");
                                 }
@@ -842,13 +842,13 @@ namespace ValdeTia.Repository
 
                                     if (order.OrderStatus == (int)OrderStatus.Opened)
                                     {
-                                        mapper.TableStatus = hasUnsentItems ? 2 : 3;
+                                        mapper.TableStatus = hasUnsentItems ? (int)TableStatus.Seated : (int)TableStatus.Check;
                                     }
                                     if (table.OrderList.Count < 2)
                                     {
                                         if (order.OrderStatus != (int)OrderStatus.Closed)
                                         {
-                                            table.TableStatus = hasUnsentItems ? 2 : 3;
+                                            table.TableStatus = hasUnsentItems ? (int)TableStatus.Seated : (int)TableStatus.Check;
                                         }
                                         ApiService._log.Debug($"Table {table.Name}({table.Id}) updated to status {table.TableStatus}");
                                     }
