@@ -104,7 +104,7 @@ namespace ValdeTia.Repository
                         if (!newFloorPlan.TableList.Any(table1 => table1.Id == table.Id))
                         {
                             // can delete tables
-                            if (table.TableStatus == 1)
+                            if (table.TableStatus == (int)TableStatus.Available)
                             {
                                 _dbContext.Remove(table);
                             }
