@@ -111,7 +111,7 @@ namespace ValdeTia.Online.Services
                     {
                         ApiService._log.Debug("Update QR Order received for : " + qr.TableId);
 
-                        if (o.OrderStatus != 1)
+                        if (o.OrderStatus != Order.OPEN)
                         {
                             ApiService._log.Error("QR Order can no longer be modified");
                             return;
@@ -144,7 +144,7 @@ namespace ValdeTia.Online.Services
                             CheckInTime = qr.CreatedDate.Ticks > 0 ? qr.CreatedDate.ToLocalTime() : DateTime.Now,
                             ToGoTime = qr.PickUpDate,
                             Terminal = "QR Order",
-                            OrderStatus = 1,
+                            OrderStatus = Order.OPEN,
                             NumOfGuest = qr.GuestNum,
                             OrderTypeID = 5, // QR ORDER
                             CustomerID = qr.Customer?.CustomerID,
@@ -323,7 +323,7 @@ namespace ValdeTia.Online.Services
                     else
                     {
                         // paid order
-                        o.OrderStatus = 2;
+                        o.OrderStatus = Order.PAID;
                         o.PaidAmt = qr.GetPaidAmt();
                         
                         var i = new Invoice(o, qr.Payment.CreditCardToken, qr.RefId);
