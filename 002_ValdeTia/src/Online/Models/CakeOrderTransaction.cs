@@ -38,7 +38,7 @@ namespace ValdeTia.Online.Models {
                     CompanyId = o.CompanyID,
                     BranchId = o.BranchID,
                     OrderId = o.ID,
-                    OrderStatus = o.OrderStatus == 2 ? "Paid" : "Void"
+                    OrderStatus = o.OrderStatus == Order.PAID ? "Paid" : "Void"
                 };
             } else {
                 return null;
