@@ -109,7 +109,7 @@ namespace ValdeTia.Repository
                       .ThenInclude(t => t.ExcludedOrderTypes)
                       .ThenInclude(mapper => mapper.OrderType)
 
-                        .Where(mc => mc.IsForSelfOrder && (bool)mc.Active)
+                        .Where(mc => mc.IsForSelfOrder && mc.Active)
                         .OrderBy(mc => mc.OrderIndex).ToList();
 
                     foreach (var menuCat in listMenuCategories)
