@@ -161,7 +161,7 @@ namespace PeripheralService.ReceiptPrinting
             StackHeight = 0;
             // The line is drawn margin/2 below CurrentY, but the advance counts the margin twice:
             // thickness 2, margin 2 moves CurrentY by 6.
-            Graphics.DrawLine(new Pen(Brushes.Black, thickness), (float)0, CurrentY + margin / 2, PageWidth, CurrentY + margin / 2);
+            Graphics.DrawLine(new Pen(Brushes.Black, thickness), 0, CurrentY + margin / 2, PageWidth, CurrentY + margin / 2);
             CurrentY += thickness + (margin * 2);
         }
 
@@ -182,7 +182,7 @@ namespace PeripheralService.ReceiptPrinting
             float[] dashValues = { 3, 1 };
             Pen pen = new Pen(Brushes.Black, thickness);
             pen.DashPattern = dashValues;
-            Graphics.DrawLine(pen, (float)0, CurrentY + margin / 2, PageWidth, CurrentY + margin / 2);
+            Graphics.DrawLine(pen, 0, CurrentY + margin / 2, PageWidth, CurrentY + margin / 2);
             CurrentY += thickness + (margin * 2);
         }
 
@@ -207,7 +207,7 @@ namespace PeripheralService.ReceiptPrinting
             StackHeight = 0;
             Pen pen = new Pen(Brushes.Black, thickness);
             // Print X via 2 lines
-            Graphics.DrawLine(pen, (float)0, PrintXStartY, PageWidth, CurrentY);
+            Graphics.DrawLine(pen, 0, PrintXStartY, PageWidth, CurrentY);
             Graphics.DrawLine(pen, PageWidth, PrintXStartY, 0, CurrentY);
         }
 
@@ -690,7 +690,7 @@ namespace PeripheralService.ReceiptPrinting
                             // cap is 133.3 and the height shrinks to keep the aspect ratio.
                             if (widthLogo > PageWidth / 3f)
                             {
-                                widthLogo = (float)PageWidth / 3f;
+                                widthLogo = PageWidth / 3f;
                                 maxHeight = widthLogo * ratio;
                             }
 
