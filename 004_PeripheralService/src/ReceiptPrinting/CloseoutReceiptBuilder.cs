@@ -1126,7 +1126,7 @@ namespace PeripheralService.ReceiptPrinting
             // Crops the 400 by 10000 canvas to the width and height actually drawn, so CurrentY
             // must be the final draw position; calling this before CreateCloseoutReceipt would
             // return an empty or partial strip.
-            return CloseoutImage.Clone(new RectangleF(0.0f, 0.0f, PageWidth, Math.Min((float)CurrentY, CloseoutImage.Height)), CloseoutImage.PixelFormat);
+            return CloseoutImage.Clone(new RectangleF(0.0f, 0.0f, PageWidth, Math.Min(CurrentY, CloseoutImage.Height)), CloseoutImage.PixelFormat);
         }
         #endregion
     }
