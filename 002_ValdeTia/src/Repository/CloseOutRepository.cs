@@ -54,8 +54,7 @@ namespace ValdeTia.Repository
                 using (var transaction = _dbContext.Database.BeginTransaction())
                 {
                     var closeout = _dbContext.TableCloseOutTime.FirstOrDefault();
-                    var start = closeout != null ? closeout.LastCloseOutTime : DateTime.Now.AddDays(-30);
-                    return start;
+                    return closeout != null ? closeout.LastCloseOutTime : DateTime.Now.AddDays(-30);
                 }
             }
             catch (Exception ex)
