@@ -10,8 +10,7 @@ namespace ValdeTia.Extension
         public static DbContext GetDbContext<T>(this DbSet<T> dbSet) where T : class
         {
             var serviceProvider = dbSet.GetInfrastructure();
-            var dbContext = (serviceProvider.GetService(typeof(ICurrentDbContext)) as ICurrentDbContext)?.Context;
-            return dbContext;
+            return (serviceProvider.GetService(typeof(ICurrentDbContext)) as ICurrentDbContext)?.Context;
         }
 
         public static string GetTableName<T>(this DbSet<T> dbSet) where T : class
