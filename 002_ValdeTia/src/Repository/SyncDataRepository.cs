@@ -61,8 +61,7 @@ namespace ValdeTia.Repository
         {
             try
             {
-                var datas = _dbContext.TableSyncData.Where(x=>x.Action == CREATE_CLOSE_OUT_HISTORY).ToList();
-                return datas;
+                return _dbContext.TableSyncData.Where(x=>x.Action == CREATE_CLOSE_OUT_HISTORY).ToList();
             }
             catch (Exception e)
             {
@@ -97,8 +96,7 @@ namespace ValdeTia.Repository
         {
             try
             {
-                var datas = _dbContext.TableSyncDataNew.AsNoTracking().OrderBy(x=>x.Created).ToList();
-                return datas;
+                return _dbContext.TableSyncDataNew.AsNoTracking().OrderBy(x=>x.Created).ToList();
             }
             catch (Exception e)
             {
