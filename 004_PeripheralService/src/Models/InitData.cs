@@ -162,8 +162,7 @@ namespace PeripheralService.Models
 
         public Printer GetPrinter(string id)
         {
-            var printer = Printers.SingleOrDefault(x => x.ID == id);
-            return printer;
+            return Printers.SingleOrDefault(x => x.ID == id);
         }
 
         /// <summary>
