@@ -62,6 +62,16 @@ namespace PeripheralService.Tests
             Assert.Contains("Batch Summary", text);
             Assert.Matches(@"Total Sales\s+\$30\.54", text);
             Assert.Matches(@"VISA\s+\$30\.54\s+\$3\.00\s+\$33\.54", text);
+
+            // Each copy shows a return with the same sign.
+            Support.LoadStore(data => data.Printers.First(p => p.ID == "P-SALE").Copies = 2);
+            var refund = Support.Data("credit.json").Replace("\"SaleAmount\": 30.54", "\"SaleAmount\": 10.00").Replace("\"TipAmount\": 3.0", "\"TipAmount\": 0").Replace("\"TotalAmount\": 33.54", "\"TotalAmount\": 10.00").Replace("\"StatusID\": 5", "\"StatusID\": 4").Replace("1111", "2222");
+            request = Support.Json<BatchSummaryPrintRequest>($"{{\"PrinterID\":\"P-SALE\",\"StaffName\":\"Alice\",\"From\":\"2026-12-13T00:00:00\",\"To\":\"2026-12-13T23:59:00\",\"MainContent\":[{refund}]}}");
+
+            var copies = Support.Printed(() => Assert.Equal(0, controller.PrintBatch(request).Code), 2);
+
+            Assert.Equal(2, copies.Count);
+            Assert.All(copies, copy => Assert.Matches(@"X-\s+-\$10\.00\s+\$0\.00\s+-\$10\.00\s+X2222", copy));
         }
 
         [Fact]

@@ -150,14 +150,12 @@ namespace PeripheralService.ReceiptPrinting
 					totalSaleAmount += saleAmount;
 					totalTipAmount += item.TipAmount;
 
-					// This negates TotalAmount on the caller's objects in place. Printing the same
-					// collection again flips the sign of each return back.
-					item.TotalAmount *= (item.StatusID == CreditStatus.Return ? -1 : 1);
+					decimal totalAmount = item.TotalAmount * (item.StatusID == CreditStatus.Return ? -1 : 1);
 
 					PrintText(item.CardNum, 8, 0.4);
 					PrintText(FormatPrice(saleAmount), 8, Alignment.Right, 0.2, .4);
 					PrintText(FormatPrice(item.TipAmount), 8, Alignment.Right, 0.2, .6);
-					PrintText(FormatPrice(item.TotalAmount), 8, Alignment.Right, 0.2, .8);
+					PrintText(FormatPrice(totalAmount), 8, Alignment.Right, 0.2, .8);
 					PrintVerticalSpacing(0);
 				}
 
