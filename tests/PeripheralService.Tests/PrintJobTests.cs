@@ -122,6 +122,18 @@ namespace PeripheralService.Tests
         }
 
         [Fact]
+        public void VoidKitchen_PrintsTheDishesRemovedFromAnOpenOrderAsDeleted()
+        {
+            Support.LoadStore(data => data.KitchenReceipt[0].CutOneByOne = false);
+            var open = Support.TogoOrder.Replace("\"OrderStatus\": 2", "\"OrderStatus\": 1").Replace("\"Status\": 0, \"OrderIndex\": 2", "\"Status\": 1, \"OrderIndex\": 2");
+
+            var pages = Support.Printed(() => Assert.Equal(0, controller.PrintVoid(Support.Json<Order>(open)).Code), 2);
+
+            Assert.Contains(pages, p => p.Contains("►Deleted◄") && p.Contains("Fried Rice"));
+            Assert.DoesNotContain(pages, p => p.Contains("►Resend◄"));
+        }
+
+        [Fact]
         public void OrderImage_IsAJpegOfTheReceiptWidth()
         {
             var response = controller.PrintImage(Support.Json<OrderPrintRequest>(Request("P-SALE", "Order", Support.Order)));

@@ -177,7 +177,7 @@ namespace PeripheralService.ReceiptPrinting
         internal void PrintAsDeleted(Models.Order order, ICollection<Details> content)
         {
             OrderInvoice = order;
-            IsVoidOrder = order.OrderStatus == OrderStatus.Void;
+            IsVoidOrder = true;
             ReceiptFormat = PRINTER.Format as KitchenReceipt;
             StaffName = StoreData.GetStaffName(order.CreatedBy);
 
@@ -355,7 +355,7 @@ namespace PeripheralService.ReceiptPrinting
             {
                 PrintVerticalSpacing(ReceiptFormat.HeaderSpace);
 
-                PrintTextLine($"► Void Order ◄", ReceiptFormat.OrderNumberSize, Alignment.Center, FontStyle.Regular, 1, 0);
+                PrintTextLine(order.OrderStatus == OrderStatus.Void ? "► Void Order ◄" : "►Deleted◄", ReceiptFormat.OrderNumberSize, Alignment.Center, FontStyle.Regular, 1, 0);
                 PrintVerticalSpacing(30);
 
                 if (ReceiptFormat.ShowOrderNumber)
