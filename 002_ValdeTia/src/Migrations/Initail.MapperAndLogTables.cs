@@ -1137,6 +1137,18 @@ namespace ValdeTia.Migrations
                         onDelete: ReferentialAction.Restrict);
                 });
 
+            migrationBuilder.CreateTable(
+                name: "mapper__printer_destination",
+                columns: table => new
+                {
+                    Id = table.Column<int>(nullable: false)
+                        .Annotation("MySql:ValueGenerationStrategy", MySqlValueGenerationStrategy.IdentityColumn)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_mapper__printer_destination", x => x.Id);
+                });
+
             // Both foreign key columns are non-null. An item cannot be saved without an existing
             // menu category and an existing printer destination.
             migrationBuilder.CreateTable(
@@ -1492,6 +1504,10 @@ namespace ValdeTia.Migrations
             // mapper__menu_category, dropped above, points at this one.
             migrationBuilder.DropTable(
                 name: "mapper__company__printer");
+
+            // mapper__menu_category_item, dropped above, points at this one.
+            migrationBuilder.DropTable(
+                name: "mapper__printer_destination");
 
             // mapper__printer_menu_item_group is referenced by
             // mapper__printer_menu_item_group_destination, which is dropped above.
