@@ -1461,13 +1461,15 @@ namespace ValdeTia.Migrations
                 name: "mapper__label_printer_setting");
 
             migrationBuilder.DropTable(
-                name: "mapper__language_administrator");
-
-            migrationBuilder.DropTable(
                 name: "mapper__language_selecter");
 
             migrationBuilder.DropTable(
                 name: "mapper__language_welcome_message");
+
+            // mapper__language_selecter and mapper__language_welcome_message, dropped above, point
+            // at this one.
+            migrationBuilder.DropTable(
+                name: "mapper__language_administrator");
 
             migrationBuilder.DropTable(
                 name: "mapper__member_register_setting");
