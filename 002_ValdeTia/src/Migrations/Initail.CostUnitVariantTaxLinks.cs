@@ -39,14 +39,14 @@ namespace ValdeTia.Migrations
                         onDelete: ReferentialAction.Cascade);
                 });
 
-            // Columns here are long, so the principal ID columns must be BIGINT too or MySQL
-            // rejects the foreign keys.
+            // Columns here are int, the type of the principal ID columns; MySQL rejects a foreign
+            // key whose column type differs from its principal's.
             migrationBuilder.CreateTable(
                 name: "mapper__menu_category__variant_group",
                 columns: table => new
                 {
-                    MenuCategoryID = table.Column<long>(nullable: false),
-                    VariantGroupID = table.Column<long>(nullable: false)
+                    MenuCategoryID = table.Column<int>(nullable: false),
+                    VariantGroupID = table.Column<int>(nullable: false)
                 },
                 constraints: table =>
                 {
@@ -72,7 +72,7 @@ namespace ValdeTia.Migrations
                 name: "component_cost_unit",
                 columns: table => new
                 {
-                    ComponentId = table.Column<long>(nullable: false),
+                    ComponentId = table.Column<int>(nullable: false),
                     VariantId = table.Column<long>(nullable: false)
                 },
                 constraints: table =>
