@@ -50,6 +50,13 @@ namespace ValdeTia.Tests
             Assert.Equal(0m, Convert.ToDecimal(_service.Scalar("SELECT PaidAmt FROM `order` WHERE ID = @p0", sale.Order)));
             Assert.Equal(1, Convert.ToInt32(_service.Scalar("SELECT OrderStatus FROM `order` WHERE ID = @p0", sale.Order)));
             Assert.Null(_service.Scalar("SELECT InvoiceId FROM credit_card_transaction WHERE Id = @p0", sale.Card));
+            // A void of the stored refund that names the sale's invoice, none of whose payments
+            // holds it, updates the refund.
+            refund["InvoiceId"] = sale.Invoice;
+            refund["StatusID"] = 3;
+            var voidRefund = _service.Put("api/credit-card-transactions/void", refund);
+            Assert.True((int)voidRefund["code"] == 0, voidRefund.ToString());
+            Assert.Equal(3, Convert.ToInt32(_service.Scalar("SELECT StatusID FROM credit_card_transaction WHERE Id = @p0", (string)refund["Id"])));
 
             Assert.Equal(new DateTime(2019, 5, 17, 6, 0, 0), (DateTime)_service.Get($"api/credit-card-transactions/batch-close-time?ip={ip}")["data"]);
             Assert.Equal(0, (int)_service.Post("api/credit-card-transactions/batch-close", new[] { ip })["code"]);

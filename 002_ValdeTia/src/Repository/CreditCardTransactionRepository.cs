@@ -235,9 +235,12 @@ namespace ValdeTia.Repository
                         {
                             ccTran.PaymentId = null;
                             ccTran.InvoiceId = null;
-                            // With no matching payment line, the record is inserted as new, not
-                            // updated.
-                            _dbContext.Add(ccTran);
+                            // With no matching payment line, a stored record is updated and an
+                            // unknown one is inserted as new.
+                            if (_dbContext.TableCreditCardTransaction.Any(x => x.Id == ccTran.Id))
+                                _dbContext.Update(ccTran);
+                            else
+                                _dbContext.Add(ccTran);
                         }
                     }
                     else
