@@ -44,8 +44,7 @@ namespace ValdeTia.Repository
 
         /// <summary>
         /// Same lookup as GetLastCloseOutTime, but returns the bare time. On a database error it
-        /// logs and falls back to 30 days before now instead of failing, so the close-out still
-        /// runs over that default window.
+        /// logs and rethrows, so no close-out runs over a window that was not read.
         /// </summary>
         public DateTime GetLastCloseOutTime()
         {
@@ -60,7 +59,7 @@ namespace ValdeTia.Repository
             catch (Exception ex)
             {
                 ApiService._log.Error($"Failed to fetch last closeout time", ex);
-                return DateTime.Now.AddDays(-30);
+                throw;
             }
 
         }
