@@ -59,6 +59,10 @@ namespace ValdeTia.Online
             {
                 using (var connection = Factory.CreateConnection("<MQ_USERNAME>", "<MQ_PASSWORD>"))
                 {
+                    // Cleared before the listener is attached, so an error from an earlier
+                    // connection does not end this one at once and one from this connection is
+                    // not lost.
+                    DCFlag = false;
                     connection.ExceptionListener += exCb;
                     connection.RequestTimeout = TimeSpan.FromSeconds(10);
 
@@ -71,9 +75,6 @@ namespace ValdeTia.Online
 
                         try
                         {
-                            // Cleared before waiting so an error from an earlier connection does
-                            // not end this one at once.
-                            DCFlag = false;
                             using (var consumer = Session.CreateConsumer(dest))
                             {
                                 connection.Start();
