@@ -793,8 +793,8 @@ namespace ValdeTia.Migrations
                 b.ToTable("credit_card_type");
             });
 
-            // Customer ids are 36 characters, while order.CustomerID allows only 32. An id longer
-            // than 32 fits here but can't be stored on an order.
+            // Customer ids are 36 characters, the same as order.CustomerID, so any customer id
+            // can be stored on an order.
             modelBuilder.Entity("ValdeTia.Models.Customer", b =>
             {
                 b.Property<string>("ID")
@@ -2430,10 +2430,9 @@ namespace ValdeTia.Migrations
                 b.Property<string>("CustomerAddress")
                     .HasMaxLength(200);
 
-                // Only 32 characters, against 36 for customer.ID. An order can't reference a
-                // customer whose id is longer than 32.
+                // 36 characters, as for customer.ID, so an order can reference any customer.
                 b.Property<string>("CustomerID")
-                    .HasMaxLength(32);
+                    .HasMaxLength(36);
 
                 b.Property<string>("CustomerName")
                     .HasMaxLength(100);

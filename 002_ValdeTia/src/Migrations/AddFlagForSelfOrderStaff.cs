@@ -850,8 +850,7 @@ namespace ValdeTia.Migrations
 
             modelBuilder.Entity("ValdeTia.Models.Customer", b =>
                 {
-                    // Customer ids are 36-character strings. Order.CustomerID is capped at 32, so
-                    // a 36-character customer id fits this table but not that order column.
+                    // Customer ids are 36-character strings, the same width as Order.CustomerID.
                     b.Property<string>("ID")
                         .ValueGeneratedOnAdd()
                         .HasMaxLength(36);
@@ -2502,7 +2501,7 @@ namespace ValdeTia.Migrations
                         .HasMaxLength(200);
 
                     b.Property<string>("CustomerID")
-                        .HasMaxLength(32);
+                        .HasMaxLength(36);
 
                     b.Property<string>("CustomerName")
                         .HasMaxLength(100);

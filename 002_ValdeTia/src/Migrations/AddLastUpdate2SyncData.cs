@@ -2345,7 +2345,7 @@ namespace ValdeTia.Migrations
                     b.ToTable("modifier_item_name");
                 });
 
-            // BranchID, CompanyID and CustomerID are capped at 32 characters here, but at 36 on
+            // BranchID and CompanyID are capped at 32 characters here, but at 36 on
             // Customer and Branch-related tables elsewhere. A 36-character id will not fit in
             // these columns.
             modelBuilder.Entity("ValdeTia.Models.Order", b =>
@@ -2377,7 +2377,7 @@ namespace ValdeTia.Migrations
                     b.Property<int>("CreatedBy");
 
                     b.Property<string>("CustomerID")
-                        .HasMaxLength(32);
+                        .HasMaxLength(36);
 
                     b.Property<decimal>("DeliveryFee");
 

@@ -2890,7 +2890,7 @@ namespace ValdeTia.Migrations
                     // CustomerID is optional, but the Restrict from order to customer still blocks
                     // deleting a customer who has any order.
                     b.Property<string>("CustomerID")
-                        .HasMaxLength(32);
+                        .HasMaxLength(36);
 
                     b.Property<string>("CustomerName")
                         .HasMaxLength(100);

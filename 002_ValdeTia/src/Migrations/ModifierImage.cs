@@ -2893,7 +2893,7 @@ namespace ValdeTia.Migrations
                         .HasMaxLength(100);
 
                     b.Property<string>("CustomerID")
-                        .HasMaxLength(32);
+                        .HasMaxLength(36);
 
                     b.Property<string>("CustomerName")
                         .HasMaxLength(100);

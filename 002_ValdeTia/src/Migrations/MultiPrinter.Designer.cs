@@ -1500,7 +1500,7 @@ namespace ValdeTia.Migrations
                     b.Property<string>("CustomerAddress")
                         .HasMaxLength(200);
                     b.Property<string>("CustomerID")
-                        .HasMaxLength(32);
+                        .HasMaxLength(36);
                     b.Property<string>("CustomerName")
                         .HasMaxLength(100);
                     b.Property<string>("CustomerPhone")

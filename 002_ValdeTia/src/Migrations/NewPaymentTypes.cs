@@ -2747,11 +2747,10 @@ namespace ValdeTia.Migrations
                     b.Property<string>("CustomerAddress")
                         .HasMaxLength(200);
 
-                    // CustomerID here is 32 characters, while customer.ID is 36. The Restrict
-                    // foreign key below points to a 36-character key, so only customer IDs of 32
-                    // characters or fewer can be referenced.
+                    // CustomerID here is 36 characters, the same as customer.ID, so the Restrict
+                    // foreign key below can reference any customer ID.
                     b.Property<string>("CustomerID")
-                        .HasMaxLength(32);
+                        .HasMaxLength(36);
 
                     b.Property<string>("CustomerName")
                         .HasMaxLength(100);

@@ -2475,7 +2475,7 @@ namespace ValdeTia.Migrations
                         .HasMaxLength(200);
 
                     b.Property<string>("CustomerID")
-                        .HasMaxLength(32);
+                        .HasMaxLength(36);
 
                     b.Property<string>("CustomerName")
                         .HasMaxLength(100);

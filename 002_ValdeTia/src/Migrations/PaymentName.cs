@@ -1327,7 +1327,7 @@ namespace ValdeTia.Migrations {
                 b.Property<int?>("CompletedBy");
                 b.Property<int>("CreatedBy");
                 b.Property<string>("CustomerAddress").HasMaxLength(200);
-                b.Property<string>("CustomerID").HasMaxLength(32);
+                b.Property<string>("CustomerID").HasMaxLength(36);
                 b.Property<string>("CustomerName").HasMaxLength(100);
                 b.Property<string>("CustomerPhone").HasMaxLength(20);
                 b.Property<decimal>("DeliveryFee");

@@ -2847,8 +2847,8 @@ namespace ValdeTia.Migrations
                     b.ToTable("modifier_item_name");
                 });
 
-            // Order ids are 36 characters, but BranchID and CustomerID are capped at 32 to match
-            // branch and customer id lengths… a value must fit 32 characters.
+            // Order ids and CustomerID are 36 characters, but BranchID is capped at 32 to match
+            // the branch id length… a value must fit 32 characters.
             modelBuilder.Entity("ValdeTia.Models.Order", b =>
                 {
                     b.Property<string>("ID")
@@ -2884,7 +2884,7 @@ namespace ValdeTia.Migrations
                         .HasMaxLength(100);
 
                     b.Property<string>("CustomerID")
-                        .HasMaxLength(32);
+                        .HasMaxLength(36);
 
                     b.Property<string>("CustomerName")
                         .HasMaxLength(100);

@@ -2827,10 +2827,10 @@ namespace ValdeTia.Migrations
                     b.Property<string>("CustomerAddress")
                         .HasMaxLength(200);
 
-                    // CustomerID allows 32 characters, while customer IDs allow 36. Customers
-                    // whose ID is longer than 32 characters can't be linked here.
+                    // CustomerID allows 36 characters, as customer IDs do, so any customer can be
+                    // linked here.
                     b.Property<string>("CustomerID")
-                        .HasMaxLength(32);
+                        .HasMaxLength(36);
 
                     b.Property<string>("CustomerName")
                         .HasMaxLength(100);

@@ -2619,10 +2619,10 @@ namespace ValdeTia.Migrations
                     b.Property<string>("CustomerAddress")
                         .HasMaxLength(200);
 
-                    // CustomerID is capped at 32 characters while Customer.ID allows 36, so a
-                    // 36-character customer id does not fit here.
+                    // CustomerID allows 36 characters, as Customer.ID does, so any customer id
+                    // fits here.
                     b.Property<string>("CustomerID")
-                        .HasMaxLength(32);
+                        .HasMaxLength(36);
 
                     b.Property<string>("CustomerName")
                         .HasMaxLength(100);

@@ -2701,9 +2701,8 @@ namespace ValdeTia.Migrations
                 b.ToTable("modifier_item_name");
             });
 
-            // BranchID, CompanyID and CustomerID on Order allow only 32 characters, while
-            // Customer.ID and Branch-related ids elsewhere allow 36. A 36-character customer id
-            // does not fit in CustomerID here.
+            // BranchID and CompanyID on Order allow only 32 characters, while Branch-related ids
+            // elsewhere allow 36.
             modelBuilder.Entity("ValdeTia.Models.Order", b =>
             {
                 b.Property<string>("ID")
@@ -2734,10 +2733,9 @@ namespace ValdeTia.Migrations
                 b.Property<string>("CustomerEmail")
                 .HasMaxLength(100);
 
-                // CustomerID is limited to 32 characters but is a foreign key to Customer.ID,
-                // which allows 36.
+                // CustomerID is a foreign key to Customer.ID and allows the same 36 characters.
                 b.Property<string>("CustomerID")
-                .HasMaxLength(32);
+                .HasMaxLength(36);
 
                 b.Property<string>("CustomerName")
                 .HasMaxLength(100);

@@ -2225,7 +2225,7 @@ namespace ValdeTia.Migrations
                     b.Property<int>("CreatedBy");
 
                     b.Property<string>("CustomerID")
-                        .HasMaxLength(32);
+                        .HasMaxLength(36);
 
                     b.Property<decimal>("DeliveryFee");
 

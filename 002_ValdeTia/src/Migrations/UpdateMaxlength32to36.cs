@@ -133,6 +133,8 @@ namespace ValdeTia.Migrations
         // IDs, such as OrderDetailsID in the link tables, then allows the same 36-character value.
         migrationBuilder.AlterColumn<string>(name: "ID", table: "order_details", maxLength: 36, nullable: false, oldClrType: typeof(string), oldMaxLength: 32);
 
+        migrationBuilder.AlterColumn<string>(name: "CustomerID", table: "order", maxLength: 36, nullable: true, oldClrType: typeof(string), oldMaxLength: 32, oldNullable: true);
+
         // The order ID becomes 36 characters wide. This matches the widened OrderID columns in the
         // order, invoice and order_details tables.
         migrationBuilder.AlterColumn<string>(name: "ID", table: "order", maxLength: 36, nullable: false, oldClrType: typeof(string), oldMaxLength: 32);
@@ -218,8 +220,8 @@ namespace ValdeTia.Migrations
         // order_discount.
         migrationBuilder.AlterColumn<string>(name: "OrderID", table: "invoice", maxLength: 36, nullable: false, oldClrType: typeof(string), oldMaxLength: 32);
 
-        // This is the only line that gives oldNullable: true. CustomerID was already optional and
-        // stays optional, so only its length changes.
+        // Only this line and the order CustomerID line give oldNullable: true. CustomerID was
+        // already optional and stays optional, so only its length changes.
         migrationBuilder.AlterColumn<string>(name: "CustomerID", table: "invoice", maxLength: 36, nullable: true, oldClrType: typeof(string), oldMaxLength: 32, oldNullable: true);
 
         migrationBuilder.AlterColumn<string>(name: "CompanyID", table: "invoice", maxLength: 36, nullable: false, oldClrType: typeof(string), oldMaxLength: 32);
@@ -253,7 +255,7 @@ namespace ValdeTia.Migrations
         migrationBuilder.AlterColumn<string>(name: "BranchID", table: "customer", maxLength: 36, nullable: false, oldClrType: typeof(string), oldMaxLength: 32);
 
         // The customer row ID is widened so it can hold the 36-character CustomerID stored in
-        // invoice, customer_phone and customer_address.
+        // order, invoice, customer_phone and customer_address.
         migrationBuilder.AlterColumn<string>(name: "ID", table: "customer", maxLength: 36, nullable: false, oldClrType: typeof(string), oldMaxLength: 32);
 
         migrationBuilder.AddForeignKey(name: "FK_customer_branch_BranchID", table: "customer", column: "BranchID", principalTable: "branch", principalColumn: "ID", onDelete: ReferentialAction.Cascade);
@@ -414,6 +416,8 @@ namespace ValdeTia.Migrations
         migrationBuilder.AlterColumn<string>(name: "BranchId", table: "modifier_item", maxLength: 32, nullable: false, oldClrType: typeof(string), oldMaxLength: 36);
 
         migrationBuilder.AlterColumn<string>(name: "ID", table: "order", maxLength: 32, nullable: false, oldClrType: typeof(string), oldMaxLength: 36);
+
+        migrationBuilder.AlterColumn<string>(name: "CustomerID", table: "order", maxLength: 32, nullable: true, oldClrType: typeof(string), oldMaxLength: 36, oldNullable: true);
 
         migrationBuilder.AlterColumn<string>(name: "ID", table: "order_details", maxLength: 32, nullable: false, oldClrType: typeof(string), oldMaxLength: 36);
 

@@ -62,7 +62,7 @@ namespace ValdeTia.Models
         public string AuthorizedVoidName { get; set; }
         public int? CompletedBy { get; set; }
         
-        [MaxLength(32)]
+        [MaxLength(36)]
         public string CustomerID { get; set; }
         public DateTime CheckInTime { get; set; }
         public DateTime? ToGoTime { get; set; }
