@@ -28,7 +28,10 @@ namespace ValdeTia.Tests
         public void Orders_CreateUpdateAndList()
         {
             var a = Order(NewId("o"));
-            var b = Order(NewId("o"), new[] { (3, 2, 3.00m) });
+            // b is a stored customer's order; customer ids are hyphenated GUIDs of 36 characters.
+            var customer = Guid.NewGuid().ToString();
+            _service.Execute("INSERT INTO customer (ID, BranchID, Points, CreateDate, Visits, Spending, IsDeleted) VALUES (@p0, 'b1', 0, @p1, 0, 0, 0)", customer, DateTime.Now);
+            var b = Order(NewId("o"), new[] { (3, 2, 3.00m) }).With(new { CustomerID = customer });
 
             var numA = _service.Post("api/orders", a);
             var numB = _service.Post("api/orders", b);
@@ -37,6 +40,7 @@ namespace ValdeTia.Tests
             var seqA = Convert.ToInt32(Column("SeqNum", (string)a["ID"]));
             Assert.Equal(seqA.ToString("D3"), (string)numA["data"]);
             Assert.Equal((seqA + 1).ToString("D3"), (string)numB["data"]);
+            Assert.Equal(customer, Column("CustomerID", (string)b["ID"]));
             var got = _service.Get($"api/orders/{a["ID"]}")["data"];
             Assert.Equal("Alice", (string)got["createdByName"]);
             Assert.Equal(20.9m, (decimal)got["totalAmt"]);
