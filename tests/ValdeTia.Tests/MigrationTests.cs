@@ -28,6 +28,23 @@ namespace ValdeTia.Tests
                 using (var context = new SolmerenDbContext())
                 {
                     context.Database.EnsureDeleted();
+
+                    // Rows stored before a migration that reseeds or moves them keep their links
+                    // through it and through its Down.
+                    var migrator = context.GetService<IMigrator>();
+                    migrator.Migrate("20190919165244_MultiPrinter");
+                    context.Database.ExecuteSqlRaw(
+                        "INSERT INTO floor_section_object_type (Id, Name) VALUES (1, 'Table'); " +
+                        "INSERT INTO floor_section_object (Id, Height, IsTable, TypeId, Width) VALUES (1, 1, 1, 1, 1); " +
+                        "INSERT INTO floor_section (Id, BranchId, CompanyId, Height, Name, OrderIndex, Width) VALUES ('s1', 'b1', 'c1', 1, 'Main', 0, 1); " +
+                        "INSERT INTO floor_section_table (Id, Height, IsLocked, Rotation, Seats, SectionId, SectionObjectId, TableStatus, Width, X, Y) " +
+                        "VALUES ('t1', 1, 0, 0, 4, 's1', 1, 0, 1, 0, 0)");
+                    const string placed = "SELECT GROUP_CONCAT(t.Id, ' ', o.ImageName) FROM floor_section_table t JOIN floor_section_object o ON o.Id = t.SectionObjectId";
+                    migrator.Migrate("20191009202944_OrderTrackingAdditions");
+                    Assert.Equal("t1 table1.png", Scalar(context, placed));
+                    migrator.Migrate("20190919165244_MultiPrinter");
+                    Assert.Equal("t1 table1.png", Scalar(context, placed));
+
                     context.Database.Migrate();
 
                     Assert.Equal(context.Database.GetMigrations(), context.Database.GetAppliedMigrations());
@@ -55,6 +72,27 @@ namespace ValdeTia.Tests
             finally
             {
                 database.SetValue(null, configured);
+            }
+        }
+
+        /// <summary>
+        /// The first column of the first row the query returns, as text.
+        /// </summary>
+        private static string Scalar(DbContext context, string sql)
+        {
+            var connection = context.Database.GetDbConnection();
+            connection.Open();
+            try
+            {
+                using (var command = connection.CreateCommand())
+                {
+                    command.CommandText = sql;
+                    return Convert.ToString(command.ExecuteScalar());
+                }
+            }
+            finally
+            {
+                connection.Close();
             }
         }
 

@@ -63,9 +63,10 @@ namespace ValdeTia.Migrations
             // would break the primary key. Ids 2, 3, 4 and 10 are neither deleted nor inserted, so
             // any rows under those Ids are left as they are. The model declares
             // floor_section_table.SectionObjectId and floor_section_decoration.SectionObjectId as
-            // cascading foreign keys to this table. If the database constraints follow that rule,
-            // deleting a seed row here also deletes every placed table and decoration that uses
-            // it. The insert below does not bring those rows back.
+            // cascading foreign keys to this table, so the key checks are off from here to the
+            // end of the insert: the deletes then cascade to no placed table or decoration, and
+            // those find their object again under the same Id once it is inserted.
+            migrationBuilder.Sql("SET FOREIGN_KEY_CHECKS = 0;");
             migrationBuilder.DeleteData(table: "floor_section_object", keyColumn: "Id", keyValue: 1);
 
             migrationBuilder.DeleteData(table: "floor_section_object", keyColumn: "Id", keyValue: 5);
@@ -106,9 +107,8 @@ namespace ValdeTia.Migrations
             // moves the counter past the largest one, so the next generated Id is at least 23. The
             // rows are listed out of Id order; this has no effect because each row carries its own
             // Id. TypeId is a foreign key to floor_section_object_type, which no migration seeds, so
-            // the key checks are off for this insert. These rows must equal the HasData
+            // the key checks stay off for this insert. These rows must equal the HasData
             // block for FloorSectionObject in BuildTargetModel, which describes the same seed.
-            migrationBuilder.Sql("SET FOREIGN_KEY_CHECKS = 0;");
             migrationBuilder.InsertData(
                 table: "floor_section_object",
                 columns: new[] { "Id", "Color", "ImageName", "IsTable", "Shape", "TypeId" },
@@ -138,16 +138,17 @@ namespace ValdeTia.Migrations
 
         /// <summary>
         /// Down undoes Up in reverse order: seed rows first, then the added columns, then the
-        /// row-version change, then the size columns. It deletes the reseeded rows and inserts none
-        /// in their place. After a rollback, floor_section_object holds no rows with Ids 1, 5 to 9
-        /// or 11 to 22. The Status and IsReprint values are discarded when their columns are
+        /// row-version change, then the size columns. It deletes the reseeded rows and inserts
+        /// them again, as Up does, so floor_section_object keeps its rows with Ids 1, 5 to 9 and
+        /// 11 to 22. The Status and IsReprint values are discarded when their columns are
         /// dropped.
         /// </summary>
         protected override void Down(MigrationBuilder migrationBuilder)
         {
-            // This delete reaches the same rows as in Up. If the database constraints cascade as
-            // the model declares, placed tables and decorations that point at these objects are
-            // deleted with them.
+            // This delete reaches the same rows as in Up. As there, the key checks are off until
+            // the rows are inserted again, so placed tables and decorations that point at these
+            // objects are not deleted with them.
+            migrationBuilder.Sql("SET FOREIGN_KEY_CHECKS = 0;");
             migrationBuilder.DeleteData(table: "floor_section_object", keyColumn: "Id", keyValue: 1);
 
             migrationBuilder.DeleteData(table: "floor_section_object", keyColumn: "Id", keyValue: 5);
@@ -183,6 +184,32 @@ namespace ValdeTia.Migrations
             migrationBuilder.DeleteData(table: "floor_section_object", keyColumn: "Id", keyValue: 21);
 
             migrationBuilder.DeleteData(table: "floor_section_object", keyColumn: "Id", keyValue: 22);
+
+            migrationBuilder.InsertData(
+                table: "floor_section_object",
+                columns: new[] { "Id", "Color", "ImageName", "IsTable", "Shape", "TypeId" },
+                values: new object[,]
+                {
+                    { 1, "", "table1.png", true, "square", 1 },
+                    { 20, "#000", "", false, "square", 3 },
+                    { 19, "", "bar3.png", false, "square", 3 },
+                    { 18, "", "bar2.png", false, "square", 3 },
+                    { 17, "", "bar1.png", false, "square", 3 },
+                    { 16, "", "door2.png", false, "square", 2 },
+                    { 15, "", "door1.png", false, "square", 2 },
+                    { 14, "", "chair2.png", true, "square", 4 },
+                    { 13, "", "chair1.png", true, "square", 4 },
+                    { 12, "#000", "", true, "circle", 1 },
+                    { 11, "#000", "", true, "square", 1 },
+                    { 9, "", "table5.png", true, "square", 1 },
+                    { 8, "", "table4.png", true, "square", 1 },
+                    { 7, "", "table3.png", true, "square", 1 },
+                    { 6, "", "table2.png", true, "square", 1 },
+                    { 5, "", "table1.png", true, "square", 1 },
+                    { 21, "", "decor1.png", false, "square", 5 },
+                    { 22, "", "decor2.png", false, "square", 5 }
+                });
+            migrationBuilder.Sql("SET FOREIGN_KEY_CHECKS = 1;");
 
             // Dropping this column loses the per-line status of every order line; nothing saves
             // the values first.
