@@ -45,6 +45,27 @@ namespace ValdeTia.Tests
                     migrator.Migrate("20190919165244_MultiPrinter");
                     Assert.Equal("t1 table1.png", Scalar(context, placed));
 
+                    migrator.Migrate("20210413185245_CreditMapper");
+                    context.Database.ExecuteSqlRaw(
+                        "SET FOREIGN_KEY_CHECKS = 0; " +
+                        "INSERT IGNORE INTO order_details (ID, MenuCategoryId) VALUES ('od1', 0); INSERT IGNORE INTO modifier_details (ID, OrderDetailsID) VALUES ('md1', 'od1'); " +
+                        "INSERT IGNORE INTO invoice_details (ID) VALUES ('id1'); INSERT IGNORE INTO invoice_modifier_details (ID, InvoiceDetailsID) VALUES ('im1', 'id1'); " +
+                        "SET FOREIGN_KEY_CHECKS = 1; " +
+                        "INSERT INTO SpecialRequestOrderDetails (ID, Discriminator, OrderDetailsID, InvoiceDetailsID, PrefixID, Price, Qty, RequestID, TotalAmt) " +
+                        "VALUES ('r1', 'SpecialRequestOrderDetails', 'od1', NULL, 0, 0, 1, 1, 0), ('r2', 'SpecialRequestInvoiceDetails', 'od1', 'id1', 0, 0, 1, 1, 0); " +
+                        "INSERT INTO SpecialRequestModifier (ID, ModifierDetailsID, InvoiceModifierDetailsID, PrefixID, Price, Qty, RequestID, TotalAmt) " +
+                        "VALUES ('m1', 'md1', NULL, 0, 0, 1, 1, 0), ('m2', NULL, 'im1', 0, 0, 1, 1, 0)");
+                    migrator.Migrate("20210416182315_SpecialRequestFix");
+                    Assert.Equal("r1 od1|r2 id1 od1|m1 md1|m2 im1", Scalar(context, "SELECT CONCAT_WS('|', " +
+                        "(SELECT GROUP_CONCAT(CONCAT_WS(' ', ID, OrderDetailsID)) FROM order_details_special_request), " +
+                        "(SELECT GROUP_CONCAT(CONCAT_WS(' ', ID, InvoiceDetailsID, OrderDetailsID)) FROM invoice_details_special_request), " +
+                        "(SELECT GROUP_CONCAT(CONCAT_WS(' ', ID, ModifierID)) FROM modifier_special_request), " +
+                        "(SELECT GROUP_CONCAT(CONCAT_WS(' ', ID, ModifierID)) FROM modifier_invoice_special_request))"));
+                    migrator.Migrate("20210413185245_CreditMapper");
+                    Assert.Equal("r1 SpecialRequestOrderDetails od1,r2 SpecialRequestInvoiceDetails id1 od1|m1 md1,m2 im1", Scalar(context, "SELECT CONCAT_WS('|', " +
+                        "(SELECT GROUP_CONCAT(CONCAT_WS(' ', ID, Discriminator, InvoiceDetailsID, OrderDetailsID) ORDER BY ID) FROM SpecialRequestOrderDetails), " +
+                        "(SELECT GROUP_CONCAT(CONCAT_WS(' ', ID, ModifierDetailsID, InvoiceModifierDetailsID) ORDER BY ID) FROM SpecialRequestModifier))"));
+
                     context.Database.Migrate();
 
                     Assert.Equal(context.Database.GetMigrations(), context.Database.GetAppliedMigrations());

@@ -17,8 +17,10 @@ namespace ValdeTia.Migrations
                 name: "FK_order_details_special_request_order_details_OrderDetailsID",
                 table: "order_details_special_request");
 
-            // Dropping these tables discards every invoice special-request row; nothing is copied
-            // back into the restored tables.
+            // The invoice special-request rows are set aside before their tables are dropped, and
+            // copied back into the restored tables below.
+            migrationBuilder.Sql("CREATE TEMPORARY TABLE invoice_request AS SELECT * FROM invoice_details_special_request");
+            migrationBuilder.Sql("CREATE TEMPORARY TABLE invoice_modifier_request AS SELECT * FROM modifier_invoice_special_request");
             migrationBuilder.DropTable(
                 name: "invoice_details_special_request");
 
@@ -62,10 +64,13 @@ namespace ValdeTia.Migrations
                 table: "SpecialRequestOrderDetails",
                 nullable: true);
 
+            // The rows kept here are all order-line requests.
             migrationBuilder.AddColumn<string>(
                 name: "Discriminator",
                 table: "SpecialRequestOrderDetails",
-                nullable: false);
+                nullable: false,
+                defaultValue: "SpecialRequestOrderDetails");
+            migrationBuilder.Sql("INSERT INTO SpecialRequestOrderDetails (ID, Discriminator, InvoiceDetailsID, Name, OrderDetailsID, PrefixID, Price, Qty, RequestID, TotalAmt) SELECT ID, 'SpecialRequestInvoiceDetails', InvoiceDetailsID, Name, OrderDetailsID, PrefixID, Price, Qty, RequestID, TotalAmt FROM invoice_request");
             
             // Nullability stays the same; only the table name has changed.
             migrationBuilder.AlterColumn<string>(
@@ -84,6 +89,9 @@ namespace ValdeTia.Migrations
                 name: "ModifierDetailsID",
                 table: "SpecialRequestModifier",
                 nullable: true);
+            migrationBuilder.Sql("UPDATE SpecialRequestModifier SET ModifierDetailsID = ModifierID");
+            migrationBuilder.Sql("INSERT INTO SpecialRequestModifier (ID, InvoiceModifierDetailsID, Name, PrefixID, Price, Qty, RequestID, TotalAmt) SELECT ID, ModifierID, Name, PrefixID, Price, Qty, RequestID, TotalAmt FROM invoice_modifier_request");
+            migrationBuilder.Sql("DROP TEMPORARY TABLE invoice_request, invoice_modifier_request");
 
             migrationBuilder.AddPrimaryKey(
                 name: "PK_SpecialRequestOrderDetails",

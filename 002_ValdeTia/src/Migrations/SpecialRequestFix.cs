@@ -54,24 +54,31 @@ namespace ValdeTia.Migrations
                 name: "IX_SpecialRequestModifier_ModifierDetailsID",
                 table: "SpecialRequestModifier");
 
+            // Invoice-line requests are set aside with their InvoiceDetailsID, and copied into
+            // invoice_details_special_request once it is created below.
+            migrationBuilder.Sql("CREATE TEMPORARY TABLE invoice_request AS SELECT * FROM SpecialRequestOrderDetails WHERE Discriminator = 'SpecialRequestInvoiceDetails'");
+            migrationBuilder.Sql("DELETE FROM SpecialRequestOrderDetails WHERE Discriminator = 'SpecialRequestInvoiceDetails'");
             migrationBuilder.DropColumn(
                 name: "InvoiceDetailsID",
                 table: "SpecialRequestOrderDetails");
 
-            // With Discriminator and InvoiceDetailsID removed, this table no longer marks which
-            // rows belonged to invoice lines. Those rows stay here as order-line requests. Nothing
-            // copies them into invoice_details_special_request.
+            // With the invoice-line rows moved out, only order-line requests are left here, and
+            // Discriminator has nothing left to tell apart.
             migrationBuilder.DropColumn(
                 name: "Discriminator",
                 table: "SpecialRequestOrderDetails");
 
+            // Requests on invoice modifiers are set aside the same way, for
+            // modifier_invoice_special_request.
+            migrationBuilder.Sql("CREATE TEMPORARY TABLE invoice_modifier_request AS SELECT * FROM SpecialRequestModifier WHERE InvoiceModifierDetailsID IS NOT NULL");
+            migrationBuilder.Sql("DELETE FROM SpecialRequestModifier WHERE InvoiceModifierDetailsID IS NOT NULL");
             migrationBuilder.DropColumn(
                 name: "InvoiceModifierDetailsID",
                 table: "SpecialRequestModifier");
 
             // The modifier link now goes only through ModifierID, which is kept and gets a new
-            // foreign key and index below. Any rows that were linked only through the two dropped
-            // columns lose that link.
+            // foreign key and index below, so it takes the ModifierDetailsID link first.
+            migrationBuilder.Sql("UPDATE SpecialRequestModifier SET ModifierID = ModifierDetailsID WHERE ModifierDetailsID IS NOT NULL");
             migrationBuilder.DropColumn(
                 name: "ModifierDetailsID",
                 table: "SpecialRequestModifier");
@@ -157,6 +164,10 @@ namespace ValdeTia.Migrations
                         principalColumn: "ID",
                         onDelete: ReferentialAction.Cascade);
                 });
+
+            migrationBuilder.Sql("INSERT INTO invoice_details_special_request (ID, InvoiceDetailsID, Name, OrderDetailsID, PrefixID, Price, Qty, RequestID, TotalAmt) SELECT ID, InvoiceDetailsID, Name, OrderDetailsID, PrefixID, Price, Qty, RequestID, TotalAmt FROM invoice_request");
+            migrationBuilder.Sql("INSERT INTO modifier_invoice_special_request (ID, ModifierID, Name, PrefixID, Price, Qty, RequestID, TotalAmt) SELECT ID, InvoiceModifierDetailsID, Name, PrefixID, Price, Qty, RequestID, TotalAmt FROM invoice_modifier_request");
+            migrationBuilder.Sql("DROP TEMPORARY TABLE invoice_request, invoice_modifier_request");
 
             // This only updates the version row with Id 1. If that row is missing, nothing is
             // written and the migration still succeeds.
