@@ -69,7 +69,7 @@ namespace ValdeTia.Tests
         public void VoidAndReopen_ResetTheOrderAndDropItsInvoices()
         {
             var id = NewId("o");
-            var order = Order(id).With(new { TipsAmt = 3m, TotalSurchargeAmt = 2m, TotalAmt = 25.9m });
+            var order = Order(id).With(new { TipsAmt = 3m, DeliveryFee = 1m, TotalSurchargeAmt = 2m, TotalAmt = 25.9m });
             _service.Post("api/orders", order);
             Own(id);
             var paid = order.With(new { OrderStatus = 2, PaidAmt = 30m });
@@ -86,8 +86,9 @@ namespace ValdeTia.Tests
             Assert.Null(Column("VoidedBy", id));
             Assert.Equal(0m, Convert.ToDecimal(Column("PaidAmt", id)));
             Assert.Equal(0m, Convert.ToDecimal(Column("TipsAmt", id)));
-            // Reopening takes the surcharge off the total (the tips stay in it).
-            Assert.Equal(23.9m, Convert.ToDecimal(Column("TotalAmt", id)));
+            // Reopening takes the surcharge, the tip and the delivery fee off the total.
+            Assert.Equal(19.9m, Convert.ToDecimal(Column("TotalAmt", id)));
+            Assert.Equal(0m, Convert.ToDecimal(Column("DeliveryFee", id)));
             Assert.Equal(0m, Convert.ToDecimal(Column("TotalSurchargeAmt", id)));
         }
 

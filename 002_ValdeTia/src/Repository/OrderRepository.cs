@@ -1064,9 +1064,9 @@ namespace ValdeTia.Repository
                     order.PaidAmt = 0;
                     order.ChangeAmt = 0;
                     order.DepositAmt = 0;
-                    // Surcharges are taken out of the total. For example, a total of 110 with a
-                    // surcharge of 10 becomes 100.
-                    order.TotalAmt -= order.TotalSurchargeAmt;
+                    // Surcharges, tips and the delivery fee are taken out of the total. For example,
+                    // a total of 118 with a surcharge of 10, a tip of 5 and a fee of 3 becomes 100.
+                    order.TotalAmt -= order.TotalSurchargeAmt + order.TipsAmt + order.DeliveryFee;
                     order.TotalSurchargeAmt = 0;
                     order.TipsAmt = 0;
                     order.DeliveryFee = 0; 
