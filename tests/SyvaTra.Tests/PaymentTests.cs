@@ -1,5 +1,9 @@
 using Newtonsoft.Json.Linq;
 using System;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
 using SyvaTra.Models;
 using SyvaTra.Repository;
 using Xunit;
@@ -62,6 +66,24 @@ namespace SyvaTra.Tests
             Assert.Equal((string)first["data"]["transactionNum"], (string)second["data"]["transactionNum"]);
             // The batch holds one sale.
             Assert.Equal("1", (string)host.Post("dejavoo/batch-close", terminal)["data"]["transactionNum"]);
+        }
+
+        [Fact]
+        public void Dejavoo_ConcurrentPaysReachTheirOwnTerminals()
+        {
+            Func<int> free = () => { var l = new TcpListener(IPAddress.Loopback, 0); l.Start(); var p = ((IPEndPoint)l.LocalEndpoint).Port; l.Stop(); return p; };
+            var ports = new[] { free(), free() };
+            using (Dejavoo.DejavooTerminal.Start(ports[0]))
+            using (Dejavoo.DejavooTerminal.Start(ports[1]))
+            {
+                var pays = Enumerable.Range(0, 20).Select(i => Task.Run(() => host.Post("dejavoo/pay",
+                    new { Amount = 2m, ECRRefNum = "C-" + i, TerminalIP = "127.0.0.1", TerminalPort = ports[i % 2].ToString() }))).ToArray();
+                for (var i = 0; i < pays.Length; i++)
+                    Assert.Equal(ports[i % 2].ToString(), (string)pays[i].Result["data"]["terminalPort"]);
+                // Each terminal's batch holds the ten sales sent to it.
+                foreach (var port in ports)
+                    Assert.Equal("10", (string)host.Post("dejavoo/batch-close", new { TerminalIP = "127.0.0.1", TerminalPort = port.ToString() })["data"]["transactionNum"]);
+            }
         }
 
         [Fact]

@@ -9,7 +9,7 @@ namespace SyvaTra.Repository
 {
     public class DejavooRepository : IPaymentRepository
     {
-        private static RestClient Dejavoo = null;
+        private RestClient Dejavoo = null;
 
         private async Task<string> GET(string xmlPayload)
         {
